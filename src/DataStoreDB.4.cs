@@ -1,0 +1,572 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+using System.IO;
+using UnityEngine;
+
+/////////////////////////////////////////////////////////////////////////////////////////
+//
+// DATABASE STRUCTURE
+//
+// Each record is stored as a sequence of field values in field order.
+// A byte-value of 255 followed by a count skips that many unpopulated fields.
+// A record break marker of byte-value 254 is stored immediately after the last field.
+// 
+/////////////////////////////////////////////////////////////////////////////////////////
+
+public partial class DataStoreDB : MonoBehaviour
+{
+    public IEnumerator ReadGridData()
+    {
+        FileStream fsFile = null;
+        bool tryRead = true;
+        // Opening the file is retried once per frame while another handle still holds it, which is
+        // a sharing violation. Any other error is logged and ends the retry loop.
+        while (tryRead)
+        {
+            try
+            {
+                fsFile = new FileStream(GetFilePath(Consts.DB_INFO.Tables.GameGridData, Globals.DataStoreGeneral.CurrGameID, Globals.DataStoreGeneral.CurrWorldID), FileMode.Open, FileAccess.Read, FileShare.None);
+                tryRead = false;
+            }
+            catch (Exception e)
+            {
+                // The low 16 bits of HResult hold the Win32 error code, which is compared here.
+                if ((e.HResult & 0xFFFF) != Consts.Misc.ERROR_SHARING_VIOLATION)
+                {
+                    tryRead = false;
+                    Utils.SetBuildTagForExceptionLogging("ReadGridData: " + e.HResult + "|" + e.Message + "|" + Globals.DataStoreGeneral.CurrGameID + "|" + Globals.DataStoreGeneral.CurrWorldID + "|" + GetFilePath(Consts.DB_INFO.Tables.GameGridData, Globals.DataStoreGeneral.CurrGameID, Globals.DataStoreGeneral.CurrWorldID) + "|" + GetDriveSpace());
+                    Utils.Log.Write("ReadGridData: " + Globals.DataStoreGeneral.CurrGameID + "|" + Globals.DataStoreGeneral.CurrWorldID + "|" + GetFilePath(Consts.DB_INFO.Tables.GameGridData, Globals.DataStoreGeneral.CurrGameID, Globals.DataStoreGeneral.CurrWorldID) + "|" + GetDriveSpace() + "|" + e.Message + "|" + e.HResult);
+                }
+            }
+            if (tryRead)
+            {
+                yield return null;
+            }
+        }
+
+        int recNo = 0;
+        using (fsFile)
+        {
+            fsFile.Seek(0, SeekOrigin.Begin);
+            int bytesRead = fsFile.Read(buffer, 0, BUFFER_SIZE);
+            DataFields.GameGridData rec = new DataFields.GameGridData();
+            int c = 0;
+            bool missing = false;
+            
+            // bugFix01 applies ONLY if worldID = 0 - moves the item found on 44/6 to 45/6
+            bool gameIsComplete = Globals.DataStoreInventory.IsGameComplete();
+            
+            // The 17 slots follow the sprite order that SetSprites receives, from face through
+            // item. The array is reused for every record.
+            int[] myInts = new int[17];
+            bool bugFix01 = false;
+            byte bugFix01_SpriteItemID = 255;
+            byte bugFix01_ItemType = 255;
+            byte bugFix01_ItemID = 255;
+            while (bytesRead > 0)
+            {
+                for (int b = 0; b < bytesRead; b++)
+                {
+                    // Each byte ends the current record if it is 254 or if it is the last byte of
+                    // this read. In the second case that byte is only treated as a record end and
+                    // is never parsed as a field value. The record is applied and then reset
+                    // before the next chunk is read.
+                    if (buffer[b] == 254 || b == bytesRead - 1)
+                    {
+                        recNo++;
+                        // The loader checks every 1000 records whether it should yield. It yields
+                        // only if more than a 60th of a second has passed since the last yield,
+                        // which keeps the frame rate up during loading. The timestamp lives on
+                        // LevelController, so other loaders that use it share the same budget.
+                        if ((recNo % 1000) == 0)
+                        {
+                            if ((Time.realtimeSinceStartup - Globals.LevelController.lastLoadYieldTime) > (1f / 60f))
+                            {
+                                yield return null;
+                                Globals.LevelController.lastLoadYieldTime = Time.realtimeSinceStartup;
+                            }
+                        }
+                        // Once the game is complete, block, sprite, crack and item data is applied
+                        // only for records whose PhysBlockType is still 255. Seen state, decals,
+                        // magnetic paths and fixtures below are applied for every record.
+                        if (!gameIsComplete || (gameIsComplete && rec.PhysBlockType == 255))
+                        {
+                            // This correction runs only in world 0. It moves the item stored at
+                            // 44/6 onto 45/6.
+                            if (Globals.DataStoreGeneral.CurrWorldID == 0)
+                            {
+                                if (rec.BlockPosX == 44 && rec.BlockPosY == 6 && rec.BlockID != 255 && rec.ItemType != 255)
+                                {
+                                    bugFix01 = true;
+                                    bugFix01_SpriteItemID = rec.SpriteItemID;
+                                    bugFix01_ItemType = rec.ItemType;
+                                    bugFix01_ItemID = rec.ItemID;
+                                    // The item is cleared from 44/6 here so that SetItem below
+                                    // does not place it there as well.
+                                    rec.SpriteItemID = 255;
+                                    rec.ItemType = 255;
+                                    rec.ItemID = 255;
+                                }
+                                // The carried item is written to 45/6 only if that record is read
+                                // after 44/6 in the file. The flag clears afterwards, so the move
+                                // happens once.
+                                if (bugFix01 && rec.BlockPosX == 45 && rec.BlockPosY == 6)
+                                {
+                                    rec.SpriteItemID = bugFix01_SpriteItemID;
+                                    rec.ItemType = bugFix01_ItemType;
+                                    rec.ItemID = bugFix01_ItemID;
+                                    bugFix01 = false;
+                                }
+                            }
+
+                            // These corrections alter stored data only while loading; the file
+                            // itself is left unchanged.
+                            if (Globals.DataStoreGeneral.IsTerratorLevel)
+                            {
+                                // fudge for pillar at 41/18
+                                if (rec.BlockPosX == 41 && rec.BlockPosY == 18 && rec.BlockID == 3)
+                                {
+                                    // Removing this block also clears its bottom edge sprite, and
+                                    // the neighbouring cell at 40/18 is given a single sprite
+                                    // directly.
+                                    rec.BlockID = 255;
+                                    rec.SpriteEdgeBtmID = 255;
+                                    Globals.Blocks.SetSpritesSingle(40, 18, 4, 0);
+                                }
+                                // fudge for block at 42/18
+                                if (rec.BlockPosX == 42 && rec.BlockPosY == 18)
+                                {
+                                    rec.SpriteEdgeSideLID = 0;
+                                }
+                                // and block at 41/19
+                                if (rec.BlockPosX == 41 && rec.BlockPosY == 19 && rec.BlockID == 0)
+                                {
+                                    rec.SpriteEdgeTopID = 0;
+                                }
+                            }
+                            Globals.Blocks.SetType(rec.BlockPosX, rec.BlockPosY, rec.BlockID, rec.PhysBlockType, rec.PhysBlockID, rec.PhysBlockEmColorID, rec.EnemiesSpawnID1, rec.EnemiesSpawnID2, rec.EnemiesSpawnID3, rec.EnemiesSpawnID4, rec.EnemiesSpawnID5, rec.EnemiesSpawnMultiplier, rec.EnemiesSpawnJail, rec.JaxerData);
+                            myInts[0] = rec.SpriteFaceID;
+                            myInts[1] = rec.SpriteEdgeTopID;
+                            myInts[2] = rec.SpriteEdgeBtmID;
+                            myInts[3] = rec.SpriteEdgeSideLID;
+                            myInts[4] = rec.SpriteEdgeSideRID;
+                            myInts[5] = rec.SpriteEdgeCrnTopOutLID;
+                            myInts[6] = rec.SpriteEdgeCrnTopOutRID;
+                            myInts[7] = rec.SpriteEdgeCrnTopInLID;
+                            myInts[8] = rec.SpriteEdgeCrnTopInRID;
+                            myInts[9] = rec.SpriteEdgeCrnBtmOutLID;
+                            myInts[10] = rec.SpriteEdgeCrnBtmOutRID;
+                            myInts[11] = rec.SpriteEdgeCrnBtmInLID;
+                            myInts[12] = rec.SpriteEdgeCrnBtmInRID;
+                            myInts[13] = rec.SpriteEdgeCrnDiagLID;
+                            myInts[14] = rec.SpriteEdgeCrnDiagRID;
+                            myInts[15] = rec.SpriteCrackID;
+                            myInts[16] = rec.SpriteItemID;
+                            Globals.Blocks.SetSprites(rec.BlockPosX, rec.BlockPosY, myInts);
+                            Globals.Blocks.SetCrackStage(rec.BlockPosX, rec.BlockPosY, rec.CrackStage);
+                            Globals.Blocks.SetItem(rec.BlockPosX, rec.BlockPosY, rec.ItemType, rec.ItemID);
+                        }
+                        Globals.Blocks.SetSeen(rec.BlockPosX, rec.BlockPosY, rec.Seen, false);
+                        if (rec.DoorPathDecalFaceID != 255)
+                        {
+                            Globals.Blocks.SetDoorPathDecal(rec.BlockPosX, rec.BlockPosY, rec.DoorPathDecalFaceID, rec.DoorPathDecalRot);
+                        }
+                        if (rec.MagneticPath != 255)
+                        {
+                            Globals.Blocks.SetMagPath(rec.BlockPosX, rec.BlockPosY, rec.MagneticPath);
+                        }
+                        if (rec.FixtureType != 255)
+                        {
+                            LevelController.FixtureData ofd = new LevelController.FixtureData();
+                            ofd.Type = rec.FixtureType;
+                            ofd.ID = rec.FixtureID;
+                            ofd.blockX = rec.BlockPosX;
+                            ofd.blockY = rec.BlockPosY;
+                            // The fixture's colours and intensity come from the fixtureData table,
+                            // indexed by FixtureType rather than by FixtureID.
+                            ofd.lightColor = fixtureData[rec.FixtureType].LightColor;
+                            ofd.particleStartColor = fixtureData[rec.FixtureType].ParticleStartColor;
+                            ofd.particleEndColor = fixtureData[rec.FixtureType].ParticleEndColor;
+                            ofd.lightColorIntensity = fixtureData[rec.FixtureType].LightColorIntensity;
+                            Globals.LevelController.TheFixtures.Add(ofd);
+                        }
+                        // Every field is reset to 255, which stands for unpopulated, so that
+                        // fields skipped by a 255 count read as empty in the next record. Seen
+                        // resets to false instead. The field index restarts at zero for the next
+                        // record.
+                        rec.BlockPosX = 255;
+                        rec.BlockPosY = 255;
+                        rec.BlockID = 255;
+                        rec.SpriteFaceID = 255;
+                        rec.SpriteEdgeTopID = 255;
+                        rec.SpriteEdgeBtmID = 255;
+                        rec.SpriteEdgeSideLID = 255;
+                        rec.SpriteEdgeSideRID = 255;
+                        rec.SpriteEdgeCrnTopOutLID = 255;
+                        rec.SpriteEdgeCrnTopOutRID = 255;
+                        rec.SpriteEdgeCrnTopInLID = 255;
+                        rec.SpriteEdgeCrnTopInRID = 255;
+                        rec.SpriteEdgeCrnBtmOutLID = 255;
+                        rec.SpriteEdgeCrnBtmOutRID = 255;
+                        rec.SpriteEdgeCrnBtmInLID = 255;
+                        rec.SpriteEdgeCrnBtmInRID = 255;
+                        rec.SpriteEdgeCrnDiagLID = 255;
+                        rec.SpriteEdgeCrnDiagRID = 255;
+                        rec.SpriteCrackID = 255;
+                        rec.SpriteItemID = 255;
+                        rec.CrackStage = 255;
+                        rec.ItemType = 255;
+                        rec.ItemID = 255;
+                        rec.FixtureType = 255;
+                        rec.FixtureID = 255;
+                        rec.PhysBlockType = 255;
+                        rec.PhysBlockID = 255;
+                        rec.WebType = 255;
+                        rec.PhysBlockEmColorID = 255;
+                        rec.DoorPathDecalFaceID = 255;
+                        rec.DoorPathDecalRot = 255;
+                        rec.MagneticPath = 255;
+                        rec.EnemiesSpawnID1 = 255;
+                        rec.EnemiesSpawnID2 = 255;
+                        rec.EnemiesSpawnID3 = 255;
+                        rec.EnemiesSpawnID4 = 255;
+                        rec.EnemiesSpawnID5 = 255;
+                        rec.EnemiesSpawnMultiplier = 255;
+                        rec.EnemiesSpawnJail = 255;
+                        rec.Seen = false;
+                        rec.JaxerData = 255;
+                        c = 0;
+                    }
+                    else if (buffer[b] == 255)
+                    {
+                        missing = true;
+                    }
+                    else if (missing)
+                    {
+                        // This advances the field index past the skipped fields. For example,
+                        // after three values c is 3, and the bytes 255, 5 move c to 8, so the next
+                        // value lands in SpriteEdgeCrnTopOutLID.
+                        c += (int)buffer[b];
+                        missing = false;
+                    }
+                    else
+                    {
+                        // The field index maps directly to the order in which fields are stored. A
+                        // value at an index above 40 matches no case and is dropped, but c still
+                        // advances.
+                        switch (c)
+                        {
+                            case 0:
+                                rec.BlockPosX = buffer[b];
+                                break;
+                            case 1:
+                                rec.BlockPosY = buffer[b];
+                                break;
+                            case 2:
+                                rec.BlockID = buffer[b];
+                                break;
+                            case 3:
+                                rec.SpriteFaceID = buffer[b];
+                                break;
+                            case 4:
+                                rec.SpriteEdgeTopID = buffer[b];
+                                break;
+                            case 5:
+                                rec.SpriteEdgeBtmID = buffer[b];
+                                break;
+                            case 6:
+                                rec.SpriteEdgeSideLID = buffer[b];
+                                break;
+                            case 7:
+                                rec.SpriteEdgeSideRID = buffer[b];
+                                break;
+                            case 8:
+                                rec.SpriteEdgeCrnTopOutLID = buffer[b];
+                                break;
+                            case 9:
+                                rec.SpriteEdgeCrnTopOutRID = buffer[b];
+                                break;
+                            case 10:
+                                rec.SpriteEdgeCrnTopInLID = buffer[b];
+                                break;
+                            case 11:
+                                rec.SpriteEdgeCrnTopInRID = buffer[b];
+                                break;
+                            case 12:
+                                rec.SpriteEdgeCrnBtmOutLID = buffer[b];
+                                break;
+                            case 13:
+                                rec.SpriteEdgeCrnBtmOutRID = buffer[b];
+                                break;
+                            case 14:
+                                rec.SpriteEdgeCrnBtmInLID = buffer[b];
+                                break;
+                            case 15:
+                                rec.SpriteEdgeCrnBtmInRID = buffer[b];
+                                break;
+                            case 16:
+                                rec.SpriteEdgeCrnDiagLID = buffer[b];
+                                break;
+                            case 17:
+                                rec.SpriteEdgeCrnDiagRID = buffer[b];
+                                break;
+                            case 18:
+                                rec.SpriteCrackID = buffer[b];
+                                break;
+                            case 19:
+                                rec.SpriteItemID = buffer[b];
+                                break;
+                            case 20:
+                                rec.CrackStage = buffer[b];
+                                break;
+                            case 21:
+                                rec.ItemType = buffer[b];
+                                break;
+                            case 22:
+                                rec.ItemID = buffer[b];
+                                break;
+                            case 23:
+                                rec.FixtureType = buffer[b];
+                                break;
+                            case 24:
+                                rec.FixtureID = buffer[b];
+                                break;
+                            case 25:
+                                rec.PhysBlockType = buffer[b];
+                                break;
+                            case 26:
+                                rec.PhysBlockID = buffer[b];
+                                break;
+                            case 27:
+                                rec.WebType = buffer[b];
+                                break;
+                            case 28:
+                                rec.PhysBlockEmColorID = buffer[b];
+                                break;
+                            case 29:
+                                rec.DoorPathDecalFaceID = buffer[b];
+                                break;
+                            case 30:
+                                rec.DoorPathDecalRot = buffer[b];
+                                break;
+                            case 31:
+                                rec.MagneticPath = buffer[b];
+                                break;
+                            case 32:
+                                rec.EnemiesSpawnID1 = buffer[b];
+                                break;
+                            case 33:
+                                rec.EnemiesSpawnID2 = buffer[b];
+                                break;
+                            case 34:
+                                rec.EnemiesSpawnID3 = buffer[b];
+                                break;
+                            case 35:
+                                rec.EnemiesSpawnID4 = buffer[b];
+                                break;
+                            case 36:
+                                rec.EnemiesSpawnID5 = buffer[b];
+                                break;
+                            case 37:
+                                rec.EnemiesSpawnMultiplier = buffer[b];
+                                break;
+                            case 38:
+                                rec.EnemiesSpawnJail = buffer[b];
+                                break;
+                            case 39:
+                                rec.Seen = (buffer[b] == 1 ? true : false);
+                                break;
+                            case 40:
+                                rec.JaxerData = buffer[b];
+                                break;
+                        }
+                        c++;
+                    }
+                }
+
+                bytesRead = fsFile.Read(buffer, 0, BUFFER_SIZE);
+            }
+            
+        }
+
+        if (fsFile != null)
+        {
+            fsFile.Close();
+        }
+    }
+    public void TableWriteInit(Consts.DB_INFO.Tables table, int gameID, int worldID)
+    {
+        // reset the local variables and open the given data file for writing
+        missing = 0;
+        // A gameID of -1 skips creating the folder, and the path is then resolved for that gameID
+        // by GetFilePath.
+        if (gameID != -1)
+        {
+            // Create database and game directory (without world directory this puts this data at the games level)
+            string gameParentFolder = GetGameFolder(gameID);
+            if (!System.IO.Directory.Exists(gameParentFolder))
+            {
+                try
+                {
+                    System.IO.Directory.CreateDirectory(gameParentFolder);
+                }
+                catch (Exception e)
+                {
+                    Utils.SetBuildTagForExceptionLogging("TableWriteInit1: " + e.HResult + "|" + e.Message + "|" + gameID + "|" + worldID + "|" + table + "|" + gameParentFolder + "|" + GetDriveSpace());
+                    Globals.StatsServer.UploadStats("TYPE99|007|" + table + "|" + gameParentFolder + "|" + GetDriveSpace() + "|" + e.Message);
+                    Utils.Log.Write("TableWriteInit1: " + gameID + "|" + worldID + "|" + table + "|" + gameParentFolder + "|" + GetDriveSpace() + "|" + e.Message + "|" + e.HResult);
+                    // A folder creation failure is logged and reported, then rethrown to the
+                    // caller.
+                    throw;
+                }
+            }
+        }
+        bool tryOpen = true;
+        // The file is retried immediately, with no delay or yield, for as long as a sharing
+        // violation persists, so this call blocks until the file is free.
+        while (tryOpen)
+        {
+            try
+            {
+                // File.Create truncates any existing file, so the table is always rewritten in
+                // full.
+                fileStreams[(int)table] = File.Create(GetFilePath(table, gameID, worldID));
+                tryOpen = false;
+            }
+            catch (Exception e)
+            {
+                if ((e.HResult & 0xFFFF) == Consts.Misc.ERROR_SHARING_VIOLATION)
+                {
+                    tryOpen = true;
+                }
+                else
+                {
+                    Utils.SetBuildTagForExceptionLogging("TableWriteInit2: " + e.HResult + "|" + e.Message + "|" + gameID + "|" + worldID + "|" + GetFilePath(table, gameID, worldID) + "|" + GetDriveSpace());
+                    Globals.StatsServer.UploadStats("TYPE99|009|" + table + "|" + GetFilePath(table, gameID, worldID) + "|" + GetDriveSpace() + "|" + e.Message);
+                    Utils.Log.Write("TableWriteInit2: " + gameID + "|" + worldID + "|" + GetFilePath(table, gameID, worldID) + "|" + GetDriveSpace() + "|" + e.Message + "|" + e.HResult);
+                    // On any other error, the stream slot for this table is left as it was.
+                    tryOpen = false;
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Errors while flushing or closing are logged and reported but not rethrown.
+    /// </summary>
+    public void TableWriteClose(Consts.DB_INFO.Tables table)
+    {
+        // flush and close the data file
+        try
+        {
+            fileStreams[(int)table].Flush();
+            fileStreams[(int)table].Close();
+            fileStreams[(int)table].Dispose();
+        }
+        catch (Exception e)
+        {
+            Utils.SetBuildTagForExceptionLogging("TableWriteClose: " + e.HResult + "|" + e.Message + "|" + GetFilePath(table, Globals.DataStoreGeneral.CurrGameID, Globals.DataStoreGeneral.CurrWorldID) + "|" + GetDriveSpace());
+            Globals.StatsServer.UploadStats("TYPE99|010|" + table + "|" + GetFilePath(table, Globals.DataStoreGeneral.CurrGameID, Globals.DataStoreGeneral.CurrWorldID) + "|" + GetDriveSpace() + "|" + e.Message);
+            Utils.Log.Write("TableWriteClose: " + GetFilePath(table, Globals.DataStoreGeneral.CurrGameID, Globals.DataStoreGeneral.CurrWorldID) + "|" + GetDriveSpace() + "|" + e.Message + "|" + e.HResult);
+        }
+    }
+    
+    /// <summary>
+    /// This merges a partial record into the stored one and rewrites the file. If the file has
+    /// several records, the last one read becomes the base. Every property of data that is non-null
+    /// replaces the stored value, and null properties keep the stored value. Game and settings data
+    /// are written at the game level with worldID -1, while world data uses the given worldID.
+    /// Tables not listed here are left untouched.
+    /// </summary>
+    public void TableUpdateData(Consts.DB_INFO.Tables table, System.Object data, int gameID, int worldID)
+    {
+        PropertyInfo[] pi;
+        PropertyInfo p;
+        System.Object val;
+        switch (table)
+        {
+            case Consts.DB_INFO.Tables.GameData:
+                DataFields.GameData gamedata = new DataFields.GameData();
+                foreach (DataFields.GameData gameRec in ReadDataFile(table, null, gameID, worldID))
+                {
+                    gamedata = gameRec;
+                }
+                DataFields.GameData gameRecDataBack = data as DataFields.GameData;
+                pi = typeof(DataFields.GameData).GetProperties();
+                for (int i = 0; i < pi.Length; i++)
+                {
+                    // This looks up the same property as pi[i], by name.
+                    p = typeof(DataFields.GameData).GetProperty(pi[i].Name);
+                    val = p.GetValue(gameRecDataBack, null);
+                    if (val != null)
+                    {
+                        pi[i].SetValue(gamedata, val, null);
+                    }
+                }
+                TableWriteInit(table, gameID, -1);
+                TableWriteData(table, gamedata);
+                TableWriteClose(table);
+                break;
+            case Consts.DB_INFO.Tables.SettingsData:
+                DataFields.SettingsData settingsData = new DataFields.SettingsData();
+                foreach (DataFields.SettingsData settingsRec in ReadDataFile(table, null, gameID, worldID))
+                {
+                    settingsData = settingsRec;
+                }
+                DataFields.SettingsData settingsRecDataBack = data as DataFields.SettingsData;
+                pi = typeof(DataFields.SettingsData).GetProperties();
+                for (int i = 0; i < pi.Length; i++)
+                {
+                    p = typeof(DataFields.SettingsData).GetProperty(pi[i].Name);
+                    val = p.GetValue(settingsRecDataBack, null);
+                    if (val != null)
+                    {
+                        pi[i].SetValue(settingsData, val, null);
+                    }
+                }
+                TableWriteInit(table, gameID, -1);
+                TableWriteData(table, settingsData);
+                TableWriteClose(table);
+                break;
+            case Consts.DB_INFO.Tables.GameWorldData:
+                DataFields.GameWorldData gameData = new DataFields.GameWorldData();
+                foreach (DataFields.GameWorldData gameRec in ReadDataFile(table, null, gameID, worldID))
+                {
+                    gameData = gameRec;
+                }
+                DataFields.GameWorldData gameRecData = data as DataFields.GameWorldData;
+                pi = typeof(DataFields.GameWorldData).GetProperties();
+                for (int i = 0; i < pi.Length; i++)
+                {
+                    p = typeof(DataFields.GameWorldData).GetProperty(pi[i].Name);
+                    val = p.GetValue(gameRecData, null);
+                    if (val != null)
+                    {
+                        pi[i].SetValue(gameData, val, null);
+                    }
+                }
+                TableWriteInit(table, gameID, worldID);
+                TableWriteData(table, gameData);
+                TableWriteClose(table);
+                break;
+        }
+    }
+
+    private string getErrorPath(Consts.DB_INFO.Tables table)
+    {
+        // set up gameID and worldID for error logging
+        int gameID = -1;
+        int worldID = -1;
+        // The explicit bool conversion uses Unity's object check, so a destroyed DataStoreGeneral
+        // also falls back to -1 for both IDs.
+        if ((bool)Globals.DataStoreGeneral)
+        {
+            gameID = Globals.DataStoreGeneral.CurrGameID;
+            worldID = Globals.DataStoreGeneral.CurrWorldID;
+        }
+        return GetFilePath(table, gameID, worldID);
+    }
+
+}

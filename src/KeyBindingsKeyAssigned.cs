@@ -1,0 +1,26 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+/// <summary>
+/// Click target on the keyboard/mouse column of a key row. It is ignored while that row's keyboard
+/// binding is disabled.
+/// </summary>
+public class KeyBindingsKeyAssigned : MonoBehaviour, IPointerClickHandler
+{
+    public KeyBindings ThePanel;
+    public GameObject TheKey;
+
+    public void OnPointerClick(PointerEventData eventData)
+    {
+        if (!TheKey.GetComponent<KeyBindingsKeyButton>().KeyDisabled)
+        {
+            if (eventData.button == PointerEventData.InputButton.Left)
+            {
+                TheKey.GetComponent<KeyBindingsKeyButton>().SelectButton();
+                // The row's sibling index is the key index the panel binds.
+                ThePanel.GetBindKey(TheKey.transform.GetSiblingIndex());
+            }
+        }
+
+    }
+}
