@@ -2,7 +2,7 @@ using UnityEngine;
 
 
 
-public static class Consts{
+public static partial class Consts{
 
     /// <summary>
     /// The neighbours form a 3x3 grid in row-major order, so value = row * 3 + column. CenterCenter
@@ -112,7 +112,7 @@ public static class Consts{
 		}
 	}
 
-	public static class DB_INFO{
+	public static partial class DB_INFO{
 		/// <summary>
 		/// Members with "= n" pin their value, and every other member counts on from the one before
 		/// it. So GameGridData is 0, SpriteData 3, GameItemStatsData 12, GameMiscStatsData 26 and

@@ -412,6 +412,7 @@ public static partial class Consts
 			public const int BACKGROUND		= 0;
 			public const int FOREGROUND		= 1;
 			public const int MINI_BOSS		= 2;
+			public const int ALIEN2			= 3;
 		}
 		#endregion
 

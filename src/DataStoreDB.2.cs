@@ -1,4 +1,4 @@
-using Consts.DB_INFO;
+using static Consts.DB_INFO;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Consts;
+using static Consts;
 using System.IO;
 using System.Runtime.InteropServices;
 using static DataStoreDB.DataFields;
@@ -479,10 +479,10 @@ public partial class DataStoreDB : MonoBehaviour
                                 int itemindexmapzz = tmpItemIndexPack;
                                 // A fossil is shown as a dig site, indexed by its animal rather
                                 // than by the fossil's own index.
-                                if (tmpItemIDPack == (int)Consts.Item.Type.Fossil) //Fossil dig site
+                                if (tmpItemIDPack == Consts.INVENT.ITEM_TYPES.FOSSIL) //Fossil dig site
                                 {
                                     itemidmap = (int)WorldMap.PlanetType.FossilDigSite;
-                                    itemindexmapzz = Globals.DataStoreInventory.GetItem((int)Consts.Item.Type.Fossil, tmpItemIndexPack).FossilAnimal;
+                                    itemindexmapzz = Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.FOSSIL, tmpItemIndexPack).FossilAnimal;
                                 }
                                 Globals.GUIController._WorldMap.AddPlanetItems(itemidmap, itemindexmapzz, tmpItemPosX, tmpItemPosY);
                             }

@@ -396,7 +396,7 @@ public partial class DataStoreDB : MonoBehaviour
             fsFile.Close();
         }
     }
-    public void TableWriteInit(Consts.DB_INFO.Tables table, int gameID, int worldID)
+    public void TableWriteInit(Consts.DB_INFO.Tables table, int gameID = -1, int worldID = -1)
     {
         // reset the local variables and open the given data file for writing
         missing = 0;
@@ -480,7 +480,7 @@ public partial class DataStoreDB : MonoBehaviour
     /// are written at the game level with worldID -1, while world data uses the given worldID.
     /// Tables not listed here are left untouched.
     /// </summary>
-    public void TableUpdateData(Consts.DB_INFO.Tables table, System.Object data, int gameID, int worldID)
+    public void TableUpdateData(Consts.DB_INFO.Tables table, System.Object data, int gameID = -1, int worldID = -1)
     {
         PropertyInfo[] pi;
         PropertyInfo p;

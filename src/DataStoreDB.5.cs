@@ -3,7 +3,7 @@ using System.IO;
 using System.Text;
 using System.Globalization;
 using UnityEngine;
-using Consts;
+using static Consts;
 
 // class to test transaction based interface to FileStreams Database.
 public partial class DataStoreDB : MonoBehaviour {

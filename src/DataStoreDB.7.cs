@@ -384,6 +384,9 @@ public partial class DataStoreDB : MonoBehaviour
             public byte PhysBlockType = 255;
             public byte PhysBlockID = 255;
             public byte PuzzleGroupID = 255;
+
+            // Field numbers in record order
+            public enum Fields { BlockPosX, BlockPosY, BlockID, SpriteFaceID, SpriteEdgeTopID, SpriteEdgeBtmID, SpriteEdgeSideLID, SpriteEdgeSideRID, SpriteEdgeCrnTopOutLID, SpriteEdgeCrnTopOutRID, SpriteEdgeCrnTopInLID, SpriteEdgeCrnTopInRID, SpriteEdgeCrnBtmOutLID, SpriteEdgeCrnBtmOutRID, SpriteEdgeCrnBtmInLID, SpriteEdgeCrnBtmInRID, SpriteEdgeCrnDiagLID, SpriteEdgeCrnDiagRID, SpriteCrackID, SpriteItemID, PhysBlockType, PhysBlockID, PuzzleGroupID }
         };
     }
     

@@ -1,4 +1,4 @@
-using Consts;
+using static Consts;
 using System;
 using System.Collections;
 using System.Collections.Generic;

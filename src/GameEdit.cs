@@ -320,7 +320,7 @@ public class GameEdit : MonoBehaviour
 		Globals.GUIController.FocusRect.SetActive(false);
 
 		// set selected diff
-		foreach (var data in Globals.DataStoreDB.ReadDataFile(Consts.DB_INFO.Tables.GameData, null, Globals.MainMenuGameSelect.GetSelectedGameID(), -1))
+		foreach (DataStoreDB.DataFields.GameData data in Globals.DataStoreDB.ReadDataFile(Consts.DB_INFO.Tables.GameData, null, Globals.MainMenuGameSelect.GetSelectedGameID(), -1))
 		{
 			// Stored level to button index: level n maps to button n+1, and level 4 maps to button
 			// 0 (Zen). E.g. stored 1 gives button 2 (Normal). If no rows come back, the previous

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using Consts;
+using static Consts;
 using System.Collections;
 using TMPro;
 
@@ -111,7 +111,7 @@ public class KeyBindings : MonoBehaviour
 	{
 		// The wait lasts as long as the click sound, so a button's action runs only after its
 		// sound has finished.
-		WFSR = new WaitForSecondsRealtime(Globals.SoundController.GetLength(Consts.SOUND_INFO.IDS.BUTTON_CLICK_GENERAL));
+		WFSR = new WaitForSecondsRealtime(Globals.SoundController.GetLength((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL));
 	}
 
 	
@@ -154,22 +154,22 @@ public class KeyBindings : MonoBehaviour
 
 		if (button == -1)
 		{
-			ret = Consts.UI_INFO.KEY_UNBOUND;
+			ret = Consts.KEY_BINDINGS.UNBOUND;
 		}
 		else
 		{
 			// Sprite indexes are shifted by PS_OFFSET when the type is XBOX. The base numbering
 			// therefore refers to the non-XBOX sprite set.
-			if (Globals.DataStoreGeneral.ControllerType == Consts.CONTROLLERS.XBOX)
+			if (Globals.DataStoreGeneral.ControllerType == Consts.CONTROLLERS.TYPES.XBOX)
 			{
-				offset = Consts.CONTROLLERS.PS_OFFSET;
+				offset = Consts.CONTROLLERS.MSG_SPRITES.PS4_SPRITE_OFFSET;
 			}
 			// A modifier is shown first as "<mod> + <button>". A value of -1 means no modifier.
 			if (buttonMod != -1)
 			{
-				ret = $"{Consts.CONTROLLERS.TEXTMESH_SPRITE_BEGIN}{buttonMod + offset}{Consts.CONTROLLERS.TEXTMESH_SPRITE_END} + ";
+				ret = string.Format(Consts.CONTROLLERS.MSG_SPRITES.DESC_MOD, buttonMod + offset);
 			}
-			ret += $"{Consts.CONTROLLERS.TEXTMESH_SPRITE_BEGIN}{button + offset}{Consts.CONTROLLERS.TEXTMESH_SPRITE_END}";
+			ret += string.Format(Consts.CONTROLLERS.MSG_SPRITES.DESC, button + offset);
 		}
 
 		return ret;
@@ -187,7 +187,7 @@ public class KeyBindings : MonoBehaviour
 		// up a button index.
 		if (m == -3)
 		{
-			ret = Consts.UI_INFO.KEY_UNBOUND;
+			ret = Consts.KEY_BINDINGS.UNBOUND;
 		}
 		else if (extend)
 		{
@@ -229,7 +229,7 @@ public class KeyBindings : MonoBehaviour
 
 		if (k == KeyCode.None)
 		{
-			ret = Consts.UI_INFO.KEY_UNBOUND;
+			ret = Consts.KEY_BINDINGS.UNBOUND;
 		}
 		else
 		{
@@ -282,11 +282,11 @@ public class KeyBindings : MonoBehaviour
 		//////
 		//	pressed either tab key
 		//////
-		if ((Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Tab)) || (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON_LD)) || (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON_RD)) || ((CurrTabGroup != KeyBindings.TAB_GROUPS.KEYS) && (Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.DownArrow) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow))))
+		if ((Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Tab)) || (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.LT)) || (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.RT)) || ((CurrTabGroup != KeyBindings.TAB_GROUPS.KEYS) && (Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.DownArrow) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow))))
 		{
 			// Shift, up arrow or the left bumper step backwards. Any other tab trigger steps
 			// forwards.
-			if (Input.GetKey(KeyCode.LeftShift) || Input.GetKey(KeyCode.RightShift) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow) || Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON_LD))
+			if (Input.GetKey(KeyCode.LeftShift) || Input.GetKey(KeyCode.RightShift) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow) || Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.LT))
 			{
 				ChangeTabIndex(-1);
 			}
@@ -490,7 +490,7 @@ public class KeyBindings : MonoBehaviour
 		//////
 		//	pressed the controller bind button?
 		//////
-		if (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON_X))
+		if (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.X))
 		{
 			DisablePanel();
 			GetBindKey(SelectedKey);
@@ -500,7 +500,7 @@ public class KeyBindings : MonoBehaviour
 		//////
 		//	pressed the controller unbind button?
 		//////
-		if (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON_Y))
+		if (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.Y))
 		{
 			DisablePanel();
 			UnBindKey(SelectedKey);
@@ -510,7 +510,7 @@ public class KeyBindings : MonoBehaviour
 		//////
 		//	pressed the controller reset button?
 		//////
-		if (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON_SELECT))
+		if (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.BACK))
 		{
 			DisablePanel();
 			ResetKeys();
@@ -520,7 +520,7 @@ public class KeyBindings : MonoBehaviour
 		//////
 		//	pressed the controller twin stick button?
 		//////
-		if (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON_START))
+		if (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.EXTRA))
 		{
 			DisablePanel();
 			SetTwinStick();
@@ -529,7 +529,7 @@ public class KeyBindings : MonoBehaviour
 		//////
 		//	pressed the controller ok button?
 		//////
-		if (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON_A))
+		if (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.A))
 		{
 			DisablePanel();
 			SaveKeys();
@@ -873,7 +873,7 @@ public class KeyBindings : MonoBehaviour
 				ControllerDisablePanel2.SetActive(false);
 				ControllerDisablePanel3.SetActive(true);
 				// An open bind prompt is closed once controller input is no longer usable.
-				if (Globals.GUIController.IsPanelOpen(PANEL_INFO.KEY_BIND_SET))
+				if (Globals.GUIController.IsPanelOpen(GUI_PANELS.KEY_BIND_SET))
 				{
 					Globals.GUIController._KeyBindSet.GetComponent<KeyBindSet>().CloseWindow();
 				}
@@ -900,7 +900,7 @@ public class KeyBindings : MonoBehaviour
 			ControllerDisablePanel.SetActive(true);
 			ControllerDisablePanel2.SetActive(true);
 			ControllerDisablePanel3.SetActive(false);
-			if (Globals.GUIController.IsPanelOpen(PANEL_INFO.KEY_BIND_SET))
+			if (Globals.GUIController.IsPanelOpen(GUI_PANELS.KEY_BIND_SET))
 			{
 				Globals.GUIController._KeyBindSet.GetComponent<KeyBindSet>().CloseWindow();
 			}
@@ -929,13 +929,13 @@ public class KeyBindings : MonoBehaviour
 		if (Globals.DataStoreGeneral.IsControllerActive())
 		{
 			var		offset = 0;
-			if (Globals.DataStoreGeneral.ControllerType == Consts.CONTROLLERS.XBOX)
+			if (Globals.DataStoreGeneral.ControllerType == Consts.CONTROLLERS.TYPES.XBOX)
 			{
-				offset = Consts.CONTROLLERS.PS_OFFSET;
+				offset = Consts.CONTROLLERS.MSG_SPRITES.PS4_SPRITE_OFFSET;
 			}
 			// The help text uses sprite indexes 8, 10 and 11, shifted by the same offset as the
 			// binding icons.
-			TheHelpText.text = $"Change fields with {Consts.CONTROLLERS.TEXTMESH_SPRITE_BEGIN}{8+offset}{Consts.CONTROLLERS.TEXTMESH_SPRITE_END} & {Consts.CONTROLLERS.TEXTMESH_SPRITE_BEGIN}{10+offset}{Consts.CONTROLLERS.TEXTMESH_SPRITE_END}. Toggle checkboxes & sliders with {Consts.CONTROLLERS.TEXTMESH_SPRITE_BEGIN}{11+offset}{Consts.CONTROLLERS.TEXTMESH_SPRITE_END} left/right.";
+			TheHelpText.text = $"Change fields with {string.Format(Consts.CONTROLLERS.MSG_SPRITES.DESC, 8+offset)} & {string.Format(Consts.CONTROLLERS.MSG_SPRITES.DESC, 10+offset)}. Toggle checkboxes & sliders with {string.Format(Consts.CONTROLLERS.MSG_SPRITES.DESC, 11+offset)} left/right.";
 			TheHelpText.transform.parent.gameObject.SetActive(true);
 		}
 		else
@@ -969,7 +969,7 @@ public class KeyBindings : MonoBehaviour
 	public void ButtonAction()
 	{
 		DisablePanel();
-		Globals.SoundController.PlaySound(Consts.SOUND_INFO.IDS.BUTTON_CLICK_GENERAL);
+		Globals.SoundController.PlaySound((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL);
 		StartCoroutine(ButtonActionInternal());
 	}
 
@@ -1096,7 +1096,7 @@ public class KeyBindings : MonoBehaviour
 		//	display element
 		//////
 		WaitForButtonUp = -1;
-		Globals.GUIController.DisplayPanel(Consts.PANEL_INFO.KEY_BIND_SET);
+		Globals.GUIController.DisplayPanel(Consts.GUI_PANELS.KEY_BIND_SET);
 	}
 
 

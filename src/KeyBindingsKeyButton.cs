@@ -31,6 +31,12 @@ public class KeyBindingsKeyButton : MonoBehaviour, IPointerEnterHandler, IPointe
     public int ControllerButton = -1; // controller button for this row and MOD
     public int ControllerButtonMod = -1; // mod for the controller button
 
+    // Mouse codes of GetDescMouse: -3 is unbound
+    public static class MOUSE
+    {
+        public const int UNBOUND = -3;
+    }
+
     // Used when myself has returned a key
     public void SetKeyVal(KeyCode k)
     {        

@@ -90,7 +90,7 @@ public class MainMenuGSButton : MonoBehaviour, IPointerEnterHandler, IPointerExi
 		{
             if (ButtonType == (int)BUTTONS.CLOSE)
 			{
-				Globals.SoundController.PlaySound((int)Consts.sounds.BUTTON_OTHER_2);
+				Globals.SoundController.PlaySound((int)SoundController.SOUNDS.BUTTON_OTHER_2);
 				// CLOSE never reaches ClickButton, so it never triggers ButtonAction.
 				ThePanel.CloseWindow(true);
 			}
@@ -108,19 +108,19 @@ public class MainMenuGSButton : MonoBehaviour, IPointerEnterHandler, IPointerExi
 		{
 			case (int)BUTTONS.LOAD_GAME:
                 // The second argument is true only for rename and edit.
-                ThePanel.ChangeTabGroup((int)Consts.MMGSPanelStates.GAME_SELECTED, false);
+                ThePanel.ChangeTabGroup(MainMenuGameSelect.TAB_GROUPS.LOAD, false);
                 break;
             case (int)BUTTONS.REMOVE_GAME:
-                ThePanel.ChangeTabGroup((int)Consts.MMGSPanelStates.REMOVE_GAME, false);
+                ThePanel.ChangeTabGroup(MainMenuGameSelect.TAB_GROUPS.REMOVE, false);
                 break;
             case (int)BUTTONS.RENAME_GAME:
-                ThePanel.ChangeTabGroup((int)Consts.MMGSPanelStates.RENAME_GAME, true);
+                ThePanel.ChangeTabGroup(MainMenuGameSelect.TAB_GROUPS.RENAME, true);
                 break;
             case (int)BUTTONS.EDIT_GAME:
-                ThePanel.ChangeTabGroup((int)Consts.MMGSPanelStates.EDIT_MODE, true);
+                ThePanel.ChangeTabGroup(MainMenuGameSelect.TAB_GROUPS.EDIT_DIFF, true);
                 break;
             case (int)BUTTONS.CANCEL:
-                ThePanel.ChangeTabGroup((int)Consts.MMGSPanelStates.CANCEL, false);
+                ThePanel.ChangeTabGroup(MainMenuGameSelect.TAB_GROUPS.CANCEL, false);
                 break;
 		}
         

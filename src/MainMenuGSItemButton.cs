@@ -100,7 +100,7 @@ public class MainMenuGSItemButton : MonoBehaviour, IPointerEnterHandler, IPointe
 		if (eventData.button == PointerEventData.InputButton.Left)
 		{
 			// We must go back to the selecting state
-			ThePanel.ChangeTabGroup((int)Consts.MMGSPanelStates.NO_GAME_SELECTED, false);
+			ThePanel.ChangeTabGroup(MainMenuGameSelect.TAB_GROUPS.GAMES, false);
 
 			// Two left clicks within 0.5 seconds load the game; the first click of a pair still
 			// selects and plays a sound.
@@ -114,7 +114,7 @@ public class MainMenuGSItemButton : MonoBehaviour, IPointerEnterHandler, IPointe
 				// double click.
 				timeLastClicked = Time.time;
 
-				Globals.SoundController.PlaySound((int)Consts.sounds.BUTTON_OTHER_2);
+				Globals.SoundController.PlaySound((int)SoundController.SOUNDS.BUTTON_OTHER_2);
 				ClickButton();
 			}
 		}
@@ -134,13 +134,13 @@ public class MainMenuGSItemButton : MonoBehaviour, IPointerEnterHandler, IPointe
 	void DoubleClick()
 	{
 		// Sets the state directly, without ChangeTabGroup, then lets the panel act on it.
-		ThePanel.CurrTabGroup = (int)Consts.MMGSPanelStates.GAME_SELECTED;
+		ThePanel.CurrTabGroup = MainMenuGameSelect.TAB_GROUPS.LOAD;
 		ThePanel.ButtonAction();
 	}
 
 	public void ClickButton()
 	{
-		if (ThePanel.CurrTabGroup == (int)Consts.MMGSPanelStates.NO_GAME_SELECTED)
+		if (ThePanel.CurrTabGroup == MainMenuGameSelect.TAB_GROUPS.GAMES)
 		{
 			Outline.color = Globals.GUIController.OrangeLightColor;
 		}

@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
@@ -428,7 +429,7 @@ public class MainMenuGameSelect : MonoBehaviour, IPointerClickHandler
             // parsed as the game ID, so a name whose tail is not numeric throws here.
             int gameID = int.Parse(saveDir.Substring(saveDir.Length - 5));
 
-            List<DataStoreDB.DataFields.GameData> gameDBData = Globals.DataStoreDB.ReadDataFile(Consts.DB_INFO.Tables.GameData, null, gameID);
+            IEnumerable gameDBData = Globals.DataStoreDB.ReadDataFile(Consts.DB_INFO.Tables.GameData, null, gameID);
 
             foreach (DataStoreDB.DataFields.GameData gameData in gameDBData)
             {

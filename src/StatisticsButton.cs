@@ -72,7 +72,7 @@ public class StatisticsButton : MonoBehaviour, IPointerEnterHandler, IPointerExi
 
     public void ClickButton()
     {
-        Globals.SoundController.PlaySound(Consts.Sound.BUTTONCLICK_0);
+        Globals.SoundController.PlaySound((int)SoundController.SOUNDS.BUTTONCLICK_0);
         ThePanel.CloseWindow();
     }
 

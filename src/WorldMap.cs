@@ -7,6 +7,12 @@ using UnityEngine.UI;
 
 public class WorldMap : MonoBehaviour
 {
+    // Map item types that are not inventory types: a fossil shows as a dig site of its animal
+    public enum PlanetType
+    {
+        FossilDigSite = Consts.INVENT.ITEM_TYPES.FOSSIL_ANIMALS
+    }
+
     /// <summary>
     /// This class is used for the Teleporter Icon on the Ship Map Panel, which
     /// is the globe in the middle of the Ship.

@@ -23,7 +23,7 @@ public class AuraTFrozenItem : MonoBehaviour
 		if (!unFrozen)
 		{
 			if (Globals.DataStoreGeneral.TerratorsKilled > 0 ||
-				Globals.LevelController.TerratorSpawner.IsTerratorActive(Consts.TERRATOR_TYPE.TERRATOR_TYPE_ALIEN2))
+				Globals.LevelController.TerratorSpawner.IsTerratorActive(Consts.TERRATOR.TYPE.ALIEN2))
 			{
 				if (Vector2.Distance(Globals.PlayerController.PlayerInfo.CachePlayerTransform.position, transform.position) < 3)
 				{

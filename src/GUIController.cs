@@ -1,0 +1,456 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using TMPro;
+using XboxCtrlrInput;
+
+/// <summary>
+/// The UI hub: opens panels by name, keeps the stack of modal windows, shows the info box and
+/// reads keyboard and controller input for the windows.
+/// </summary>
+public partial class GUIController : MonoBehaviour
+{
+	public Color AchievementTextGrey;
+	public Color BackgroundLightColor;
+	public Color BackgroundVeryDarkColor;
+	public Color GreenColor;
+	public Color GreenDisabledColor;
+	public Color KeyBindingControllerPanelDisabledColor;
+	public Color OrangeDarkColor;
+	public Color OrangeLightColor;
+	public Color OrangeMediumColor;
+
+	public Material MatGradientUI;
+	public Material MatGradientUIGameDiff;
+	public Material MatGradientUILight;
+	public Material MatGradientUIWheel;
+	public Material MatGradientUIWheelDark;
+	public Material MatGradientUIWheelLight;
+	public Material MatGreyScale;
+	public Sprite Outline2px;
+	public Sprite Outline5px;
+	public Sprite[] AchievementIcons;
+
+	public GameObject mainCanvas;
+	public GameObject ScreenScalerUI;
+	public GameObject FocusRect;
+	public GameObject UIHighlighterContainer;
+	public GameObject prefabWorldMapIconsItem;
+	public GameObject prefabWorldMapIconsItemTitle;
+
+	// Panels
+	public GameObject _MainMenu;
+	public GameObject _KeyBindings;
+	public GameObject _KeyBindSet;
+	public MainMenuSettings _Settings;
+	public WorldMap _WorldMap;
+	public GameObject _GameDifficulty;
+	public GameObject _GameEdit;
+	public GameObject _Statistics;
+	public GameObject _DevConsole;
+	public GameObject _Demo;
+	public GameObject _GDPRDemo;
+	public GameObject _GDPRTesting;
+
+	// The info box of DisplayModalInfo: its text and its buttons
+	public GameObject _InfoBox;
+	public TextMeshProUGUI InfoBoxText;
+	public InfoBoxButton[] InfoBoxButtons;
+
+	public KeyBinding[] SettingsKeyBindings;
+	public ControllerButtonSet[] ControllerButtons;
+	public bool[,] ControllerButtonsUsed;
+	public bool CursorVisible = true;
+
+	/// <summary>
+	/// Where each controller button id (Consts.CONTROLLERS.BUTTON) comes from: a joystick button,
+	/// or an axis (Consts.CONTROLLERS.UNITY_INPUT_NAMES.AXIS_TYPES) pushed past half way in the
+	/// given direction.
+	/// </summary>
+	public static readonly Dictionary<int, KeyCode> ControllerButtonKeys = new Dictionary<int, KeyCode>
+	{
+		{ Consts.CONTROLLERS.BUTTON.A, KeyCode.JoystickButton0 }, { Consts.CONTROLLERS.BUTTON.B, KeyCode.JoystickButton1 },
+		{ Consts.CONTROLLERS.BUTTON.X, KeyCode.JoystickButton2 }, { Consts.CONTROLLERS.BUTTON.Y, KeyCode.JoystickButton3 },
+		{ Consts.CONTROLLERS.BUTTON.LB, KeyCode.JoystickButton4 }, { Consts.CONTROLLERS.BUTTON.RB, KeyCode.JoystickButton5 },
+		{ Consts.CONTROLLERS.BUTTON.BACK, KeyCode.JoystickButton6 }, { Consts.CONTROLLERS.BUTTON.EXTRA, KeyCode.JoystickButton7 },
+		{ Consts.CONTROLLERS.BUTTON.STICK_L, KeyCode.JoystickButton8 }, { Consts.CONTROLLERS.BUTTON.STICK_R, KeyCode.JoystickButton9 }
+	};
+	public static readonly Dictionary<int, int[]> ControllerButtonAxes = new Dictionary<int, int[]>
+	{
+		{ Consts.CONTROLLERS.BUTTON.DPAD_D, new[] { Consts.CONTROLLERS.UNITY_INPUT_NAMES.AXIS_TYPES.DPAD_V, -1 } },
+		{ Consts.CONTROLLERS.BUTTON.DPAD_L, new[] { Consts.CONTROLLERS.UNITY_INPUT_NAMES.AXIS_TYPES.DPAD_H, -1 } },
+		{ Consts.CONTROLLERS.BUTTON.DPAD_R, new[] { Consts.CONTROLLERS.UNITY_INPUT_NAMES.AXIS_TYPES.DPAD_H, 1 } },
+		{ Consts.CONTROLLERS.BUTTON.DPAD_U, new[] { Consts.CONTROLLERS.UNITY_INPUT_NAMES.AXIS_TYPES.DPAD_V, 1 } },
+		{ Consts.CONTROLLERS.BUTTON.LT, new[] { Consts.CONTROLLERS.UNITY_INPUT_NAMES.AXIS_TYPES.TRIGGER_L, 1 } },
+		{ Consts.CONTROLLERS.BUTTON.RT, new[] { Consts.CONTROLLERS.UNITY_INPUT_NAMES.AXIS_TYPES.TRIGGER_R, 1 } },
+		{ Consts.CONTROLLERS.BUTTON.STICK_LD, new[] { Consts.CONTROLLERS.UNITY_INPUT_NAMES.AXIS_TYPES.STICK_LV, -1 } },
+		{ Consts.CONTROLLERS.BUTTON.STICK_LL, new[] { Consts.CONTROLLERS.UNITY_INPUT_NAMES.AXIS_TYPES.STICK_LH, -1 } },
+		{ Consts.CONTROLLERS.BUTTON.STICK_LR, new[] { Consts.CONTROLLERS.UNITY_INPUT_NAMES.AXIS_TYPES.STICK_LH, 1 } },
+		{ Consts.CONTROLLERS.BUTTON.STICK_LU, new[] { Consts.CONTROLLERS.UNITY_INPUT_NAMES.AXIS_TYPES.STICK_LV, 1 } },
+		{ Consts.CONTROLLERS.BUTTON.STICK_RD, new[] { Consts.CONTROLLERS.UNITY_INPUT_NAMES.AXIS_TYPES.STICK_RV, -1 } },
+		{ Consts.CONTROLLERS.BUTTON.STICK_RL, new[] { Consts.CONTROLLERS.UNITY_INPUT_NAMES.AXIS_TYPES.STICK_RH, -1 } },
+		{ Consts.CONTROLLERS.BUTTON.STICK_RR, new[] { Consts.CONTROLLERS.UNITY_INPUT_NAMES.AXIS_TYPES.STICK_RH, 1 } },
+		{ Consts.CONTROLLERS.BUTTON.STICK_RU, new[] { Consts.CONTROLLERS.UNITY_INPUT_NAMES.AXIS_TYPES.STICK_RV, 1 } }
+	};
+
+	private readonly List<GameObject> modals = new List<GameObject>();
+	private Action[] infoBoxActions;
+	private int infoBoxSelected;
+	private int infoBoxCancel;
+	private Action controllerPlugin;
+	private readonly bool[] controllerHeldLastFrame = new bool[Consts.CONTROLLERS.BUTTON.LAST_BUTTON + 1];
+
+	private void Awake()
+	{
+		Globals.GUIController = this;
+		ControllerButtonsUsed = new bool[ControllerButtons.Length, 16];
+	}
+
+	private void Update()
+	{
+		// A controller plugged in or out tells every window that asked for it
+		bool pluggedIn = Array.Exists(Input.GetJoystickNames(), n => !string.IsNullOrEmpty(n));
+		if (pluggedIn != Globals.DataStoreGeneral.ControllerPluggedIn)
+		{
+			Globals.DataStoreGeneral.ControllerPluggedIn = pluggedIn;
+			if (pluggedIn)
+				Globals.DataStoreGeneral.ControllerType = Array.Exists(Input.GetJoystickNames(), n => n.Contains("Wireless Controller")) ? Consts.CONTROLLERS.TYPES.PS : Consts.CONTROLLERS.TYPES.XBOX;
+			controllerPlugin?.Invoke();
+		}
+
+		if (_InfoBox.activeSelf && modals.Count > 0 && modals[modals.Count - 1] == _InfoBox)
+			InfoBoxInput();
+	}
+
+	private void LateUpdate()
+	{
+		for (int i = 0; i < controllerHeldLastFrame.Length; i++)
+			controllerHeldLastFrame[i] = ControllerHeld(i);
+	}
+
+	#region Panels
+	public void DisplayPanel(string panel)
+	{
+		switch (panel)
+		{
+			case Consts.GUI_PANELS.GAME_DIFFICULTY: _GameDifficulty.GetComponent<GameDifficulty>().OpenWindow(); break;
+			case Consts.GUI_PANELS.GAME_EDIT: _GameEdit.GetComponent<GameEdit>().OpenWindow(); break;
+			case Consts.GUI_PANELS.KEY_BINDINGS: _KeyBindings.GetComponent<KeyBindings>().OpenWindow(false); break;
+			case Consts.GUI_PANELS.DEV_CONSOLE: _DevConsole.GetComponent<DevConsole>().OpenWindow(); break;
+			case Consts.GUI_PANELS.WORLD_MAP: _WorldMap.OpenWindow(); break;
+			case Consts.GUI_PANELS.DEMO: _Demo.GetComponent<DEMO>().OpenWindow(); break;
+			default: Debug.LogWarning($"DisplayPanel: no panel {panel}"); break;
+		}
+	}
+
+	public void DisplayPanelArgs(string panel, int arg1, int arg2 = 0)
+	{
+		DisplayPanel(panel);
+	}
+
+	public bool IsPanelOpen(string panel)
+	{
+		GameObject go = null;
+		switch (panel)
+		{
+			case Consts.GUI_PANELS.MAIN_MENU: go = _MainMenu; break;
+			case Consts.GUI_PANELS.GAME_DIFFICULTY: go = _GameDifficulty; break;
+			case Consts.GUI_PANELS.GAME_EDIT: go = _GameEdit; break;
+			case Consts.GUI_PANELS.KEY_BINDINGS: go = _KeyBindings; break;
+			case Consts.GUI_PANELS.KEY_BIND_SET: go = _KeyBindSet; break;
+			case Consts.GUI_PANELS.STATS: go = _Statistics; break;
+			case Consts.GUI_PANELS.DEV_CONSOLE: go = _DevConsole; break;
+			case Consts.GUI_PANELS.WORLD_MAP: go = _WorldMap.gameObject; break;
+			case Consts.GUI_PANELS.DEMO: go = _Demo; break;
+			case Consts.GUI_PANELS.GDPR_DEMO: go = _GDPRDemo; break;
+			case Consts.GUI_PANELS.GDPR_TESTING: go = _GDPRTesting; break;
+			case Consts.GUI_PANELS.INFO_BOX: go = _InfoBox; break;
+		}
+		return go != null && go.activeInHierarchy;
+	}
+
+	public void ModalShow(GameObject go)
+	{
+		modals.Remove(go);
+		modals.Add(go);
+	}
+
+	public void ModalHide()
+	{
+		if (modals.Count > 0)
+			modals.RemoveAt(modals.Count - 1);
+	}
+
+	public bool IsModalOpen()
+	{
+		return modals.Count > 0;
+	}
+
+	public bool IsManyModal()
+	{
+		return modals.Count > 1;
+	}
+
+	// A window has closed: the focus frame and selection it used go with it
+	public void PanelClosed()
+	{
+		FocusRect.SetActive(false);
+		EventSystem.current.SetSelectedGameObject(null);
+	}
+
+	/// <summary>
+	/// Shows the info box with a text and up to InfoBoxButtons.Length buttons, each running its
+	/// action and closing the box. Enter picks the selected button, Esc the cancel one.
+	/// </summary>
+	public void DisplayModalInfo(string text, string[] buttons, Action[] actions, int defaultButton = 0, int cancelButton = -1, int width = 0)
+	{
+		InfoBoxText.text = text;
+		infoBoxActions = actions;
+		infoBoxCancel = cancelButton;
+		for (int i = 0; i < InfoBoxButtons.Length; i++)
+		{
+			InfoBoxButtons[i].gameObject.SetActive(i < buttons.Length);
+			if (i < buttons.Length)
+				InfoBoxButtons[i].SetButton(i, buttons[i]);
+		}
+		_InfoBox.SetActive(true);
+		ModalShow(_InfoBox);
+		SelectInfoBoxButton(defaultButton);
+	}
+
+	private void SelectInfoBoxButton(int idx)
+	{
+		infoBoxSelected = idx;
+		for (int i = 0; i < InfoBoxButtons.Length; i++)
+			InfoBoxButtons[i].Highlight(i == idx);
+	}
+
+	private void InfoBoxInput()
+	{
+		int count = infoBoxActions == null ? 1 : Math.Max(1, infoBoxActions.Length);
+		if (InputNavUI_GetKeyDown(KeyCode.RightArrow) || InputNavUI_GetKeyDown(KeyCode.Tab))
+			SelectInfoBoxButton((infoBoxSelected + 1) % count);
+		else if (InputNavUI_GetKeyDown(KeyCode.LeftArrow))
+			SelectInfoBoxButton((infoBoxSelected + count - 1) % count);
+		else if (KeyBoardMouseClick() || InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.A))
+			InfoBoxButtonPressed(infoBoxSelected);
+		else if (infoBoxCancel >= 0 && (InputNavUI_GetKeyDown(KeyCode.Escape) || InputNavUI_GetControllerCancelUpDown()))
+			InfoBoxButtonPressed(infoBoxCancel);
+	}
+
+	public void InfoBoxButtonPressed(int idx)
+	{
+		_InfoBox.SetActive(false);
+		modals.Remove(_InfoBox);
+		// The key that closed the box must not act again on the window beneath it this frame
+		Input.ResetInputAxes();
+		if (infoBoxActions != null && idx < infoBoxActions.Length && infoBoxActions[idx] != null)
+			infoBoxActions[idx]();
+	}
+	#endregion
+
+	#region Input
+	public bool KeyBoardMouseClick(bool withSpace = false)
+	{
+		return InputNavUI_GetKeyDown(KeyCode.Return) || InputNavUI_GetKeyDown(KeyCode.KeypadEnter) || (withSpace && InputNavUI_GetKeyDown(KeyCode.Space));
+	}
+
+	// While a text field has focus the keys belong to it, not to the windows
+	private bool Typing()
+	{
+		return EventSystem.current.currentSelectedGameObject != null && EventSystem.current.currentSelectedGameObject.GetComponent<TMP_InputField>() != null && EventSystem.current.currentSelectedGameObject.GetComponent<TMP_InputField>().isFocused;
+	}
+
+	/// <summary>
+	/// A key held down; with withController the controller's matching direction counts too.
+	/// </summary>
+	public bool InputNavUI_GetKey(KeyCode key, bool withController = false)
+	{
+		if (Typing())
+			return false;
+		return Input.GetKey(key) || (withController && ControllerHeld(ControllerDirection(key)));
+	}
+
+	/// <summary>
+	/// A key pressed this frame; any flag set lets the controller's matching direction count too.
+	/// </summary>
+	public bool InputNavUI_GetKeyDown(KeyCode key, bool a = false, bool b = false, bool c = false, bool d = false)
+	{
+		if (Typing())
+			return false;
+		return Input.GetKeyDown(key) || ((a || b || c || d) && InputNavUI_GetControllerDown(ControllerDirection(key)));
+	}
+
+	private int ControllerDirection(KeyCode key)
+	{
+		switch (key)
+		{
+			case KeyCode.UpArrow: return Consts.CONTROLLERS.BUTTON.DPAD_U;
+			case KeyCode.DownArrow: return Consts.CONTROLLERS.BUTTON.DPAD_D;
+			case KeyCode.LeftArrow: return Consts.CONTROLLERS.BUTTON.DPAD_L;
+			case KeyCode.RightArrow: return Consts.CONTROLLERS.BUTTON.DPAD_R;
+			case KeyCode.Tab: return Consts.CONTROLLERS.BUTTON.RB;
+		}
+		return -1;
+	}
+
+	public bool InputNavUI_AnyKeyDown()
+	{
+		return !Typing() && Input.anyKeyDown;
+	}
+
+	private bool ControllerHeld(int button)
+	{
+		if (ControllerButtonKeys.TryGetValue(button, out KeyCode key))
+			return Input.GetKey(key);
+		if (ControllerButtonAxes.TryGetValue(button, out int[] axis))
+			return Input.GetAxis(string.Format(Consts.CONTROLLERS.UNITY_INPUT_NAMES.NAME_XBOX[axis[0]], 1)) * axis[1] > 0.5f;
+		if (button == Consts.CONTROLLERS.BUTTON.DPAD)
+			return ControllerHeld(Consts.CONTROLLERS.BUTTON.DPAD_D) || ControllerHeld(Consts.CONTROLLERS.BUTTON.DPAD_L) || ControllerHeld(Consts.CONTROLLERS.BUTTON.DPAD_R) || ControllerHeld(Consts.CONTROLLERS.BUTTON.DPAD_U);
+		return false;
+	}
+
+	public bool InputNavUI_GetControllerHeld(int button)
+	{
+		return ControllerHeld(button);
+	}
+
+	public bool InputNavUI_GetControllerDown(int button)
+	{
+		if (ControllerButtonKeys.TryGetValue(button, out KeyCode key))
+			return Input.GetKeyDown(key);
+		return button >= 0 && button < controllerHeldLastFrame.Length && ControllerHeld(button) && !controllerHeldLastFrame[button];
+	}
+
+	public bool InputNavUI_GetControllerDown(ControllerKeyCodes button)
+	{
+		return InputNavUI_GetControllerDown((int)button);
+	}
+
+	public bool InputNavUI_GetControllerDown(XboxButton button)
+	{
+		switch (button)
+		{
+			case XboxButton.A: return InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.A);
+			case XboxButton.B: return InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.B);
+			case XboxButton.X: return InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.X);
+			case XboxButton.Y: return InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.Y);
+		}
+		return false;
+	}
+
+	/// <summary>
+	/// A UI control (Consts.CONTROLLERS.BUTTONS_UI) pressed this frame, in a direction
+	/// (BUTTONS_UI.DIRECTION) for the D-pad and the stick.
+	/// </summary>
+	public bool InputNavUI_GetController(int control, int dir)
+	{
+		int[] dpad = { Consts.CONTROLLERS.BUTTON.DPAD_U, Consts.CONTROLLERS.BUTTON.DPAD_D, Consts.CONTROLLERS.BUTTON.DPAD_L, Consts.CONTROLLERS.BUTTON.DPAD_R };
+		int[] stick = { Consts.CONTROLLERS.BUTTON.STICK_LU, Consts.CONTROLLERS.BUTTON.STICK_LD, Consts.CONTROLLERS.BUTTON.STICK_LL, Consts.CONTROLLERS.BUTTON.STICK_LR };
+		int[] buttons = { Consts.CONTROLLERS.BUTTON.A, Consts.CONTROLLERS.BUTTON.B, Consts.CONTROLLERS.BUTTON.X, Consts.CONTROLLERS.BUTTON.Y, Consts.CONTROLLERS.BUTTON.LB, Consts.CONTROLLERS.BUTTON.RB, -1, -1, Consts.CONTROLLERS.BUTTON.EXTRA, Consts.CONTROLLERS.BUTTON.LT, Consts.CONTROLLERS.BUTTON.RT };
+		if (control == Consts.CONTROLLERS.BUTTONS_UI.DPAD)
+			return InputNavUI_GetControllerDown(dpad[dir]);
+		if (control == Consts.CONTROLLERS.BUTTONS_UI.STICK)
+			return InputNavUI_GetControllerDown(stick[dir]);
+		return InputNavUI_GetControllerDown(buttons[control]);
+	}
+
+	public bool InputNavUI_GetControllerCancelUpDown()
+	{
+		return InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.B);
+	}
+
+	// Space or the controller's A flips the focused checkbox
+	public void InputNavUI_CheckBoxToggleChk(GameObject go)
+	{
+		if (go != null && go.GetComponent<Toggle>() != null && (InputNavUI_GetKeyDown(KeyCode.Space) || InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.A)))
+			go.GetComponent<Toggle>().isOn = !go.GetComponent<Toggle>().isOn;
+	}
+
+	/// <summary>
+	/// The key, mouse button or controller button (with its modifier held) bound to an action
+	/// (Consts.KEY_BINDINGS) pressed this frame.
+	/// </summary>
+	public bool InputCheckDown(int inputAction)
+	{
+		KeyBinding bind = SettingsKeyBindings[inputAction];
+		if (bind.KeyCode != KeyCode.None && Input.GetKeyDown(bind.KeyCode))
+			return true;
+		if (bind.MouseButton >= 0 && Input.GetMouseButtonDown(bind.MouseButton))
+			return true;
+		return bind.ControllerButton >= 0 && InputNavUI_GetControllerDown(bind.ControllerButton) && (bind.ControllerButtonMod < 0 || ControllerHeld(bind.ControllerButtonMod));
+	}
+
+	public void ControllerPluginDelegate(Action setup, bool add)
+	{
+		if (add)
+			controllerPlugin += setup;
+		else
+			controllerPlugin -= setup;
+	}
+
+	// When tabbing, a button that is hidden is passed over
+	public bool ControllerSkipThisObject(KeyBindingsButton b)
+	{
+		return b != null && !b.gameObject.activeInHierarchy;
+	}
+
+	public bool ControllerSkipThisObject(WorldMapButton b)
+	{
+		return b != null && !b.gameObject.activeInHierarchy;
+	}
+
+	public void SetCursorVisible(bool visible)
+	{
+		CursorVisible = visible;
+	}
+	#endregion
+
+	#region Lists
+	/// <summary>
+	/// Scrolls the list that holds item so that the item is in view: nothing is laid out, so the
+	/// item's place in the list gives the scroll position.
+	/// </summary>
+	public void GridScrollIntoView(int dir, RectTransform item, RectTransform container, float a, int b, int c)
+	{
+		GridScrollIntoView2(dir, item, container, false, false);
+	}
+
+	public void GridScrollIntoView2(int dir, RectTransform item, RectTransform container, bool a, bool b)
+	{
+		ScrollRect scroll = container.GetComponentInParent<ScrollRect>();
+		if (scroll == null || container.childCount < 2)
+			return;
+		scroll.verticalNormalizedPosition = 1f - item.GetSiblingIndex() / (float)(container.childCount - 1);
+	}
+	#endregion
+
+	#region Games
+	public string GetGameDifficultyText(int difficulty, bool modified)
+	{
+		return Consts.GAME_DIFFICULTY.TEXT[difficulty] + (modified ? " (Modified)" : "");
+	}
+
+	/// <summary>
+	/// Makes a save the current game: its data goes into the stores and the player is on the ship
+	/// (world -1).
+	/// </summary>
+	public void LoadGameFromID(int gameID)
+	{
+		Globals.DataStoreGeneral.CurrGameID = gameID;
+		Globals.DataStoreGeneral.CurrWorldID = -1;
+		Globals.DataStoreGeneral.LoadGameData();
+		Globals.DataStoreDB.TableUpdateData(Consts.DB_INFO.Tables.GameData, new DataStoreDB.DataFields.GameData { LastPlayed = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() }, gameID);
+		Globals.DataStoreInventory.Load();
+		Globals.DataStorePirateList.Load();
+		Globals.DataStorePirateMessages.Load();
+		Globals.DataStoreStats.Load();
+
+		modals.Clear();
+		_MainMenu.SetActive(false);
+		Globals.ShipComputer.gameObject.SetActive(true);
+	}
+	#endregion
+}

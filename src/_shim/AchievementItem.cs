@@ -1,0 +1,10 @@
+// TEMPORARY compile shim; replaced by the real class.
+using System; using System.Collections; using System.Collections.Generic; using UnityEngine; using UnityEngine.UI; using TMPro; using UnityEngine.EventSystems;
+
+public partial class AchievementItem : MonoBehaviour
+{
+	public AchievementsWindow TheAchievementWindow;
+	public Image TheAchievementIcon;
+	public TextMeshProUGUI TheAchievementDesc;
+	public TextMeshProUGUI TheAchievementName;
+}

@@ -1,0 +1,10 @@
+// TEMPORARY compile shim; replaced by the real class.
+using System; using System.Collections; using System.Collections.Generic; using UnityEngine; using UnityEngine.UI; using TMPro; using UnityEngine.EventSystems;
+
+public partial class WorldMapIconsItem : MonoBehaviour
+{
+	public GameObject TheIcon;
+	public int ItemID;
+	public int ItemType;
+	public Toggle TheChkBox;
+}

@@ -1,0 +1,50 @@
+// Stand-in for Unity's Application, Debug, Screen, QualitySettings and GUIUtility: plain static state, with Debug printing one line per message to stdout.
+using System;
+
+namespace UnityEngine
+{
+    public enum RuntimePlatform { WindowsPlayer = 2, OSXPlayer = 1, LinuxPlayer = 13, WindowsEditor = 7, OSXEditor = 0, LinuxEditor = 16 }
+
+    public static class Application
+    {
+        /// <summary>True once the game has called Quit (the host then ends).</summary>
+        public static bool QuitRequested { get; set; }
+        public static string productName { get; set; } = "Game";
+        public static string version { get; set; } = "1.0";
+        public static int targetFrameRate { get; set; } = -1;
+        public static string[] buildTags { get; private set; } = new string[0];
+        public static RuntimePlatform platform =>
+            OperatingSystem.IsWindows() ? RuntimePlatform.WindowsPlayer : OperatingSystem.IsMacOS() ? RuntimePlatform.OSXPlayer : RuntimePlatform.LinuxPlayer;
+
+        public static void Quit() => QuitRequested = true;
+        public static void OpenURL(string url) => Console.WriteLine("OpenURL: " + url);
+        public static void SetBuildTags(string[] buildTags) => Application.buildTags = buildTags ?? new string[0];
+    }
+
+    public static class Debug
+    {
+        public static void Log(object message) => Console.WriteLine(message);
+        public static void LogWarning(object message) => Console.WriteLine("Warning: " + message);
+        public static void LogError(object message) => Console.WriteLine("Error: " + message);
+        public static void LogException(Exception exception) => Console.WriteLine("Exception: " + OneLine(exception));
+        static string OneLine(Exception e) => e == null ? "null" : (e.GetType().Name + ": " + e.Message + " " + e.StackTrace?.Trim().Split('\n')[0].Trim()).Replace('\n', ' ').Replace("\r", "");
+    }
+
+    public static class Screen
+    {
+        public static int width { get; set; } = 1920;
+        public static int height { get; set; } = 1080;
+    }
+
+    public static class QualitySettings
+    {
+        public static int vSyncCount { get; set; } = 1;
+        public static int maxQueuedFrames { get; set; } = 2;
+    }
+
+    public class GUIUtility
+    {
+        /// <summary>The clipboard.</summary>
+        public static string systemCopyBuffer { get; set; } = "";
+    }
+}

@@ -1,0 +1,31 @@
+// Stand-in for Unity's UnityEngine.Events: UnityEvent / UnityEvent<T0> holding runtime listeners, and the UnityAction delegates.
+using System.Collections.Generic;
+
+namespace UnityEngine.Events
+{
+    public delegate void UnityAction();
+    public delegate void UnityAction<T0>(T0 arg0);
+
+    public abstract class UnityEventBase
+    {
+        public abstract void RemoveAllListeners();
+    }
+
+    public class UnityEvent : UnityEventBase
+    {
+        readonly List<UnityAction> calls = new List<UnityAction>();
+        public void AddListener(UnityAction call) { if (call != null) calls.Add(call); }
+        public void RemoveListener(UnityAction call) => calls.Remove(call);
+        public override void RemoveAllListeners() => calls.Clear();
+        public void Invoke() { foreach (var c in calls.ToArray()) c(); }
+    }
+
+    public class UnityEvent<T0> : UnityEventBase
+    {
+        readonly List<UnityAction<T0>> calls = new List<UnityAction<T0>>();
+        public void AddListener(UnityAction<T0> call) { if (call != null) calls.Add(call); }
+        public void RemoveListener(UnityAction<T0> call) => calls.Remove(call);
+        public override void RemoveAllListeners() => calls.Clear();
+        public void Invoke(T0 arg0) { foreach (var c in calls.ToArray()) c(arg0); }
+    }
+}

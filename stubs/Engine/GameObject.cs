@@ -1,0 +1,158 @@
+// Stand-in for Unity's UnityEngine.GameObject: a named node holding components (always a Transform first), active state, tag and layer.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    public sealed class GameObject : Object
+    {
+        [NonSerialized] internal readonly List<Component> components = new List<Component>();
+        [NonSerialized] internal Transform transformField;
+        [NonSerialized] internal bool activeSelfField = true;
+        [NonSerialized] string tagField = "Untagged";
+        [NonSerialized] public int layer;
+
+        public GameObject() : this("New Game Object") { }
+        public GameObject(string name) : this(name, false) { }
+
+        /// <summary>Creates the object with these components; a RectTransform among them becomes its transform.</summary>
+        public GameObject(string name, params Type[] components) : this(name, Array.IndexOf(components ?? Type.EmptyTypes, typeof(RectTransform)) >= 0)
+        {
+            foreach (var t in components ?? Type.EmptyTypes)
+                if (!typeof(Transform).IsAssignableFrom(t)) AddComponent(t);
+        }
+
+        internal GameObject(string name, bool rectTransform)
+        {
+            this.name = name;
+            var tr = rectTransform ? new RectTransform() : new Transform();
+            tr.go = this;
+            transformField = tr;
+            components.Add(tr);
+            EngineHost.RegisterRoot(this);
+        }
+
+        public Transform transform => transformField;
+        public GameObject gameObject => this;
+        public string tag { get => tagField; set => tagField = value ?? "Untagged"; }
+        public bool CompareTag(string tag) => tagField == tag;
+
+        public bool activeSelf => activeSelfField;
+        public bool activeInHierarchy
+        {
+            get
+            {
+                for (var t = transformField; t != null; t = t.parentField)
+                    if (!t.go.activeSelfField) return false;
+                return !destroyed;
+            }
+        }
+
+        public void SetActive(bool value)
+        {
+            if (activeSelfField == value || destroyed) return;
+            activeSelfField = value;
+            EngineHost.SyncTree(this);
+        }
+
+        // ---- components ----
+        public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
+
+        public Component AddComponent(Type componentType)
+        {
+            if (componentType == null || !typeof(Component).IsAssignableFrom(componentType) || componentType.IsAbstract)
+                throw new ArgumentException("AddComponent: not a concrete component type: " + componentType);
+            if (componentType == typeof(RectTransform) || componentType == typeof(Transform))
+            {
+                if (componentType == typeof(RectTransform) && !(transformField is RectTransform)) transformField.ReplaceWithRect();
+                return transformField;
+            }
+            foreach (RequireComponent rc in componentType.GetCustomAttributes(typeof(RequireComponent), true))
+                foreach (var req in new[] { rc.m_Type0, rc.m_Type1, rc.m_Type2 })
+                    if (req != null && GetComponent(req) == null) AddComponent(req);
+            var c = (Component)Activator.CreateInstance(componentType, true);
+            AttachComponent(c);
+            EngineHost.Sync(c);
+            return c;
+        }
+
+        internal void AttachComponent(Component c)
+        {
+            c.go = this;
+            components.Add(c);
+            if (c is MonoBehaviour mb) EngineHost.behaviours.Add(mb);
+        }
+
+        public T GetComponent<T>() => GetComponent(typeof(T)) is T t ? t : default;
+        public Component GetComponent(Type type)
+        {
+            foreach (var c in components)
+                if (!c.destroyed && type.IsInstanceOfType(c)) return c;
+            return null;
+        }
+        public T[] GetComponents<T>() => Collect<T>(new List<T>()).ToArray();
+        public Component[] GetComponents(Type type) => components.FindAll(c => !c.destroyed && type.IsInstanceOfType(c)).ToArray();
+        List<T> Collect<T>(List<T> into)
+        {
+            foreach (var c in components)
+                if (!c.destroyed && c is T t) into.Add(t);
+            return into;
+        }
+
+        public T GetComponentInChildren<T>() => GetComponentInChildren<T>(false);
+        public T GetComponentInChildren<T>(bool includeInactive)
+        {
+            var all = GetComponentsInChildren<T>(includeInactive);
+            return all.Length > 0 ? all[0] : default;
+        }
+        public Component GetComponentInChildren(Type type, bool includeInactive = false)
+        {
+            foreach (var c in GetComponentsInChildren<Component>(includeInactive))
+                if (type.IsInstanceOfType(c)) return c;
+            return null;
+        }
+        public T[] GetComponentsInChildren<T>() => GetComponentsInChildren<T>(false);
+        public T[] GetComponentsInChildren<T>(bool includeInactive)
+        {
+            var list = new List<T>();
+            Walk(this, list, includeInactive);
+            return list.ToArray();
+        }
+        static void Walk<T>(GameObject g, List<T> list, bool includeInactive)
+        {
+            if (!includeInactive && !g.activeInHierarchy) return;
+            g.Collect(list);
+            foreach (var ch in g.transformField.children.ToArray()) Walk(ch.go, list, includeInactive);
+        }
+
+        public T GetComponentInParent<T>() => GetComponentInParent<T>(false);
+        public T GetComponentInParent<T>(bool includeInactive)
+        {
+            for (var t = transformField; t != null; t = t.parentField)
+            {
+                if (!includeInactive && !t.go.activeInHierarchy) continue;
+                var c = t.go.GetComponent<T>();
+                if (c != null) return c;
+            }
+            return default;
+        }
+
+        /// <summary>Calls the named method (any access, inherited) on every component that has it, like Unity's SendMessage.</summary>
+        public void SendMessage(string methodName) => SendMessage(methodName, null);
+        public void SendMessage(string methodName, object value)
+        {
+            bool found = false;
+            foreach (var c in components.ToArray())
+            {
+                if (!(c is MonoBehaviour mb) || c.destroyed) continue;
+                var m = Messages.FindWithArg(c.GetType(), methodName, value);
+                if (m == null) continue;
+                found = true;
+                var ps = m.GetParameters();
+                Messages.Call(mb, m, ps.Length == 0 ? null : new[] { value });
+            }
+            if (!found) Debug.LogError($"SendMessage {methodName} has no receiver!");
+        }
+    }
+}

@@ -1,0 +1,159 @@
+// Stand-in for TextMeshPro (TMPro): TMP_Text/TextMeshProUGUI holding their text and style values, and TMP_InputField with focus, typed text, submit/cancel keys and its edit events.
+using System;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+namespace TMPro
+{
+    public enum TextAlignmentOptions
+    {
+        TopLeft = 257, Top = 258, TopRight = 260, Left = 513, Center = 514, Right = 516,
+        BottomLeft = 1025, Bottom = 1026, BottomRight = 1028, Midline = 4610, MidlineLeft = 4609, MidlineRight = 4612,
+    }
+
+    public static class ShaderUtilities
+    {
+        public static int ID_OutlineColor = Shader.PropertyToID("_OutlineColor");
+        public static int ID_OutlineWidth = Shader.PropertyToID("_OutlineWidth");
+    }
+
+    public abstract class TMP_Text : MaskableGraphic
+    {
+        string textField = "";
+        [NonSerialized] Material fontMaterialField; // an instance of its own, as Unity makes one per text
+        float outlineWidthField;
+
+        public virtual string text { get => textField; set => textField = value ?? ""; }
+        public void SetText(string sourceText) => text = sourceText;
+        public float fontSize { get; set; } = 36f;
+        public TextAlignmentOptions alignment { get; set; } = TextAlignmentOptions.TopLeft;
+        public Vector4 margin { get; set; }
+        /// <summary>The text's own material instance (created on first use); outline values are kept on it.</summary>
+        public virtual Material fontMaterial
+        {
+            get => fontMaterialField ??= new Material((Shader)null) { name = "TMP Font Material (Instance)" };
+            set => fontMaterialField = value;
+        }
+        public float outlineWidth
+        {
+            get => outlineWidthField;
+            set { outlineWidthField = value; fontMaterial.SetFloat(ShaderUtilities.ID_OutlineWidth, value); }
+        }
+        public Color32 outlineColor
+        {
+            get => fontMaterial.HasProperty(ShaderUtilities.ID_OutlineColor) ? (Color32)fontMaterial.GetColor(ShaderUtilities.ID_OutlineColor) : new Color32(0, 0, 0, 255);
+            set => fontMaterial.SetColor(ShaderUtilities.ID_OutlineColor, value);
+        }
+    }
+
+    public class TextMeshProUGUI : TMP_Text { }
+
+    /// <summary>The world-space text component.</summary>
+    public class TextMeshPro : TMP_Text { }
+
+    public sealed class TMP_SelectionCaret : MaskableGraphic { }
+
+    public class TMP_InputField : Selectable, ISelectHandler, IDeselectHandler, IPointerClickHandler, ISubmitHandler
+    {
+        [Serializable] public class SubmitEvent : UnityEvent<string> { }
+        [Serializable] public class OnChangeEvent : UnityEvent<string> { }
+
+        [NonSerialized] SubmitEvent onEndEditField = new SubmitEvent();
+        [NonSerialized] SubmitEvent onSubmitField = new SubmitEvent();
+        [NonSerialized] OnChangeEvent onValueChangedField = new OnChangeEvent();
+        string textField = "";
+        [NonSerialized] string originalText = "";
+
+        public SubmitEvent onEndEdit { get => onEndEditField; set => onEndEditField = value; }
+        public SubmitEvent onSubmit { get => onSubmitField; set => onSubmitField = value; }
+        public OnChangeEvent onValueChanged { get => onValueChangedField; set => onValueChangedField = value; }
+        public RectTransform textViewport { get; set; }
+        public TMP_Text textComponent { get; set; }
+        public Graphic placeholder { get; set; }
+        public int characterLimit { get; set; }
+        public bool restoreOriginalTextOnEscape { get; set; } = true;
+        public int caretPosition { get; set; }
+
+        /// <summary>Setting a different text fires onValueChanged (cut to characterLimit when one is set).</summary>
+        public string text
+        {
+            get => textField;
+            set => SetText(value, true);
+        }
+        public void SetTextWithoutNotify(string input) => SetText(input, false);
+        void SetText(string value, bool notify)
+        {
+            value ??= "";
+            if (characterLimit > 0 && value.Length > characterLimit) value = value.Substring(0, characterLimit);
+            if (value == textField) return;
+            textField = value;
+            if (caretPosition > value.Length) caretPosition = value.Length;
+            if (textComponent != null) textComponent.text = value;
+            if (notify) onValueChangedField.Invoke(value);
+        }
+
+        public bool isFocused => EngineHost.FocusedInput == this;
+
+        /// <summary>Focuses this field (ending the edit of any other focused field) and remembers the text for Escape.</summary>
+        public void ActivateInputField()
+        {
+            if (!isActiveAndEnabled || !interactable || isFocused) return;
+            EngineHost.FocusedInput?.DeactivateInputField();
+            EngineHost.FocusedInput = this;
+            originalText = textField;
+            caretPosition = textField.Length;
+        }
+
+        public void DeactivateInputField() => DeactivateInputField(false);
+        /// <summary>Ends the edit: the field loses focus and onEndEdit fires with the text.</summary>
+        public void DeactivateInputField(bool clearSelection)
+        {
+            if (!isFocused) return;
+            EngineHost.FocusedInput = null;
+            onEndEditField.Invoke(textField);
+        }
+
+        public void MoveToEndOfLine(bool shift, bool ctrl) => caretPosition = textField.Length;
+
+        public virtual void OnSelect(BaseEventData eventData) => ActivateInputField();
+        public virtual void OnDeselect(BaseEventData eventData) => DeactivateInputField();
+        public virtual void OnPointerClick(PointerEventData eventData)
+        {
+            if (eventData.button == PointerEventData.InputButton.Left) ActivateInputField();
+        }
+        public virtual void OnSubmit(BaseEventData eventData) => ActivateInputField();
+
+        protected virtual void OnDisable() => DeactivateInputField();
+
+        // ---- the focused field's keyboard, driven by EngineHost ----
+        internal void TypeText(string s)
+        {
+            foreach (char ch in s)
+            {
+                if (characterLimit > 0 && textField.Length >= characterLimit) break;
+                if (ch == '\n' || ch == '\r') continue;
+                text = textField + ch;
+            }
+            caretPosition = textField.Length;
+        }
+
+        /// <summary>Return/Enter submits (onSubmit then onEndEdit); Escape restores the text from when it was focused and ends the edit; Backspace deletes the last character.</summary>
+        internal void ProcessKeys()
+        {
+            if (Input.GetKeyDown(KeyCode.Return) || Input.GetKeyDown(KeyCode.KeypadEnter))
+            {
+                onSubmitField.Invoke(textField);
+                DeactivateInputField();
+            }
+            else if (Input.GetKeyDown(KeyCode.Escape))
+            {
+                if (restoreOriginalTextOnEscape) text = originalText;
+                DeactivateInputField();
+            }
+            else if (Input.GetKeyDown(KeyCode.Backspace) && textField.Length > 0)
+                text = textField.Substring(0, textField.Length - 1);
+        }
+    }
+}

@@ -1,0 +1,232 @@
+// Stand-in for the level's block grid: keeps per cell what the grid loaders and scripts set, and answers the reads from it; nothing is drawn or simulated.
+using System.Collections.Generic;
+using UnityEngine;
+
+public class Blocks : MonoBehaviour
+{
+    /// <summary>
+    /// One grid cell. 255 stands for "none", as in the grid files.
+    /// </summary>
+    public class Cell
+    {
+        public int BlockID = 255;
+        public int PhysBlockType = 255;
+        public int PhysBlockID = 255;
+        public int PhysBlockEmColorID = 255;
+        public int[] EnemiesSpawnIDs = { 255, 255, 255, 255, 255 };
+        public int EnemiesSpawnMultiplier = 255;
+        public int EnemiesSpawnJail = 255;
+        public int JaxerData = 255;
+        // Face, edges, corners, crack and item, in the order ReadGridData passes them.
+        public int[] Sprites = { 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255 };
+        public int CrackStage = 255;
+        public int ItemType = 255;
+        public int ItemID = 255;
+        public bool Seen;
+        public bool Minable = true;
+        public int MagPath = 255;
+        public int DoorDecalFaceID = 255;
+        public int DoorDecalRot = 255;
+        // The puzzle's reset state, from ReadGridPuzzleResetData.
+        public int OrigBlockID = 255;
+        public int OrigPhysBlockType = 255;
+        public int OrigPhysBlockID = 255;
+        public byte[] OrigSprites;
+        public int PuzzleGroupID = 255;
+        public int AreaGroup = -1;
+    }
+
+    public bool DEVCONSOLE_DEBUG_PHYS_BLOCKS;
+    [System.NonSerialized] public Cell[,] Grid = new Cell[0, 0];
+    /// <summary>Number of puzzle areas opened by SetNewAreaGroup since the grid was sized.</summary>
+    public int AreaGroups;
+    readonly List<Cell> pendingSeen = new List<Cell>();
+
+    void Awake()
+    {
+        Globals.Blocks = this;
+    }
+
+    /// <summary>
+    /// Makes an empty grid of the level's size; LevelController.LoadWorld calls it before the
+    /// loaders fill it.
+    /// </summary>
+    public void InitGrid(int width, int height)
+    {
+        Grid = new Cell[width, height];
+        for (int x = 0; x < width; x++)
+            for (int y = 0; y < height; y++)
+                Grid[x, y] = new Cell();
+        AreaGroups = 0;
+        pendingSeen.Clear();
+    }
+
+    /// <summary>
+    /// The cell at x, y, or null outside the grid (the loaders pass 255 for a position a record
+    /// did not hold).
+    /// </summary>
+    public Cell GetCell(int x, int y)
+    {
+        if (x < 0 || y < 0 || x >= Grid.GetLength(0) || y >= Grid.GetLength(1))
+            return null;
+        return Grid[x, y];
+    }
+
+    public void SetType(int x, int y, int blockID, int physBlockType, int physBlockID, int physBlockEmColorID, int e1, int e2, int e3, int e4, int e5, int eMul, int eJail, int jaxer)
+    {
+        Cell c = GetCell(x, y);
+        if (c == null) return;
+        c.BlockID = blockID;
+        c.PhysBlockType = physBlockType;
+        c.PhysBlockID = physBlockID;
+        c.PhysBlockEmColorID = physBlockEmColorID;
+        c.EnemiesSpawnIDs = new[] { e1, e2, e3, e4, e5 };
+        c.EnemiesSpawnMultiplier = eMul;
+        c.EnemiesSpawnJail = eJail;
+        c.JaxerData = jaxer;
+    }
+
+    /// <summary>
+    /// Copies the sprite ids: ReadGridData reuses its array for every record.
+    /// </summary>
+    public void SetSprites(int x, int y, int[] sprites)
+    {
+        Cell c = GetCell(x, y);
+        if (c == null) return;
+        c.Sprites = (int[])sprites.Clone();
+    }
+
+    /// <summary>
+    /// Sets one sprite slot (same order as SetSprites) of the cell.
+    /// </summary>
+    public void SetSpritesSingle(int x, int y, int slot, int spriteID)
+    {
+        Cell c = GetCell(x, y);
+        if (c == null) return;
+        c.Sprites[slot] = spriteID;
+    }
+
+    public void SetCrackStage(int x, int y, int stage)
+    {
+        Cell c = GetCell(x, y);
+        if (c == null) return;
+        c.CrackStage = stage;
+    }
+
+    public void SetItem(int x, int y, int itemType, int itemID)
+    {
+        Cell c = GetCell(x, y);
+        if (c == null) return;
+        c.ItemType = itemType;
+        c.ItemID = itemID;
+    }
+
+    /// <summary>
+    /// refresh asks the live game to redraw the cell and minimap at once; nothing is drawn here.
+    /// </summary>
+    public void SetSeen(int x, int y, bool seen, bool refresh)
+    {
+        Cell c = GetCell(x, y);
+        if (c == null) return;
+        c.Seen = seen;
+    }
+
+    /// <summary>
+    /// Marks the cell to become seen at the next UpdateSeenApply.
+    /// </summary>
+    public void UpdateSeen(int x, int y)
+    {
+        Cell c = GetCell(x, y);
+        if (c == null) return;
+        pendingSeen.Add(c);
+    }
+
+    public void UpdateSeenApply()
+    {
+        foreach (Cell c in pendingSeen)
+            c.Seen = true;
+        pendingSeen.Clear();
+    }
+
+    public void SetMinable(int x, int y, bool minable)
+    {
+        Cell c = GetCell(x, y);
+        if (c == null) return;
+        c.Minable = minable;
+    }
+
+    public void SetMagPath(int x, int y, int magPath)
+    {
+        Cell c = GetCell(x, y);
+        if (c == null) return;
+        c.MagPath = magPath;
+    }
+
+    public void SetDoorPathDecal(int x, int y, int faceID, int rot)
+    {
+        Cell c = GetCell(x, y);
+        if (c == null) return;
+        c.DoorDecalFaceID = faceID;
+        c.DoorDecalRot = rot;
+    }
+
+    /// <summary>
+    /// Opens a new puzzle area; the cells SetOrig fills next belong to it.
+    /// </summary>
+    public void SetNewAreaGroup()
+    {
+        AreaGroups++;
+    }
+
+    /// <summary>
+    /// Keeps the puzzle cell's reset state and puzzle group, in the current area.
+    /// </summary>
+    public void SetOrig(int x, int y, int blockID, int physBlockType, int physBlockID, int puzzleGroupID, byte[] sprites)
+    {
+        Cell c = GetCell(x, y);
+        if (c == null) return;
+        c.OrigBlockID = blockID;
+        c.OrigPhysBlockType = physBlockType;
+        c.OrigPhysBlockID = physBlockID;
+        c.PuzzleGroupID = puzzleGroupID;
+        c.OrigSprites = sprites;
+        c.AreaGroup = AreaGroups - 1;
+    }
+
+    /// <summary>
+    /// True when a block is there (not mined or empty).
+    /// </summary>
+    public bool IsVisible(int x, int y)
+    {
+        Cell c = GetCell(x, y);
+        return c != null && c.BlockID != 255;
+    }
+
+    public bool IsPuzzleArea(int x, int y)
+    {
+        Cell c = GetCell(x, y);
+        return c != null && c.PuzzleGroupID != 255;
+    }
+
+    /// <summary>
+    /// The puzzle group of the cell, 255 outside any puzzle.
+    /// </summary>
+    public int GetPuzzleAreaGroupID(int x, int y)
+    {
+        Cell c = GetCell(x, y);
+        return c == null ? 255 : c.PuzzleGroupID;
+    }
+
+    /// <summary>
+    /// True when a loaded fixture (LevelController.TheFixtures) is anchored on this cell.
+    /// </summary>
+    public bool IsFixtureMainBlock(int x, int y)
+    {
+        foreach (LevelController.FixtureData f in Globals.LevelController.TheFixtures)
+        {
+            if (f.blockX == x && f.blockY == y)
+                return true;
+        }
+        return false;
+    }
+}

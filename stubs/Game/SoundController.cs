@@ -1,0 +1,75 @@
+// Stand-in for sound playback: nothing is heard; records the sounds played and the volume, and calls back when a sound's length has passed.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class SoundController : MonoBehaviour
+{
+    /// <summary>
+    /// Sound ids named in the scripts; most windows play the general click as a raw 9.
+    /// </summary>
+    public enum SOUNDS
+    {
+        BUTTONCLICK_0 = 0,
+        PDA_OPEN_CLOSE = 1,
+        BUTTON_OTHER_2 = 2,
+        BUTTON_CLICK_GENERAL = 9
+    }
+
+    /// <summary>Length in seconds of each clip, indexed by sound id (the host fills it).</summary>
+    public float[] ClipLengths;
+    public int LastPlayed = -1;
+    public List<int> Played = new List<int>();
+    /// <summary>The volume and fade time of the last ChangeVol.</summary>
+    public int Volume = -1;
+    public float VolumeFadeTime;
+
+    void Awake()
+    {
+        Globals.SoundController = this;
+    }
+
+    public float GetLength(int id)
+    {
+        return ClipLengths[id];
+    }
+
+    public void PlaySound(int id)
+    {
+        LastPlayed = id;
+        Played.Add(id);
+    }
+
+    /// <summary>
+    /// Plays even if the sound is already playing; here the same record as PlaySound.
+    /// </summary>
+    public void PlaySoundForce(int id)
+    {
+        PlaySound(id);
+    }
+
+    /// <summary>
+    /// Plays the sound and calls onFinished once its length has passed in real time.
+    /// </summary>
+    public void PlaySound(int id, Action onFinished)
+    {
+        PlaySound(id);
+        StartCoroutine(CallWhenFinished(id, onFinished));
+    }
+
+    IEnumerator CallWhenFinished(int id, Action onFinished)
+    {
+        yield return new WaitForSecondsRealtime(GetLength(id));
+        onFinished();
+    }
+
+    /// <summary>
+    /// Sets the music volume (DevConsole restores 30 in the menu) over fadeTime seconds.
+    /// </summary>
+    public void ChangeVol(int volume, float fadeTime)
+    {
+        Volume = volume;
+        VolumeFadeTime = fadeTime;
+    }
+}
