@@ -145,9 +145,17 @@ public class Host
         GameObject go = EngineHost.Roots.FirstOrDefault(r => r.name == names[0]);
         for (int i = 1; go != null && i < names.Length; i++)
         {
+            // Name[i] is the i-th child of that name, Name alone the first
+            string name = names[i];
+            int nth = 0;
+            if (name.EndsWith("]") && name.Contains("["))
+            {
+                nth = int.Parse(name.Substring(name.LastIndexOf('[') + 1).TrimEnd(']'));
+                name = name.Substring(0, name.LastIndexOf('['));
+            }
             Transform child = null;
             foreach (Transform t in go.transform)
-                if (t.name == names[i])
+                if (t.name == name && nth-- == 0)
                     child = t;
             go = child?.gameObject;
         }
@@ -156,9 +164,16 @@ public class Host
         return go;
     }
 
+    // Name[i] marks the i-th of several children with one name, as Find reads it
     static string PathOf(Transform t)
     {
-        return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
+        if (t.parent == null)
+            return t.name;
+        int nth = 0;
+        for (int i = 0; i < t.GetSiblingIndex(); i++)
+            if (t.parent.GetChild(i).name == t.name)
+                nth++;
+        return PathOf(t.parent) + "/" + t.name + (nth > 0 ? $"[{nth}]" : "");
     }
 
     // What one object shows: its text, toggle, slider or input field

@@ -72,6 +72,8 @@ public class DataStorePirateList : MonoBehaviour
 			Globals.DataStoreDB.TableWriteData(Consts.DB_INFO.Tables.GamePirateListData, records[i]);
 		}
 		Globals.DataStoreDB.TableWriteClose(Consts.DB_INFO.Tables.GamePirateListData);
+		// The game list shows the ransom got from these two columns
+		Globals.DataStoreDB.TableUpdateData(Consts.DB_INFO.Tables.GameData, new DataStoreDB.DataFields.GameData { NumRansomItemsToGet = GetRansomTotalItems(), NumRansomItemsGot = GetRansomTotalItemsGot() }, Globals.DataStoreGeneral.CurrGameID);
 	}
 
 	public int GetGroupsCount()

@@ -10,7 +10,7 @@ using XboxCtrlrInput;
 /// The UI hub: opens panels by name, keeps the stack of modal windows, shows the info box and
 /// reads keyboard and controller input for the windows.
 /// </summary>
-public partial class GUIController : MonoBehaviour
+public class GUIController : MonoBehaviour
 {
 	public Color AchievementTextGrey;
 	public Color BackgroundLightColor;
@@ -53,6 +53,8 @@ public partial class GUIController : MonoBehaviour
 	public GameObject _Demo;
 	public GameObject _GDPRDemo;
 	public GameObject _GDPRTesting;
+	public GameObject _EscMenu;
+	public GameObject _Achievements;
 
 	// The info box of DisplayModalInfo: its text and its buttons
 	public GameObject _InfoBox;
@@ -63,6 +65,8 @@ public partial class GUIController : MonoBehaviour
 	public ControllerButtonSet[] ControllerButtons;
 	public bool[,] ControllerButtonsUsed;
 	public bool CursorVisible = true;
+	// Set from the command line (Consts.COMMAND_LINE_ARG_DEV_CONSOLE): the console's key works only then
+	public bool DevConsoleEnabled;
 
 	/// <summary>
 	/// Where each controller button id (Consts.CONTROLLERS.BUTTON) comes from: a joystick button,
@@ -99,6 +103,7 @@ public partial class GUIController : MonoBehaviour
 	private Action[] infoBoxActions;
 	private int infoBoxSelected;
 	private int infoBoxCancel;
+	private int infoBoxOpenedFrame;
 	private Action controllerPlugin;
 	private readonly bool[] controllerHeldLastFrame = new bool[Consts.CONTROLLERS.BUTTON.LAST_BUTTON + 1];
 
@@ -106,6 +111,7 @@ public partial class GUIController : MonoBehaviour
 	{
 		Globals.GUIController = this;
 		ControllerButtonsUsed = new bool[ControllerButtons.Length, 16];
+		DevConsoleEnabled = Array.IndexOf(Environment.GetCommandLineArgs(), Consts.COMMAND_LINE_ARG_DEV_CONSOLE) != -1;
 	}
 
 	private void Update()
@@ -120,8 +126,25 @@ public partial class GUIController : MonoBehaviour
 			controllerPlugin?.Invoke();
 		}
 
-		if (_InfoBox.activeSelf && modals.Count > 0 && modals[modals.Count - 1] == _InfoBox)
+		// The key that opened the info box does not answer it too
+		if (_InfoBox.activeSelf && modals.Count > 0 && modals[modals.Count - 1] == _InfoBox && Time.frameCount != infoBoxOpenedFrame)
 			InfoBoxInput();
+
+		// The developer console opens on the back-quote key, once the game was started with its switch
+		if (DevConsoleEnabled && !Typing() && Input.GetKeyDown(KeyCode.BackQuote) && !IsPanelOpen(Consts.GUI_PANELS.DEV_CONSOLE))
+			DisplayPanel(Consts.GUI_PANELS.DEV_CONSOLE);
+		// The statistics key opens the statistics on the ship or in a loaded world (pausing it) when no window is open
+		else if (!IsModalOpen() && Globals.DataStoreGeneral.CurrGameID != -1 && !Globals.DataStoreGeneral.LoadingWorld && (Globals.DataStoreGeneral.CurrWorldID != -1 || Globals.ShipComputer.gameObject.activeInHierarchy) && InputCheckDown(Consts.KEY_BINDINGS.KEY_STAT_WINDOW))
+		{
+			if (Globals.DataStoreGeneral.CurrWorldID != -1)
+			{
+				Globals.LevelController.GamePaused = true;
+				Time.timeScale = 0f;
+			}
+			DisplayPanel(Consts.GUI_PANELS.STATS);
+			// The key that opened the window must not act on it this frame
+			Input.ResetInputAxes();
+		}
 	}
 
 	private void LateUpdate()
@@ -138,10 +161,25 @@ public partial class GUIController : MonoBehaviour
 			case Consts.GUI_PANELS.GAME_DIFFICULTY: _GameDifficulty.GetComponent<GameDifficulty>().OpenWindow(); break;
 			case Consts.GUI_PANELS.GAME_EDIT: _GameEdit.GetComponent<GameEdit>().OpenWindow(); break;
 			case Consts.GUI_PANELS.KEY_BINDINGS: _KeyBindings.GetComponent<KeyBindings>().OpenWindow(false); break;
+			case Consts.GUI_PANELS.KEY_BIND_SET: _KeyBindSet.GetComponent<KeyBindSet>().OpenWindow(); break;
 			case Consts.GUI_PANELS.DEV_CONSOLE: _DevConsole.GetComponent<DevConsole>().OpenWindow(); break;
+			case Consts.GUI_PANELS.STATS: _Statistics.GetComponent<Statistics>().OpenWindow(); break;
 			case Consts.GUI_PANELS.WORLD_MAP: _WorldMap.OpenWindow(); break;
 			case Consts.GUI_PANELS.DEMO: _Demo.GetComponent<DEMO>().OpenWindow(); break;
+			case Consts.GUI_PANELS.ACHIEVEMENTS: _Achievements.GetComponent<AchievementsWindow>().OpenWindow(); break;
 			default: Debug.LogWarning($"DisplayPanel: no panel {panel}"); break;
+		}
+	}
+
+	/// <summary>
+	/// Opens a window of the loaded world.
+	/// </summary>
+	public void DisplayIngameGUI(string panel)
+	{
+		switch (panel)
+		{
+			case Consts.GUI_PANELS.ESC_MENU: _EscMenu.GetComponent<EscMenu>().OpenWindow(); break;
+			default: Debug.LogWarning($"DisplayIngameGUI: no panel {panel}"); break;
 		}
 	}
 
@@ -166,7 +204,9 @@ public partial class GUIController : MonoBehaviour
 			case Consts.GUI_PANELS.DEMO: go = _Demo; break;
 			case Consts.GUI_PANELS.GDPR_DEMO: go = _GDPRDemo; break;
 			case Consts.GUI_PANELS.GDPR_TESTING: go = _GDPRTesting; break;
+			case Consts.GUI_PANELS.ACHIEVEMENTS: go = _Achievements; break;
 			case Consts.GUI_PANELS.INFO_BOX: go = _InfoBox; break;
+			case Consts.GUI_PANELS.ESC_MENU: go = _EscMenu; break;
 		}
 		return go != null && go.activeInHierarchy;
 	}
@@ -217,6 +257,7 @@ public partial class GUIController : MonoBehaviour
 		}
 		_InfoBox.SetActive(true);
 		ModalShow(_InfoBox);
+		infoBoxOpenedFrame = Time.frameCount;
 		SelectInfoBoxButton(defaultButton);
 	}
 
@@ -402,6 +443,32 @@ public partial class GUIController : MonoBehaviour
 		return b != null && !b.gameObject.activeInHierarchy;
 	}
 
+	/// <summary>
+	/// Per binding (Consts.KEY_BINDINGS): true when it is on a keyboard key, false when on the mouse
+	/// (or unbound). Refreshed from SettingsKeyBindings by SetStandardKeyFlags.
+	/// </summary>
+	public bool[] StandardKeyFlags;
+	/// <summary>
+	/// The controller buttons that some binding uses as its modifier. Refreshed by
+	/// FindAllControllerModButtons.
+	/// </summary>
+	public List<int> ControllerModButtons = new List<int>();
+
+	public void SetStandardKeyFlags()
+	{
+		StandardKeyFlags = new bool[SettingsKeyBindings.Length];
+		for (int i = 0; i < SettingsKeyBindings.Length; i++)
+			StandardKeyFlags[i] = SettingsKeyBindings[i].KeyCode != KeyCode.None;
+	}
+
+	public void FindAllControllerModButtons()
+	{
+		ControllerModButtons.Clear();
+		foreach (KeyBinding bind in SettingsKeyBindings)
+			if (bind.ControllerButtonMod != -1 && !ControllerModButtons.Contains(bind.ControllerButtonMod))
+				ControllerModButtons.Add(bind.ControllerButtonMod);
+	}
+
 	public void SetCursorVisible(bool visible)
 	{
 		CursorVisible = visible;
@@ -428,6 +495,27 @@ public partial class GUIController : MonoBehaviour
 	#endregion
 
 	#region Games
+	/// <summary>
+	/// Aura with its ten tokens got is the Terrator level.
+	/// </summary>
+	public bool ComeFromAuraTerratorLevel(int worldID)
+	{
+		return worldID == Consts.TELEPORTER.PLANETS.AURA && Globals.DataStoreInventory.NumberOfTokensGot(worldID, false) == 10;
+	}
+
+	/// <summary>
+	/// The puzzles of the world in play (or the ship's selected planet): Aura's first ten are its
+	/// normal level's, the rest the Terrator level's.
+	/// </summary>
+	public int NumPuzzlesInWorld()
+	{
+		int worldID = Globals.DataStoreGeneral.CurrWorldID != -1 ? Globals.DataStoreGeneral.CurrWorldID : Globals.ShipTeleporter.SelectedPlanetID;
+		int num = Globals.DataStoreStats.NumPuzzles[worldID];
+		if (worldID == Consts.TELEPORTER.PLANETS.AURA)
+			num = Globals.DataStoreGeneral.IsTerratorLevel ? num - 10 : Mathf.Min(num, 10);
+		return num;
+	}
+
 	public string GetGameDifficultyText(int difficulty, bool modified)
 	{
 		return Consts.GAME_DIFFICULTY.TEXT[difficulty] + (modified ? " (Modified)" : "");
@@ -447,6 +535,9 @@ public partial class GUIController : MonoBehaviour
 		Globals.DataStorePirateList.Load();
 		Globals.DataStorePirateMessages.Load();
 		Globals.DataStoreStats.Load();
+		// What the loaded save has earned is unlocked (if not yet) and kept in AchievementData
+		Globals.Achievements.ReCheckAchievementStats();
+		Globals.Achievements.AchievementsSaveLocal();
 
 		modals.Clear();
 		_MainMenu.SetActive(false);

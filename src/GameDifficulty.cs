@@ -368,7 +368,7 @@ public class GameDifficulty : MonoBehaviour
     private void StartTheGame()
     {
         Globals.DataStoreGeneral.Settings.SkipTutorial = SkipTutorial.isOn;
-        Globals.DataStoreDB.TableUpdateData(Consts.DB_INFO.Tables.SettingsData, new DataStoreDB.DataFields.SettingsData { SkipTutorial = SkipTutorial.isOn ? 1 : 0 }, -1, -1);
+        Globals.DataStoreGeneral.SaveSettings();
 
         Globals.GUIController._MainMenu.GetComponent<MainMenu>().NewGameReally(ConvertButtonToLevel(selectedDifficultLevel));
         CloseWindow(false);

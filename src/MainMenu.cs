@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 
 /// <summary>
@@ -128,23 +129,18 @@ public class MainMenu : MonoBehaviour
         int now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         Globals.DataStoreGeneral.IsTerratorLevel = false;
         Globals.DataStoreDB.CreateNewWorld(gameID, Consts.TELEPORTER.PLANETS.METIS);
-        Globals.DataStoreDB.TableUpdateData(Consts.DB_INFO.Tables.GameData, new DataStoreDB.DataFields.GameData
-        {
-            GameName = "",
-            Created = now,
-            LastPlayed = now,
-            PlayTime = 0,
-            StatsShipTime = 0,
-            DifficultyLevel = difficulty,
-            ModifiedDifficulty = false,
-            NumRansomItemsGot = 0,
-            NumRansomItemsToGet = 0,
-            Finished = 0,
-            TutorialStage = 0,
-            CurrEnergy = 0,
-            ShipSelectedPlanet = Consts.TELEPORTER.PLANETS.METIS,
-            CreatedInVersion = Consts.VERSION_NUM
-        }, gameID);
+        // A new game's record starts with every column at its zero value
+        DataStoreDB.DataFields.GameData gameData = new DataStoreDB.DataFields.GameData();
+        foreach (PropertyInfo p in typeof(DataStoreDB.DataFields.GameData).GetProperties())
+            p.SetValue(gameData, p.PropertyType == typeof(string) ? "" : Activator.CreateInstance(Nullable.GetUnderlyingType(p.PropertyType)));
+        gameData.Created = now;
+        gameData.LastPlayed = now;
+        gameData.DifficultyLevel = difficulty;
+        gameData.ShipSelectedPlanet = Consts.TELEPORTER.PLANETS.METIS;
+        gameData.CreatedInVersion = Consts.VERSION_NUM;
+        Globals.DataStoreDB.TableUpdateData(Consts.DB_INFO.Tables.GameData, gameData, gameID);
         Globals.GUIController.LoadGameFromID(gameID);
+        // The new game's ransom list is written with it
+        Globals.DataStorePirateList.Save();
     }
 }

@@ -27,12 +27,12 @@ public class MainMenuButton : MonoBehaviour, IPointerEnterHandler, IPointerClick
     public void OnPointerEnter(PointerEventData eventData)
     {
         if (TheMenu.enabled && !Disabled)
-            TheMenu.SelectButton(transform.GetSiblingIndex());
+            TheMenu.SelectButton(System.Array.IndexOf(TheMenu.MainMenuButtons, this));
     }
 
     public void OnPointerClick(PointerEventData eventData)
     {
         if (eventData.button == PointerEventData.InputButton.Left && TheMenu.enabled)
-            TheMenu.ButtonAction(transform.GetSiblingIndex());
+            TheMenu.ButtonAction(System.Array.IndexOf(TheMenu.MainMenuButtons, this));
     }
 }

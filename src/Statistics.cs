@@ -51,14 +51,14 @@ public class Statistics : MonoBehaviour
 
     void Update()
 	{
-        if (Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Escape) || Globals.GUIController.InputNavUI_GetControllerCancelUpDown() || Globals.GUIController.InputCheckDown(Consts.Input.INPUT_ACTIONS.UI_CLOSE) || Globals.GUIController.InputNavUI_GetControllerDown(0))
+        if (Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Escape) || Globals.GUIController.InputNavUI_GetControllerCancelUpDown() || Globals.GUIController.InputCheckDown(Consts.KEY_BINDINGS.KEY_STAT_WINDOW) || Globals.GUIController.InputNavUI_GetControllerDown(0))
         {
             CloseWindow();
         }
 
         // Forward step: Tab without Shift, right arrow or controller right. SelectItem on child
         // SelectedPlanet+2 picks the next index, since children are offset by one.
-        if ((!Input.GetKey(KeyCode.LeftShift) && !Input.GetKey(KeyCode.RightShift) && Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Tab)) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.RightArrow, false, false, false, true) || Globals.GUIController.InputNavUI_GetControllerDown(Consts.Input.CONTROLLER_BUTTONS.UI_RIGHT))
+        if ((!Input.GetKey(KeyCode.LeftShift) && !Input.GetKey(KeyCode.RightShift) && Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Tab)) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.RightArrow, false, false, false, true) || Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.RB))
         { // down 
             if (SelectedPlanet < 4)
             {
@@ -87,7 +87,7 @@ public class Statistics : MonoBehaviour
         }
 
         // Backward step: Shift+Tab, left arrow or controller left.
-        if ((Input.GetKey(KeyCode.LeftShift) || Input.GetKey(KeyCode.RightShift)) && Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Tab) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.LeftArrow, false, false, false, true) || Globals.GUIController.InputNavUI_GetControllerDown(Consts.Input.CONTROLLER_BUTTONS.UI_LEFT))
+        if ((Input.GetKey(KeyCode.LeftShift) || Input.GetKey(KeyCode.RightShift)) && Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Tab) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.LeftArrow, false, false, false, true) || Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.LB))
         { // go up
             if ((Input.GetKey(KeyCode.LeftShift) || Input.GetKey(KeyCode.RightShift)) && Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Tab) && closeButtonSelected)
             {
@@ -157,8 +157,8 @@ public class Statistics : MonoBehaviour
         UnSelectClose();
         GetComponent<PanelBackground>().CalcBackground();
 
-        // Maps a world ID (0..3) to a selection index; each index is +1 for the child, so index 0
-        // (the "All" entry at child 1) is never picked here. In the ship (CurrWorldID -1) the
+        // Maps a world ID (0..3) to a selection index; each index is +1 for the child, so index 4
+        // (the "All" entry at child 5) is never picked here. In the ship (CurrWorldID -1) the
         // teleporter's selected planet is used instead.
         int[] worlds={3, 1, 0, 2};
         int whichWorld = Globals.DataStoreGeneral.CurrWorldID==-1? worlds[Globals.ShipTeleporter.SelectedPlanetID]:worlds[Globals.DataStoreGeneral.CurrWorldID];
@@ -180,8 +180,8 @@ public class Statistics : MonoBehaviour
         if (Globals.DataStoreGeneral.TutorialStage == 4)
         {
             Globals.DataStoreGeneral.TutorialStage++;
-            Globals.GUIController.DisplayPanelArgs(Consts.Panels.MSG_DIALOGUE, Consts.Dialogue.WETSUIT_STATS);
-            Globals.DataStorePirateMessages.IssueMsg(Consts.PirateMsg.WETSUIT_3, false, true);
+            Globals.GUIController.DisplayPanelArgs(Consts.GUI_PANELS.MSG_DIALOGUE, Consts.UI_INFO.GAME_MSGS.AI_FULL_SCREEN.TYPES.TUTORIAL_05);
+            Globals.DataStorePirateMessages.IssueMsg(Consts.UI_INFO.GAME_MSGS.MSG.TUTORIAL_05_AI, false, true);
         }
     }
 
@@ -266,59 +266,56 @@ public class Statistics : MonoBehaviour
                 StatsTotal[1] += Globals.DataStoreStats.NumBlocksCanMine[i];
 
 
-                for (int item = 0; item < Globals.DataStoreInventory.GetItemsCount(Consts.Invent.STORE_ArtefactsPersist); item++)
+                for (int item = 0; item < Globals.DataStoreInventory.GetItemsCount(Consts.INVENT.ITEM_TYPES.ARTEFACT); item++)
                 {
-                    StatsValue[2] += Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_ArtefactsPersist, item).GetWorldFound(i);
-                    StatsTotal[2] += Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_ArtefactsPersist, item).GetWorldCount(i);
+                    StatsValue[2] += Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.ARTEFACT, item).GetWorldFound(i);
+                    StatsTotal[2] += Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.ARTEFACT, item).GetWorldCount(i);
                 }
 
-                for (int item = 0; item < Globals.DataStoreInventory.GetItemsCount(Consts.Invent.STORE_FormulaPersist); item++)
+                for (int item = 0; item < Globals.DataStoreInventory.GetItemsCount(Consts.INVENT.ITEM_TYPES.GAS); item++)
                 {
-                    StatsValue[3] += Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_FormulaPersist, item).GetWorldFound(i);
-                    StatsTotal[3] += Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_FormulaPersist, item).GetWorldCount(i);
+                    StatsValue[3] += Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.GAS, item).GetWorldFound(i);
+                    StatsTotal[3] += Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.GAS, item).GetWorldCount(i);
                 }
 
-                for (int item = 0; item < Globals.DataStoreInventory.GetItemsCount(Consts.Invent.STORE_PowerUpPersist); item++)
+                for (int item = 0; item < Globals.DataStoreInventory.GetItemsCount(Consts.INVENT.ITEM_TYPES.CONSUMABLE); item++)
                 {
-                    StatsValue[4] += Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_PowerUpPersist, item).GetWorldFound(i);
-                    StatsTotal[4] += Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_PowerUpPersist, item).GetWorldCount(i);
+                    StatsValue[4] += Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.CONSUMABLE, item).GetWorldFound(i);
+                    StatsTotal[4] += Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.CONSUMABLE, item).GetWorldCount(i);
                 }
 
-                for (int item = 0; item < Globals.DataStoreInventory.GetItemsCount(Consts.Invent.STORE_GeoCachePersist); item++)
+                for (int item = 0; item < Globals.DataStoreInventory.GetItemsCount(Consts.INVENT.ITEM_TYPES.GEM); item++)
                 {
-                    StatsValue[5] += Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_GeoCachePersist, item).GetWorldFound(i);
-                    StatsTotal[5] += Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_GeoCachePersist, item).GetWorldCount(i);
+                    StatsValue[5] += Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.GEM, item).GetWorldFound(i);
+                    StatsTotal[5] += Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.GEM, item).GetWorldCount(i);
                 }
 
-                for (int item = 0; item < Globals.DataStoreInventory.GetItemsCount(Consts.Invent.STORE_ArtefactExtPersist); item++)
+                for (int item = 0; item < Globals.DataStoreInventory.GetItemsCount(Consts.INVENT.ITEM_TYPES.FOSSIL); item++)
                 {
-                    StatsValue[6] += Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_ArtefactExtPersist, item).GetWorldFound(i);
-                    StatsTotal[6] += Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_ArtefactExtPersist, item).GetWorldCount(i);
+                    StatsValue[6] += Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.FOSSIL, item).GetWorldFound(i);
+                    StatsTotal[6] += Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.FOSSIL, item).GetWorldCount(i);
                 }
 
 
-                // keys
-                StatsValue[7] +=
-                    Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_KeysPersist, Consts.INVENT.ITEM_KEYS_RENDER.TEMPLE).GetWorldFound(i) +
-                    Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_KeysPersist, Consts.INVENT.ITEM_KEYS_RENDER.BIO).GetWorldFound(i) +
-                    Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_KeysPersist, Consts.INVENT.ITEM_KEYS_RENDER.TECH).GetWorldFound(i);
-                StatsTotal[7] +=
-                    Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_KeysPersist, Consts.INVENT.ITEM_KEYS_RENDER.TEMPLE).GetWorldCount(i) +
-                    Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_KeysPersist, Consts.INVENT.ITEM_KEYS_RENDER.BIO).GetWorldCount(i) +
-                    Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_KeysPersist, Consts.INVENT.ITEM_KEYS_RENDER.TECH).GetWorldCount(i);
+                // keys: the teleporter tokens
+                for (int item = 0; item < Globals.DataStoreInventory.GetItemsCount(Consts.INVENT.ITEM_TYPES.TELEPORTER_TOKEN); item++)
+                {
+                    StatsValue[7] += Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.TELEPORTER_TOKEN, item).GetWorldFound(i);
+                    StatsTotal[7] += Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.TELEPORTER_TOKEN, item).GetWorldCount(i);
+                }
 
 
-                // snippets
+                // snippets: the relics
                 StatsValue[8] +=
-                    Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_ItemsPersist, Consts.INVENT.ITEM_ITEM_RENDER.SNIPPET_1).GetWorldFound(i) +
-                    Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_ItemsPersist, Consts.INVENT.ITEM_ITEM_RENDER.SNIPPET_2).GetWorldFound(i) +
-                    Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_ItemsPersist, Consts.INVENT.ITEM_ITEM_RENDER.SNIPPET_3).GetWorldFound(i) +
-                    Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_ItemsPersist, Consts.INVENT.ITEM_ITEM_RENDER.SNIPPET_4).GetWorldFound(i);
+                    Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.RELICS, Consts.INVENT.ITEM_NAMES.RELICS.RELIC_AURA).GetWorldFound(i) +
+                    Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.RELICS, Consts.INVENT.ITEM_NAMES.RELICS.RELIC_TARTARUS).GetWorldFound(i) +
+                    Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.RELICS, Consts.INVENT.ITEM_NAMES.RELICS.RELIC_METIS).GetWorldFound(i) +
+                    Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.RELICS, Consts.INVENT.ITEM_NAMES.RELICS.RELIC_LELANTOS).GetWorldFound(i);
                 StatsTotal[8] +=
-                    Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_ItemsPersist, Consts.INVENT.ITEM_ITEM_RENDER.SNIPPET_1).GetWorldCount(i) +
-                    Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_ItemsPersist, Consts.INVENT.ITEM_ITEM_RENDER.SNIPPET_2).GetWorldCount(i) +
-                    Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_ItemsPersist, Consts.INVENT.ITEM_ITEM_RENDER.SNIPPET_3).GetWorldCount(i) +
-                    Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_ItemsPersist, Consts.INVENT.ITEM_ITEM_RENDER.SNIPPET_4).GetWorldCount(i);
+                    Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.RELICS, Consts.INVENT.ITEM_NAMES.RELICS.RELIC_AURA).GetWorldCount(i) +
+                    Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.RELICS, Consts.INVENT.ITEM_NAMES.RELICS.RELIC_TARTARUS).GetWorldCount(i) +
+                    Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.RELICS, Consts.INVENT.ITEM_NAMES.RELICS.RELIC_METIS).GetWorldCount(i) +
+                    Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.RELICS, Consts.INVENT.ITEM_NAMES.RELICS.RELIC_LELANTOS).GetWorldCount(i);
 
                 // teleporters
                 StatsValue[9] += Globals.DataStoreStats.NumTeleportersSeen[i];
@@ -328,15 +325,15 @@ public class Statistics : MonoBehaviour
                 StatsValue[10] += Globals.DataStoreStats.NumOxygenStationsSeen[i];
                 StatsTotal[10] += Globals.DataStoreStats.NumOxygenStations[i];
 
-                // escape artefacts
+                // escape artefacts: the three madness boosts
                 StatsValue[11] +=
-                    Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_KeysPersist, 3).GetWorldFound(i) +
-                    Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_KeysPersist, 5).GetWorldFound(i) +
-                    Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_KeysPersist, 4).GetWorldFound(i);
+                    Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.CONSUMABLE, Consts.INVENT.ITEM_NAMES.CONSUMABLES.MINING_MADNESS).GetWorldFound(i) +
+                    Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.CONSUMABLE, Consts.INVENT.ITEM_NAMES.CONSUMABLES.INVINCIBILITY_MADNESS).GetWorldFound(i) +
+                    Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.CONSUMABLE, Consts.INVENT.ITEM_NAMES.CONSUMABLES.EXPLOSIVE_MADNESS).GetWorldFound(i);
                 StatsTotal[11] +=
-                    Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_KeysPersist, 3).GetWorldCount(i) +
-                    Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_KeysPersist, 5).GetWorldCount(i) +
-                    Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_KeysPersist, 4).GetWorldCount(i);
+                    Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.CONSUMABLE, Consts.INVENT.ITEM_NAMES.CONSUMABLES.MINING_MADNESS).GetWorldCount(i) +
+                    Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.CONSUMABLE, Consts.INVENT.ITEM_NAMES.CONSUMABLES.INVINCIBILITY_MADNESS).GetWorldCount(i) +
+                    Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.CONSUMABLE, Consts.INVENT.ITEM_NAMES.CONSUMABLES.EXPLOSIVE_MADNESS).GetWorldCount(i);
 
                 // Doors, puzzles
                 StatsValue[12] += Globals.DataStoreStats.NumDoorsUnlocked[i];
@@ -355,8 +352,8 @@ public class Statistics : MonoBehaviour
                 StatsValue[19] += Globals.DataStoreStats.NumPickupHealth[i];
                 StatsValue[20] += Globals.DataStoreStats.NumPickupOxygen[i];
 
-                StatsValue[21] += Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_TradeItemPersist, Consts.INVENT.ITEM_TRADE_RENDER.RING_IRIDIUM).GetWorldFound(i);
-                StatsValue[22] += Globals.DataStoreInventory.GetItem(Consts.Invent.STORE_TradeItemPersist, 5).GetWorldFound(i);
+                StatsValue[21] += Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.PHYS_OBJECT, Consts.INVENT.ITEM_NAMES.PHYS_OBJECTS.ROBINIUM).GetWorldFound(i);
+                StatsValue[22] += Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.PHYS_OBJECT, Consts.INVENT.ITEM_NAMES.PHYS_OBJECTS.WOWIUM).GetWorldFound(i);
 
                 StatsValue[23] += Globals.DataStoreStats.NumEnemiesKilled[i];
 

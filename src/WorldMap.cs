@@ -233,7 +233,9 @@ public class WorldMap : MonoBehaviour
 
         // The sprite rectangle is taken from the level size, not from the texture, so the PNG must
         // be at least 5 times the level size in each direction. Point filtering keeps the
-        // single-pixel tiles sharp when they are scaled up by 2.5.
+        // single-pixel tiles sharp when they are scaled up by 2.5. Without a saved PNG a blank
+        // texture of that size stands in (the image is tinted black above).
+        if (!tex2D) tex2D = new Texture2D((int)Consts.LEVELS.LEVEL_SIZE[planetID].x * 5, (int)Consts.LEVELS.LEVEL_SIZE[planetID].y * 5);
         Sprite spr = Sprite.Create(tex2D, new Rect(0.0f, 0.0f, (int)Consts.LEVELS.LEVEL_SIZE[(int)planetID].x * 5, (int)Consts.LEVELS.LEVEL_SIZE[(int)planetID].y * 5), new Vector2(0.5f, 0.5f), 128f);
         spr.texture.filterMode = FilterMode.Point;
         spr.texture.wrapMode = TextureWrapMode.Clamp;

@@ -23,11 +23,13 @@ namespace UnityEngine
 
     public static class Debug
     {
-        public static void Log(object message) => Console.WriteLine(message);
-        public static void LogWarning(object message) => Console.WriteLine("Warning: " + message);
-        public static void LogError(object message) => Console.WriteLine("Error: " + message);
-        public static void LogException(Exception exception) => Console.WriteLine("Exception: " + OneLine(exception));
-        static string OneLine(Exception e) => e == null ? "null" : (e.GetType().Name + ": " + e.Message + " " + e.StackTrace?.Trim().Split('\n')[0].Trim()).Replace('\n', ' ').Replace("\r", "");
+        public static void Log(object message) => Console.WriteLine(OneLine(message?.ToString() ?? "Null"));
+        public static void LogWarning(object message) => Console.WriteLine("Warning: " + OneLine(message?.ToString() ?? "Null"));
+        public static void LogError(object message) => Console.WriteLine("Error: " + OneLine(message?.ToString() ?? "Null"));
+        /// <summary>The exception's type, message and innermost frame.</summary>
+        public static void LogException(Exception exception) =>
+            Console.WriteLine("Exception: " + (exception == null ? "null" : OneLine(exception.GetType().Name + ": " + exception.Message + " " + exception.StackTrace?.Trim().Split('\n')[0].Trim())));
+        static string OneLine(string s) => s.Replace("\r\n", " ").Replace('\n', ' ').Replace('\r', ' ');
     }
 
     public static class Screen

@@ -162,6 +162,23 @@ namespace UnityEngine.EventSystems
         internal static readonly List<GameObject> hovered = new List<GameObject>();
         internal static GameObject pressed;
 
+        /// <summary>As Unity's raycaster: nothing under an enabled CanvasGroup with blocksRaycasts off can be hit.</summary>
+        internal static GameObject Hit(GameObject target)
+        {
+            for (var t = target != null ? target.transform : null; t != null; t = t.parent)
+            {
+                bool stop = false;
+                foreach (var c in t.gameObject.components)
+                    if (c is CanvasGroup g && g.isActiveAndEnabled)
+                    {
+                        if (!g.blocksRaycasts) return null;
+                        stop |= g.ignoreParentGroups;
+                    }
+                if (stop) break;
+            }
+            return target;
+        }
+
         static PointerEventData Data(GameObject target, int clicks = 0)
         {
             var d = new PointerEventData(EventSystem.current)
@@ -182,7 +199,7 @@ namespace UnityEngine.EventSystems
         /// <summary>Exit on the previous chain's objects that are not shared with the new one, then enter on the new chain's others (nearest first).</summary>
         internal static void Enter(GameObject target)
         {
-            over = target;
+            over = target = Hit(target);
             if (target == enterTarget && target != null) return;
             var newChain = new List<GameObject>();
             for (var t = target != null ? target.transform : null; t != null; t = t.parent) newChain.Add(t.gameObject);
@@ -205,7 +222,7 @@ namespace UnityEngine.EventSystems
 
         internal static void Down(GameObject target)
         {
-            over = target;
+            over = target = Hit(target);
             var data = Data(target);
             data.pressPosition = data.position;
             data.pointerPressRaycast = data.pointerCurrentRaycast;
@@ -217,7 +234,7 @@ namespace UnityEngine.EventSystems
 
         internal static void Up(GameObject target)
         {
-            over = target;
+            over = target = Hit(target);
             var data = Data(target);
             Dispatch.ExecuteHierarchy<IPointerUpHandler>(target, h => h.OnPointerUp(data));
             pressed = null;
@@ -225,7 +242,7 @@ namespace UnityEngine.EventSystems
 
         internal static void Click(GameObject target, int clickCount)
         {
-            over = target;
+            over = target = Hit(target);
             var data = Data(target, clickCount);
             data.pointerPress = Dispatch.GetHandler<IPointerClickHandler>(target);
             Dispatch.ExecuteHierarchy<IPointerClickHandler>(target, h => h.OnPointerClick(data));

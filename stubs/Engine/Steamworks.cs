@@ -67,7 +67,7 @@ namespace Steamworks
         internal static bool initialized;
         internal static uint appId;
 
-        /// <summary>Test hook: the next Init answers true, for this app id.</summary>
+        /// <summary>Test hook: from now on Init answers true (Steam "running" with this app id), until EngineHost.Reset.</summary>
         public static void TestSetUp(uint appId = 0) { available = true; SteamAPI.appId = appId; }
 
         /// <summary>Test hook: queues a callback (e.g. a GameOverlayActivated_t) for the next RunCallbacks.</summary>
@@ -80,10 +80,10 @@ namespace Steamworks
             return true;
         }
 
+        /// <summary>Disconnects; a set-up test client still answers the next Init.</summary>
         public static void Shutdown()
         {
             initialized = false;
-            available = false;
             queue.Clear();
         }
 

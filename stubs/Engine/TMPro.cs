@@ -99,7 +99,7 @@ namespace TMPro
         /// <summary>Focuses this field (ending the edit of any other focused field) and remembers the text for Escape.</summary>
         public void ActivateInputField()
         {
-            if (!isActiveAndEnabled || !interactable || isFocused) return;
+            if (!isActiveAndEnabled || !IsInteractable() || isFocused) return;
             EngineHost.FocusedInput?.DeactivateInputField();
             EngineHost.FocusedInput = this;
             originalText = textField;

@@ -11,8 +11,8 @@ namespace UnityEngine
 
     public class Texture : Object
     {
-        public virtual int width { get; set; }
-        public virtual int height { get; set; }
+        public virtual int width => 0;
+        public virtual int height => 0;
         public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
         public TextureWrapMode wrapMode { get; set; }
     }
@@ -32,8 +32,8 @@ namespace UnityEngine
             pixels = new Color32[w * h];
         }
 
-        public override int width { get => w; set { } }
-        public override int height { get => h; set { } }
+        public override int width => w;
+        public override int height => h;
 
         public Color32[] GetPixels32() => (Color32[])pixels.Clone();
         public void SetPixels32(Color32[] colors)

@@ -31,6 +31,7 @@ namespace UnityEngine
 
 namespace UnityEngine.UI
 {
+    [RequireComponent(typeof(RectTransform))]
     public class Graphic : UIBehaviour
     {
         static Material defaultMaterial;
@@ -87,7 +88,23 @@ namespace UnityEngine.UI
         {
             if (EventSystem.current != null) EventSystem.current.SetSelectedGameObject(gameObject);
         }
-        public bool IsInteractable() => interactableField;
+        /// <summary>Its own flag and every enabled CanvasGroup above it (up to one that ignores parent groups).</summary>
+        public bool IsInteractable()
+        {
+            if (!interactableField) return false;
+            for (var t = transform; t != null; t = t.parent)
+            {
+                bool stop = false;
+                foreach (var g in t.GetComponents<CanvasGroup>())
+                    if (g.isActiveAndEnabled)
+                    {
+                        if (!g.interactable) return false;
+                        stop |= g.ignoreParentGroups;
+                    }
+                if (stop) break;
+            }
+            return true;
+        }
         public virtual void OnPointerDown(PointerEventData eventData)
         {
             if (eventData.button == PointerEventData.InputButton.Left && IsInteractable()) Select();
@@ -101,7 +118,7 @@ namespace UnityEngine.UI
         public ButtonClickedEvent onClick { get => onClickField; set => onClickField = value; }
         public virtual void OnPointerClick(PointerEventData eventData)
         {
-            if (eventData.button == PointerEventData.InputButton.Left && isActiveAndEnabled && interactable) onClickField.Invoke();
+            if (eventData.button == PointerEventData.InputButton.Left && IsActive() && IsInteractable()) onClickField.Invoke();
         }
     }
 
@@ -120,7 +137,7 @@ namespace UnityEngine.UI
         public void SetIsOnWithoutNotify(bool value) => isOnField = value;
         public virtual void OnPointerClick(PointerEventData eventData)
         {
-            if (eventData.button == PointerEventData.InputButton.Left && isActiveAndEnabled && interactable) isOn = !isOn;
+            if (eventData.button == PointerEventData.InputButton.Left && IsActive() && IsInteractable()) isOn = !isOn;
         }
     }
 
@@ -168,6 +185,7 @@ namespace UnityEngine.UI
         public void SetValueWithoutNotify(float input) => valueField = Mathf.Clamp01(input);
     }
 
+    [RequireComponent(typeof(RectTransform))]
     public class ScrollRect : UIBehaviour
     {
         float vertical = 1f, horizontal;
@@ -193,6 +211,7 @@ namespace UnityEngine.UI
         }
     }
 
+    [RequireComponent(typeof(RectTransform))]
     public abstract class LayoutGroup : UIBehaviour
     {
         public RectOffset padding { get; set; } = new RectOffset();

@@ -1,0 +1,13 @@
+using UnityEngine;
+
+/// <summary>
+/// The backpack's item info window; its close cross (BackpackItemInfoButton) closes it.
+/// </summary>
+public class BackpackItemInfo : MonoBehaviour
+{
+	public void BackpackItemInfoCloseWindow()
+	{
+		Globals.SoundController.PlaySound(9);
+		gameObject.SetActive(false);
+	}
+}

@@ -1,8 +1,0 @@
-// TEMPORARY compile shim; replaced by the real class.
-using System; using System.Collections; using System.Collections.Generic; using UnityEngine; using UnityEngine.UI; using TMPro; using UnityEngine.EventSystems;
-
-public partial class AchievementsWindow : MonoBehaviour
-{
-	public List<AchievementItem> AchievementItemButtons;
-	public TextMeshProUGUI TheAchievementTots;
-}

@@ -1,9 +1,0 @@
-// TEMPORARY compile shim; replaced by the real class.
-using System; using System.Collections; using System.Collections.Generic; using UnityEngine; using UnityEngine.UI; using TMPro; using UnityEngine.EventSystems;
-
-public partial class EscMenu : MonoBehaviour
-{
-	public EscMenuButton[] EscMenuButtons;
-	public int selectedButton;
-	public void ButtonAction() { throw new System.NotImplementedException(); }
-}

@@ -1,7 +1,0 @@
-// TEMPORARY compile shim; replaced by the real class.
-using System; using System.Collections; using System.Collections.Generic; using UnityEngine; using UnityEngine.UI; using TMPro; using UnityEngine.EventSystems;
-
-public partial class KeyBindSet : MonoBehaviour
-{
-	public void CloseWindow() { throw new System.NotImplementedException(); }
-}

@@ -1,0 +1,59 @@
+using System.IO;
+using System.Linq;
+using Steamworks;
+using Xunit;
+
+public class AchievementsTests : GameTest
+{
+    string AchievementRow(int id)
+    {
+        string file = Directory.GetFiles(Home, "AchievementData.dat", SearchOption.AllDirectories).Single();
+        return File.ReadAllLines(file).Single(l => l.StartsWith(id + "|"));
+    }
+
+    [Fact]
+    public void WindowListsThemAndAnUnlockFromACheckIsKeptAfterARestartWithoutSteam()
+    {
+        Start();
+        string list = Run("click Canvas/MainMenu/Achievements", "show Canvas/AchievementsWindow");
+        Assert.Contains("\"0/29\"", list);
+        Assert.Contains("\"Aliens are yummy\"", list);
+        Assert.Equal(29, list.Split('\n').Count(l => l.StartsWith("Canvas/") && l.EndsWith("TheAchievementState: \"Locked\"")));
+        Assert.Contains("(gone) Canvas/AchievementsWindow", Run("key Escape"));
+
+        // A save where the player was eaten ten times: loading it runs the checks, which unlock
+        // and save, and nothing goes to Steam
+        Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Start", "wait 1");
+        Assert.Matches(@"^30\|0\|0\|0$", AchievementRow(Consts.ACHIEVEMENTS.TYPE.EATEN_10));
+        Globals.DataStoreStats.NumTimesEaten[0] = 10;
+        Globals.DataStoreStats.Save();
+        Run("send Canvas/GUIController LoadGameFromID 1", "wait 6");
+        Assert.False(SteamManager.Initialized);
+        Assert.Matches(@"^30\|1\|\d+\|0$", AchievementRow(Consts.ACHIEVEMENTS.TYPE.EATEN_10));
+
+        Start();
+        list = Run("click Canvas/MainMenu/Achievements", "show Canvas/AchievementsWindow");
+        Assert.Contains("\"1/29\"", list);
+        Assert.Contains("TheAchievementState: \"Unlocked ", list);
+    }
+
+    [Fact]
+    public void WithSteamAnUnlockIsSentAndTheConsoleResetLocksThemAgain()
+    {
+        Start();
+        SteamAPI.TestSetUp(480);
+        Run("wait 6");
+        Assert.True(SteamManager.Initialized);
+
+        Globals.Achievements.AchievementUnlock(Consts.ACHIEVEMENTS.TYPE.EATEN_10);
+        Run("frames 2", "send Game/Achievements AchievementsSaveLocal");
+        SteamUserStats.GetAchievementAndUnlockTime("EATEN_10", out bool achieved, out _);
+        Assert.True(achieved);
+        Assert.Matches(@"^30\|1\|\d+\|1$", AchievementRow(Consts.ACHIEVEMENTS.TYPE.EATEN_10));
+
+        Run("send Canvas/GUIController DisplayPanel DEV_CONSOLE", "click Canvas/DevConsole/Command", "type reset all achievements", "key Return", "frames 2");
+        SteamUserStats.GetAchievementAndUnlockTime("EATEN_10", out achieved, out _);
+        Assert.False(achieved);
+        Assert.Equal("30|0|0|0", AchievementRow(Consts.ACHIEVEMENTS.TYPE.EATEN_10));
+    }
+}

@@ -1,0 +1,47 @@
+using UnityEngine;
+using Xunit;
+
+public class StatisticsTests : GameTest
+{
+    void StartNewGame()
+    {
+        Start();
+        Globals.GUIController.DevConsoleEnabled = true;
+        Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Start", "wait 0.5");
+    }
+
+    [Fact]
+    public void OpensOnTheShipAndChangesPlanet()
+    {
+        StartNewGame();
+        string shown = Run("key Tab");
+        Assert.Contains("Canvas/Statistics/WorldName: \"Metis\"", shown);
+        Assert.Contains("Canvas/Statistics/Difficulty: \"Normal\"", shown);
+        Assert.DoesNotContain("RansomCont", shown);
+
+        Assert.Contains("WorldName: \"Tartarus\"", Run("key RightArrow"));
+        Assert.Contains("WorldName: \"Metis\"", Run("key LeftArrow"));
+        shown = Run("key End");
+        Assert.Contains("WorldName: \"All\"", shown);
+        Assert.Contains("Canvas/Statistics/RansomCont/RansomValueTotal: \"" + Globals.DataStorePirateList.GetRansomTotalItems() + "\"", shown);
+
+        Assert.Contains("(gone) Canvas/Statistics/WorldName", Run("click Canvas/Statistics/TheCloseButton"));
+    }
+
+    [Fact]
+    public void InAWorldShowsACountThatChangedAndUnpausesOnClose()
+    {
+        StartNewGame();
+        Run("send Game/LevelController LoadWorld 2", "frames 5");
+        Assert.Contains("TheStatsValue_0: \"0\"", Run("key Tab"));
+        Assert.Equal(0f, Time.timeScale);
+        Run("click Canvas/Statistics/TheCloseButton");
+        Assert.Equal(1f, Time.timeScale);
+        Assert.False(Globals.LevelController.GamePaused);
+
+        Run("key BackQuote", "type blocks seen all", "key Return", "click Canvas/DevConsole/Close", "wait 0.3");
+        int seen = Globals.LevelController.CurrInfo.levelSizeWidth * Globals.LevelController.CurrInfo.levelSizeHeight;
+        Assert.True(seen > 0);
+        Assert.Contains("TheStatsValue_0: \"" + Utils.FormatNumber(seen) + "\"", Run("key Tab"));
+    }
+}
