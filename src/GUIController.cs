@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -185,7 +186,25 @@ public class GUIController : MonoBehaviour
 
 	public void DisplayPanelArgs(string panel, int arg1, int arg2 = 0)
 	{
-		DisplayPanel(panel);
+		if (panel == Consts.GUI_PANELS.MSG_DIALOGUE)
+			DisplayDialogue(arg1, arg2);
+		else
+			DisplayPanel(panel);
+	}
+
+	/// <summary>
+	/// The AI's dialogue: the Consts.UI_INFO.GAME_MSGS.AI_FULL_SCREEN.TYPES id names the class that
+	/// holds its pages, shown in the info box; a {0} in them is the key bound to keyBinding.
+	/// </summary>
+	private void DisplayDialogue(int dialogueID, int keyBinding)
+	{
+		Type dialogues = typeof(Consts.UI_INFO.GAME_MSGS.AI_FULL_SCREEN);
+		FieldInfo type = Array.Find(typeof(Consts.UI_INFO.GAME_MSGS.AI_FULL_SCREEN.TYPES).GetFields(), f => (int)f.GetValue(null) == dialogueID);
+		string[][] pages = (string[][])dialogues.GetNestedType(type.Name).GetField("TEXT").GetValue(null);
+		string text = string.Join("<br><br>", Array.ConvertAll(pages, page => string.Join("<br>", page)));
+		if (text.Contains("{0}"))
+			text = string.Format(text, _KeyBindings.GetComponent<KeyBindings>().GetActivityDesc(keyBinding));
+		DisplayModalInfo(text, new[] { "OK" }, new Action[] { null });
 	}
 
 	public bool IsPanelOpen(string panel)

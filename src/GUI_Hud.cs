@@ -22,6 +22,7 @@ public class GUI_Hud : MonoBehaviour
 	private static readonly int[] MINI_MAP_TABS = { 3, 4, 5, 7, 8, 9, 10, 11, 12 };
 	private bool shown = true;
 	private bool pausedForMiniMap;
+	private bool modalLastFrame;
 
 	private void Awake()
 	{
@@ -39,9 +40,15 @@ public class GUI_Hud : MonoBehaviour
 				part.SetActive(inWorld);
 			FocusRectHUD.SetActive(false);
 		}
-		// Esc with no window open pauses the world with the escape menu
-		if (inWorld && !Globals.GUIController.IsModalOpen() && Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Escape))
+		// Esc with no window open pauses the world with the escape menu; the Esc that closed a
+		// window this frame does not
+		if (inWorld && !Globals.GUIController.IsModalOpen() && !modalLastFrame && Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Escape))
 			Globals.GUIController.DisplayIngameGUI(Consts.GUI_PANELS.ESC_MENU);
+	}
+
+	private void LateUpdate()
+	{
+		modalLastFrame = Globals.GUIController.IsModalOpen();
 	}
 
 	/// <summary>

@@ -14,7 +14,7 @@ public class StatisticsTests : GameTest
     public void OpensOnTheShipAndChangesPlanet()
     {
         StartNewGame();
-        string shown = Run("key Tab");
+        string shown = Run("key X");
         Assert.Contains("Canvas/Statistics/WorldName: \"Metis\"", shown);
         Assert.Contains("Canvas/Statistics/Difficulty: \"Normal\"", shown);
         Assert.DoesNotContain("RansomCont", shown);
@@ -33,7 +33,7 @@ public class StatisticsTests : GameTest
     {
         StartNewGame();
         Run("send Game/LevelController LoadWorld 2", "frames 5");
-        Assert.Contains("TheStatsValue_0: \"0\"", Run("key Tab"));
+        Assert.Contains("TheStatsValue_0: \"0\"", Run("key X"));
         Assert.Equal(0f, Time.timeScale);
         Run("click Canvas/Statistics/TheCloseButton");
         Assert.Equal(1f, Time.timeScale);
@@ -42,6 +42,16 @@ public class StatisticsTests : GameTest
         Run("key BackQuote", "type blocks seen all", "key Return", "click Canvas/DevConsole/Close", "wait 0.3");
         int seen = Globals.LevelController.CurrInfo.levelSizeWidth * Globals.LevelController.CurrInfo.levelSizeHeight;
         Assert.True(seen > 0);
-        Assert.Contains("TheStatsValue_0: \"" + Utils.FormatNumber(seen) + "\"", Run("key Tab"));
+        Assert.Contains("TheStatsValue_0: \"" + Utils.FormatNumber(seen) + "\"", Run("key X"));
+    }
+
+    [Fact]
+    public void ClosingAtTutorialStageFourAdvancesWithTheAisDialogue()
+    {
+        StartNewGame();
+        Globals.DataStoreGeneral.TutorialStage = 4;
+        Run("key X");
+        Assert.Contains("stay vigilant of that huge <b>Something</b>", Run("click Canvas/Statistics/TheCloseButton"));
+        Assert.Equal(5, Globals.DataStoreGeneral.TutorialStage);
     }
 }
