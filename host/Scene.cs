@@ -42,7 +42,9 @@ public static class Scene
         GameObject game = new GameObject("Game");
         foreach (Type t in new[] { typeof(DataStoreDB), typeof(DataStoreGeneral), typeof(DataStoreInventory), typeof(DataStorePirateList),
             typeof(DataStorePirateMessages), typeof(DataStoreStats), typeof(StatsServer), typeof(SoundController), typeof(SteamManager),
-            typeof(Achievements), typeof(Startup) })
+            typeof(Achievements), typeof(Startup),
+            // the live world's stand-ins (stubs/Game) that a loaded world runs on
+            typeof(LevelController), typeof(PlayerController), typeof(Blocks), typeof(EnemyController), typeof(PhysBlockController), typeof(PhysObjectController) })
             Fill(Add(game, t.Name, t).GetComponent(t));
         game.transform.Find(nameof(SoundController)).GetComponent<SoundController>().ClipLengths = ClipLengths();
         GameObject eventSystem = new GameObject("EventSystem");
@@ -427,11 +429,6 @@ public static class Scene
         // In a world
         // [hud]
         {
-            // The live world's stand-ins (stubs/Game) that a loaded world runs on
-            foreach (Type t in new[] { typeof(LevelController), typeof(PlayerController), typeof(Blocks), typeof(EnemyController),
-                typeof(PhysBlockController), typeof(PhysObjectController) })
-                Fill(Add(game, t.Name, t).GetComponent(t));
-
             // The HUD: awake from the start (its parts are singletons); it shows its backpack, messages, map and zoom
             // while a world is loaded. Its regions (FocusControlHUD) take the focus frame: 1 backpack, 2 messages, 3 map
             ArrayLengths["GUI_Hud.HelperIcons"] = 5;

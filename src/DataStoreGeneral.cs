@@ -108,6 +108,8 @@ public class DataStoreGeneral : MonoBehaviour
             keys[rec.KeyID].ControllerButtonMod = rec.ControllerButtonMod;
         }
         Globals.GUIController.SettingsKeyBindings = keys;
+        Globals.GUIController.SetStandardKeyFlags();
+        Globals.GUIController.FindAllControllerModButtons();
     }
 
     /// <summary>

@@ -430,17 +430,16 @@ public class GUIController : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The key, mouse button or controller button (with its modifier held) bound to an action
-	/// (Consts.KEY_BINDINGS) pressed this frame.
+	/// The key or mouse button, or the controller button with its modifier held (and no modifier
+	/// held when it has none), bound to an action (Consts.KEY_BINDINGS) pressed this frame.
 	/// </summary>
 	public bool InputCheckDown(int inputAction)
 	{
 		KeyBinding bind = SettingsKeyBindings[inputAction];
-		if (bind.KeyCode != KeyCode.None && Input.GetKeyDown(bind.KeyCode))
+		if (StandardKeyFlags[inputAction] ? Input.GetKeyDown(bind.KeyCode) : bind.MouseButton >= 0 && Input.GetMouseButtonDown(bind.MouseButton))
 			return true;
-		if (bind.MouseButton >= 0 && Input.GetMouseButtonDown(bind.MouseButton))
-			return true;
-		return bind.ControllerButton >= 0 && InputNavUI_GetControllerDown(bind.ControllerButton) && (bind.ControllerButtonMod < 0 || ControllerHeld(bind.ControllerButtonMod));
+		bool modHeld = bind.ControllerButtonMod < 0 ? !ControllerModButtons.Exists(ControllerHeld) : ControllerHeld(bind.ControllerButtonMod);
+		return bind.ControllerButton >= 0 && InputNavUI_GetControllerDown(bind.ControllerButton) && modHeld;
 	}
 
 	public void ControllerPluginDelegate(Action setup, bool add)
