@@ -212,21 +212,18 @@ public class Host
         }
     }
 
-    // Prints the texts, toggles and sliders that appeared, changed or went since last time
+    // Prints the texts, toggles and sliders that appeared or changed since last time, and the
+    // objects that went (the top one of each part that went)
     void Changes()
     {
         Dictionary<string, string> now = new Dictionary<string, string>();
         foreach (GameObject go in EngineHost.Roots.SelectMany(Active))
-        {
-            string d = Describe(go);
-            if (d != "")
-                now[PathOf(go.transform)] = d;
-        }
+            now[PathOf(go.transform)] = Describe(go);
         foreach (var kv in now)
-            if (!screen.TryGetValue(kv.Key, out string old) || old != kv.Value)
+            if (kv.Value != "" && (!screen.TryGetValue(kv.Key, out string old) || old != kv.Value))
                 Output.WriteLine($"  {kv.Key}: {kv.Value}");
         foreach (var kv in screen)
-            if (!now.ContainsKey(kv.Key))
+            if (!now.ContainsKey(kv.Key) && (kv.Key.LastIndexOf('/') < 0 || now.ContainsKey(kv.Key.Substring(0, kv.Key.LastIndexOf('/')))))
                 Output.WriteLine($"  (gone) {kv.Key}");
         screen = now;
     }

@@ -10,14 +10,14 @@ public class DemoTests : GameTest
         Start("--demo");
         Assert.Contains("Welcome to the demo", Run("show Canvas/DEMO"));
         Run("click Canvas/DEMO/TheEmail", "type tester@example.org");
-        Assert.Contains("(gone) Canvas/DEMO/TheText", Run("click Canvas/DEMO/OK", "wait 1"));
+        Assert.Contains("(gone) Canvas/DEMO\n", Run("click Canvas/DEMO/OK", "wait 1"));
         string uploads = File.ReadAllText(Directory.GetFiles(Home, "StatsUploads.txt", SearchOption.AllDirectories).Single());
         Assert.Matches(@"TYPE11\|[0-9A-F]{32}\|tester@example.org", uploads);
 
         Assert.Contains("Canvas/GDPR_DEMO/SendTestInfo: toggle on", Run("click Canvas/MainMenu/NewGame"));
         Run("click Canvas/GDPR_DEMO/SendTestInfo");
         string next = Run("click Canvas/GDPR_DEMO/OK", "wait 1");
-        Assert.Contains("(gone) Canvas/GDPR_DEMO/Text", next);
+        Assert.Contains("(gone) Canvas/GDPR_DEMO\n", next);
         Assert.Contains("Canvas/GameDifficulty/Start/Text", next);
         Assert.True(Globals.DataStoreGeneral.Settings.DontSendTestInfo);
     }

@@ -76,7 +76,7 @@ public class DevConsoleTests : GameTest
         Assert.Contains("\"add energy 1\"", Run("key UpArrow"));
         Assert.Contains("\"add energy 2\"", Run("key DownArrow"));
 
-        Assert.Contains("(gone) Canvas/DevConsole/Command", Run("key Escape"));
+        Assert.Contains("(gone) Canvas/DevConsole\n", Run("key Escape"));
         Assert.Equal(1f, Time.timeScale);
     }
 

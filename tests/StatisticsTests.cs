@@ -25,7 +25,7 @@ public class StatisticsTests : GameTest
         Assert.Contains("WorldName: \"All\"", shown);
         Assert.Contains("Canvas/Statistics/RansomCont/RansomValueTotal: \"" + Globals.DataStorePirateList.GetRansomTotalItems() + "\"", shown);
 
-        Assert.Contains("(gone) Canvas/Statistics/WorldName", Run("click Canvas/Statistics/TheCloseButton"));
+        Assert.Contains("(gone) Canvas/Statistics\n", Run("click Canvas/Statistics/TheCloseButton"));
     }
 
     [Fact]
