@@ -707,8 +707,9 @@ public static class Scene
                     Array arr = Array.CreateInstance(ft.GetElementType(), n);
                     for (int i = 0; i < n; i++)
                     {
+                        // Each element's parts go under a child of its own
                         arr.SetValue(Activator.CreateInstance(ft.GetElementType()), i);
-                        Fill(arr.GetValue(i), owner, depth);
+                        Fill(arr.GetValue(i), Add(owner.gameObject, f.Name + "_" + i).transform, depth);
                     }
                     f.SetValue(c, arr);
                 }
