@@ -111,7 +111,11 @@ public class GUIController : MonoBehaviour
 	private void Awake()
 	{
 		Globals.GUIController = this;
-		ControllerButtonsUsed = new bool[ControllerButtons.Length, 16];
+		// Which picture of each pool is lent out
+		int poolSize = 0;
+		foreach (ControllerButtonSet set in ControllerButtons)
+			poolSize = Math.Max(poolSize, set.TheButton.Length);
+		ControllerButtonsUsed = new bool[ControllerButtons.Length, poolSize];
 		DevConsoleEnabled = Array.IndexOf(Environment.GetCommandLineArgs(), Consts.COMMAND_LINE_ARG_DEV_CONSOLE) != -1;
 	}
 

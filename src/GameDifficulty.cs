@@ -218,7 +218,7 @@ public class GameDifficulty : MonoBehaviour
                     // switch focus to current high-lighted button
                     EventSystem.current.SetSelectedGameObject(null);
                     Globals.GUIController.FocusRect.SetActive(false);
-                    TabOrderIdx = selectedButton;
+                    TabOrderIdx = selectedDifficultLevel;
                     TabOrder[TabOrderIdx].GetComponent<GameDifficultyButton>().SelectButton();
                 }
             }

@@ -132,7 +132,7 @@ public class WheelButton : MonoBehaviour , IPointerEnterHandler, IPointerExitHan
 			switch(Globals.DataStoreGeneral.TutorialStage) {
 				case 0:
 					// Teleport to moon/planet
-					if(TheWheelController.CurrSelected == 1) {
+					if(transform.GetSiblingIndex() == 1) {
 						// Inventory
 						msg = "Let's teleport to Metis first.";
                     } else {

@@ -92,4 +92,13 @@ public class GamesTests : GameTest
         Assert.True(Globals.GUIController._MainMenu.GetComponent<MainMenu>().MainMenuButtons[MainMenu.BUTTONS.LOAD_GAME].Disabled);
         Assert.False(Globals.MainMenuGameSelect.gameObject.activeSelf);
     }
+
+    [Fact]
+    public void ControllerDpadFromCancelReturnsToTheChosenDifficulty()
+    {
+        Start("--controller");
+        Run("frames 2", "click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Hard", "hold LeftShift", "key Tab", "release LeftShift", "pad 3");
+        GameDifficulty window = Globals.GUIController._GameDifficulty.GetComponent<GameDifficulty>();
+        Assert.Equal(GameDifficulty.BUTTONS.HARD, window.selectedButton);
+    }
 }

@@ -51,7 +51,9 @@ public class ShipTests : GameTest
     public void ALockedSegmentShowsItsHint()
     {
         NewGame(false);
-        Assert.Contains("Canvas/InfoBox/Text: \"Let's teleport down to the planet first.\"", Run("key B", "wait 1"));
+        Assert.Contains("Canvas/InfoBox/Text: \"Let's teleport to Metis first.\"", Run("key B", "wait 1"));
+        Run("key Return");
+        Assert.Contains("Canvas/InfoBox/Text: \"Let's teleport down to the planet first.\"", Run("key C", "wait 1"));
         Assert.True(Shown((int)Framework.SHIP_PANELS.TELEPORTER));
     }
 }
