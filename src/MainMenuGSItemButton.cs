@@ -285,8 +285,9 @@ public class MainMenuGSItemButton : MonoBehaviour, IPointerEnterHandler, IPointe
 		}
 		
 		// Runs after both checks; a rejected name has already been reset to OrigGameName, so that
-		// is what is stored.
+		// is what is stored, and what a later rejected name goes back to.
 		SaveName();
+		gameInfo.OrigGameName = TheGameName.text;
 
 		// Set once editing ends, whether the name was kept or rejected.
 		ThePanel.interceptKeypress = true;

@@ -66,6 +66,10 @@ public class GamesTests : GameTest
         Run("key Return", "wait 0.3");
         Rename(0, "Explorer");
         Assert.Contains("Explorer", File.ReadAllText(Path.Combine(Saves, "GameSave_00001/GameData.dat")));
+        // A refused name goes back to the name it had last
+        Rename(0, "");
+        Run("key Return", "wait 0.3");
+        Assert.Contains("Explorer", File.ReadAllText(Path.Combine(Saves, "GameSave_00001/GameData.dat")));
 
         // Edit: Hard asks first, then the list shows the new difficulty, marked modified
         Run($"click {Rows}[1]", "click Canvas/MainMenuGameSelect/EditButton", "wait 0.3", "click Canvas/GameEdit/Hard", "click Canvas/GameEdit/Save", "wait 0.3",
