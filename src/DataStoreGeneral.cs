@@ -169,6 +169,31 @@ public class DataStoreGeneral : MonoBehaviour
     }
 
     /// <summary>
+    /// Writes back into the save's GameData what LoadGameData read.
+    /// </summary>
+    public void SaveGameData()
+    {
+        Globals.DataStoreDB.TableUpdateData(Consts.DB_INFO.Tables.GameData, new DataStoreDB.DataFields.GameData
+        {
+            DifficultyLevel = DifficultyLevel,
+            ModifiedDifficulty = ModifiedDifficulty,
+            CurrEnergy = CurrEnergy,
+            TutorialStage = TutorialStage,
+            TutorialWasShown = TutorialWasShown,
+            TutorialFirstMessageScreen = TutorialFirstMessageScreen,
+            TutorialWorldMapMessage = TutorialWorldMapMessage,
+            GameCompleteTeleportMsg = GameCompleteTeleportMsg,
+            MsgFirstTerratorWarningMetis = MsgFirstTerratorWarningMetis,
+            MsgFirstTerratorWarningTartarus = MsgFirstTerratorWarningTartarus,
+            MsgFirstTerratorWarningLelantos = MsgFirstTerratorWarningLelantos,
+            WorldMapPuzzleIcons = WorldMapPuzzleIcons,
+            WorldMapPortalIcons = WorldMapPortalIcons,
+            WorldMapItemIcons = WorldMapItemIcons,
+            WorldMapMiscIcons = WorldMapMiscIcons
+        }, CurrGameID);
+    }
+
+    /// <summary>
     /// A controller is plugged in and the settings let it be used.
     /// </summary>
     public bool IsControllerActive()

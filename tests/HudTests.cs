@@ -29,15 +29,19 @@ public class HudTests : GameTest
         Run("key UpArrow");
 
         Globals.DataStorePirateMessages.IssueMsg(5, false, false);
+        Globals.DataStoreGeneral.CurrEnergy = 50;
         string exit = Run("key Return", "frames 2");
         Assert.Contains("\"New Game\"", exit);
         Assert.Contains("(gone) Canvas/EscMenu", exit);
         Assert.Equal(1f, Time.timeScale);
         Assert.Equal(-1, Globals.DataStoreGeneral.CurrWorldID);
         Assert.DoesNotContain("GUI_Messages", Run("show Canvas/GUI_Hud"));
-        // The message log was saved
+        // The message log and the game's own data were saved
         Globals.DataStorePirateMessages.Load();
         Assert.Single(Globals.DataStorePirateMessages.Messages);
+        Globals.DataStoreGeneral.CurrEnergy = 0;
+        Globals.DataStoreGeneral.LoadGameData();
+        Assert.Equal(50, Globals.DataStoreGeneral.CurrEnergy);
 
         Run("key Escape");
         Assert.False(Globals.GUIController.IsPanelOpen(Consts.GUI_PANELS.ESC_MENU));
