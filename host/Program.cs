@@ -25,7 +25,9 @@ public class Host
         Consts.ENV_ALPHA = switches.Contains("--testing");
         Scene.Build();
         if (switches.Contains("--controller"))
+        {
             EngineHost.SetJoysticks(new[] { "Controller (Xbox One For Windows)" });
+        }
         EngineHost.Frame();
         Changes();
     }
@@ -57,38 +59,76 @@ public class Host
     {
         line = line.Split('#')[0].Trim();
         if (line.Length == 0)
+        {
             return;
+        }
         Output.WriteLine("> " + line);
         string[] words = line.Split(' ', 2);
         string arg = words.Length > 1 ? words[1] : "";
         int frames = 1;
         switch (words[0])
         {
-            case "key": EngineHost.KeyDown(Key(arg)); break;
-            case "hold": EngineHost.Hold(Key(arg)); break;
-            case "release": EngineHost.Release(Key(arg)); break;
-            case "pad": Pad(int.Parse(arg)); break;
-            case "type": EngineHost.Type(arg); break;
-            case "click": Click(arg, 1); break;
-            case "dblclick": Click(arg, 1); Click(arg, 2); break;
-            case "hover": EngineHost.PointerEnter(Find(arg)); break;
-            case "send": Send(arg); break;
-            case "frames": frames = int.Parse(arg); break;
-            case "wait": frames = (int)Math.Ceiling(float.Parse(arg, CultureInfo.InvariantCulture) * 60); break;
-            case "show": Show(arg); frames = 0; break;
-            case "quit": Application.Quit(); frames = 0; break;
-            default: Output.WriteLine("unknown command: " + words[0]); frames = 0; break;
+            case "key":
+                EngineHost.KeyDown(Key(arg));
+                break;
+            case "hold":
+                EngineHost.Hold(Key(arg));
+                break;
+            case "release":
+                EngineHost.Release(Key(arg));
+                break;
+            case "pad":
+                Pad(int.Parse(arg));
+                break;
+            case "type":
+                EngineHost.Type(arg);
+                break;
+            case "click":
+                Click(arg, 1);
+                break;
+            case "dblclick":
+                Click(arg, 1);
+                Click(arg, 2);
+                break;
+            case "hover":
+                EngineHost.PointerEnter(Find(arg));
+                break;
+            case "send":
+                Send(arg);
+                break;
+            case "frames":
+                frames = int.Parse(arg);
+                break;
+            case "wait":
+                frames = (int)Math.Ceiling(float.Parse(arg, CultureInfo.InvariantCulture) * 60);
+                break;
+            case "show":
+                Show(arg);
+                frames = 0;
+                break;
+            case "quit":
+                Application.Quit();
+                frames = 0;
+                break;
+            default:
+                Output.WriteLine("unknown command: " + words[0]);
+                frames = 0;
+                break;
         }
         for (int i = 0; i < frames && !Quit; i++)
         {
             EngineHost.Frame();
             if (pushedAxis != null)
+            {
                 EngineHost.SetAxis(pushedAxis, 0);
+            }
             pushedAxis = null;
         }
         Changes();
         if (Quit)
+        {
             Output.WriteLine($"quit, status {Globals.Startup.ApplicationQuitStatus}");
+        }
     }
 
     static KeyCode Key(string name)
@@ -101,7 +141,9 @@ public class Host
     void Pad(int button)
     {
         if (GUIController.ControllerButtonKeys.TryGetValue(button, out KeyCode key))
+        {
             EngineHost.KeyDown(key);
+        }
         else if (GUIController.ControllerButtonAxes.TryGetValue(button, out int[] axis))
         {
             pushedAxis = string.Format(Consts.CONTROLLERS.UNITY_INPUT_NAMES.NAME_XBOX[axis[0]], 1);
@@ -113,7 +155,9 @@ public class Host
     {
         GameObject go = Find(path);
         if (go == null)
+        {
             return;
+        }
         EngineHost.PointerEnter(go);
         EngineHost.PointerDown(go);
         EngineHost.PointerUp(go);
@@ -126,12 +170,16 @@ public class Host
         string[] parts = arg.Split(' ');
         GameObject go = Find(parts[0]);
         if (go == null)
+        {
             return;
+        }
         foreach (Component c in go.GetComponents<Component>())
         {
             var m = c.GetType().GetMethods().FirstOrDefault(x => x.Name == parts[1] && x.GetParameters().Length == parts.Length - 2);
             if (m == null)
+            {
                 continue;
+            }
             object[] args = m.GetParameters().Select((p, i) => Convert.ChangeType(parts[i + 2], p.ParameterType, CultureInfo.InvariantCulture)).ToArray();
             m.Invoke(c, args);
             return;
@@ -155,12 +203,18 @@ public class Host
             }
             Transform child = null;
             foreach (Transform t in go.transform)
+            {
                 if (t.name == name && nth-- == 0)
+                {
                     child = t;
+                }
+            }
             go = child?.gameObject;
         }
         if (go == null)
+        {
             Output.WriteLine("no object " + path);
+        }
         return go;
     }
 
@@ -168,11 +222,17 @@ public class Host
     static string PathOf(Transform t)
     {
         if (t.parent == null)
+        {
             return t.name;
+        }
         int nth = 0;
         for (int i = 0; i < t.GetSiblingIndex(); i++)
+        {
             if (t.parent.GetChild(i).name == t.name)
+            {
                 nth++;
+            }
+        }
         return PathOf(t.parent) + "/" + t.name + (nth > 0 ? $"[{nth}]" : "");
     }
 
@@ -182,24 +242,38 @@ public class Host
         List<string> parts = new List<string>();
         TMP_InputField input = go.GetComponent<TMP_InputField>();
         if (input != null)
+        {
             parts.Add($"input \"{input.text}\"" + (input.isFocused ? " (focused)" : ""));
+        }
         else if (go.GetComponent<TMP_Text>() != null && !string.IsNullOrEmpty(go.GetComponent<TMP_Text>().text))
+        {
             parts.Add($"\"{go.GetComponent<TMP_Text>().text}\"");
+        }
         if (go.GetComponent<Toggle>() != null)
+        {
             parts.Add("toggle " + (go.GetComponent<Toggle>().isOn ? "on" : "off"));
+        }
         if (go.GetComponent<Slider>() != null)
+        {
             parts.Add("slider " + go.GetComponent<Slider>().value.ToString(CultureInfo.InvariantCulture));
+        }
         return string.Join(" ", parts);
     }
 
     IEnumerable<GameObject> Active(GameObject root)
     {
         if (!root.activeInHierarchy)
+        {
             yield break;
+        }
         yield return root;
         foreach (Transform t in root.transform)
+        {
             foreach (GameObject go in Active(t.gameObject))
+            {
                 yield return go;
+            }
+        }
     }
 
     void Show(string path)
@@ -218,13 +292,23 @@ public class Host
     {
         Dictionary<string, string> now = new Dictionary<string, string>();
         foreach (GameObject go in EngineHost.Roots.SelectMany(Active))
+        {
             now[PathOf(go.transform)] = Describe(go);
+        }
         foreach (var kv in now)
+        {
             if (kv.Value != "" && (!screen.TryGetValue(kv.Key, out string old) || old != kv.Value))
+            {
                 Output.WriteLine($"  {kv.Key}: {kv.Value}");
+            }
+        }
         foreach (var kv in screen)
+        {
             if (!now.ContainsKey(kv.Key) && (kv.Key.LastIndexOf('/') < 0 || now.ContainsKey(kv.Key.Substring(0, kv.Key.LastIndexOf('/')))))
+            {
                 Output.WriteLine($"  (gone) {kv.Key}");
+            }
+        }
         screen = now;
     }
 }

@@ -45,7 +45,9 @@ public static class Scene
             typeof(Achievements), typeof(Startup),
             // the live world's stand-ins (stubs/Game) that a loaded world runs on
             typeof(LevelController), typeof(PlayerController), typeof(Blocks), typeof(EnemyController), typeof(PhysBlockController), typeof(PhysObjectController) })
+        {
             Fill(Add(game, t.Name, t).GetComponent(t));
+        }
         game.transform.Find(nameof(SoundController)).GetComponent<SoundController>().ClipLengths = ClipLengths();
         GameObject eventSystem = new GameObject("EventSystem");
         eventSystem.AddComponent<EventSystem>();
@@ -162,7 +164,9 @@ public static class Scene
                 keyRow.KeyDisabled = i >= Consts.KEY_BINDINGS.KEY_CURSOR && i <= Consts.KEY_BINDINGS.KEY_CONTROLLER_HUD_FOCUS;
                 keyRow.KeyDisabledController = i == Consts.KEY_BINDINGS.KEY_LOCK_MOUSE;
                 if (keyRow.KeyDisabled)
+                {
                     keyRow.KeyAssignedDesc.text = i == Consts.KEY_BINDINGS.KEY_CURSOR ? "Mouse" : "Controller only";
+                }
                 KeyBindingsKeyAssigned keyCell = keyRow.KeyAssignedImage.gameObject.AddComponent<KeyBindingsKeyAssigned>();
                 keyCell.ThePanel = kb;
                 keyCell.TheKey = rowGo;
@@ -194,7 +198,9 @@ public static class Scene
             }
             // Tab order: the key list, the controller items, then Bind, Unbind, Reset, OK, Cancel
             for (int i = KeyBindings.BUTTONS.BIND; i <= KeyBindings.BUTTONS.CANCEL; i++)
+            {
                 tabOrder.Add(kb.KeyBindingsButtons[i].gameObject);
+            }
             kb.TabOrder = tabOrder.ToArray();
         }
         // [devconsole]
@@ -230,9 +236,13 @@ public static class Scene
                 Fill(planet);
             }
             foreach (TextMeshProUGUI t in new[] { stats.ShipTimeStatH, stats.ShipTimeStatM, stats.ShipTimeStatS })
+            {
                 t.transform.SetParent(stats.ShipTimeCont.transform, false);
+            }
             foreach (TextMeshProUGUI t in new[] { stats.RansomValue, stats.RansomValueTotal, stats.RansomValuePerc })
+            {
                 t.transform.SetParent(stats.RansomCont.transform, false);
+            }
             stats.TheCloseButton.gameObject.AddComponent<Image>();
             stats.TheCloseButton.Text.text = "Close";
         }
@@ -297,12 +307,18 @@ public static class Scene
                 return icon;
             }
             for (int i = 0; i < 20; i++)
+            {
                 Icon(mm.PuzzleNumbersGroup, "Puzzle" + (i + 1), typeof(Image));
+            }
             for (int i = 0; i < 10; i++)
+            {
                 Icon(mm.PortalNumbersGroup, "Portal" + (i + 1), typeof(Image));
+            }
             mm.ItemIcons = new GameObject[30];
             for (int i = 0; i < mm.ItemIcons.Length; i++)
+            {
                 mm.ItemIcons[i] = Icon(mm.ItemsNumbersGroup, "Item" + i, typeof(Image));
+            }
             mm.FlashingChests = new GameObject[10];
             mm.FlashingGraves = new GameObject[10];
             for (int i = 0; i < 10; i++)
@@ -333,7 +349,9 @@ public static class Scene
             List(wm.theItemScannerListBox);
             int teleporters = 0;
             foreach (string[] names in Consts.TELEPORTER.TELEPORTER_NAMES)
+            {
                 teleporters = Math.Max(teleporters, names.Length);
+            }
             for (int i = 0; i < teleporters; i++)
             {
                 GameObject tpRow = Add(wm.theTeleportersListBox.content.gameObject, "Teleporter" + i, typeof(WorldMapTeleporterListBoxItem), typeof(FocusControlWorldMap));
@@ -468,14 +486,20 @@ public static class Scene
             EscMenu escMenu = gui._EscMenu.GetComponent<EscMenu>();
             Buttons(escMenu.EscMenuButtons, Consts.GUI_PANELS.ESC_MENU_EXIT.SAVE_GAME, Consts.GUI_PANELS.ESC_MENU_EXIT.QUIT_GAME);
             for (int i = 0; i < escMenu.EscMenuButtons.Length; i++)
+            {
                 escMenu.EscMenuButtons[i].name = i == 0 ? "SaveExit" : "QuitGame";
+            }
 
             // The controller tester, opened by its command-line switch, and the game-error screen that a click closes
             ControllerTester tester = (ControllerTester)Panel(typeof(ControllerTester));
             for (int i = 0; i < 10; i++)
+            {
                 Add(tester.TheControllerAxis, "Axis" + (i + 1), typeof(TextMeshProUGUI));
+            }
             for (int i = 0; i < 10; i++)
+            {
                 Add(tester.TheControllerButtons, "Button" + i, typeof(TextMeshProUGUI));
+            }
             tester.gameObject.SetActive(Environment.GetCommandLineArgs().Contains(Consts.COMMAND_LINE_ARG_CONTROLLER_TESTER));
             ClickToCloseGameError gameError = (ClickToCloseGameError)Panel(typeof(ClickToCloseGameError));
             Label(gameError.gameObject, "Text", "The game has stopped because of an error. Click or press a button to close it.");
@@ -517,13 +541,17 @@ public static class Scene
 
             // The wheel's labels pulse while selected (WheelButton.SetEffect); the effects that start on a call start disabled
             foreach (WheelButton wheelButton in Canvas.GetComponentsInChildren<WheelButton>(true))
+            {
                 (wheelButton.TheText.GetComponent<ImagePulse>() ?? wheelButton.TheText.gameObject.AddComponent<ImagePulse>()).enabled = false;
+            }
 
             // The HUD's effects (the map's boxes flash by their own): helper icons grow and shrink while shown, the message
             // alert icon pulses, a fading image, a frame animation and the teleport text
             GUI_Hud hud = Canvas.transform.Find("GUI_Hud").GetComponent<GUI_Hud>();
             foreach (GameObject icon in hud.HelperIcons)
+            {
                 icon.AddComponent<ImagePulseSize>();
+            }
             GameObject alert = Add(hud.transform.Find("GUI_Messages").gameObject, "AlertIcon", typeof(RawImage), typeof(ImageRawPulse));
             alert.GetComponent<ImageRawPulse>().enabled = false;
             GameObject fade = Add(hud.gameObject, "FadeImage", typeof(Image), typeof(ImageFade));
@@ -542,7 +570,9 @@ public static class Scene
             // The escape menu's labels are looked up by their text ID (only ID 0 has a text)
             EscMenu escMenu = gui._EscMenu.GetComponent<EscMenu>();
             for (int i = 0; i < escMenu.EscMenuButtons.Length; i++)
+            {
                 escMenu.EscMenuButtons[i].Text.gameObject.AddComponent<Localization>().TextID = i + 1;
+            }
         }
 
         // The info box of DisplayModalInfo, above every window
@@ -557,8 +587,12 @@ public static class Scene
         Fill(gui);
         // The pools of controller button pictures that windows borrow
         foreach (ControllerButtonSet set in gui.ControllerButtons)
+        {
             foreach (GameObject picture in set.TheButton)
+            {
                 picture.AddComponent<Image>();
+            }
+        }
         gui.FocusRect.SetActive(false);
         gui._InfoBox.SetActive(false);
 
@@ -578,11 +612,17 @@ public static class Scene
             b.name = labels[i];
             b.GetType().GetField("ButtonType")?.SetValue(b, i);
             if (b.GetComponent<Image>() == null)
+            {
                 b.gameObject.AddComponent<Image>();
+            }
             Fill(b.gameObject.AddComponent<ControllerButtonController>());
             foreach (FieldInfo f in b.GetType().GetFields())
+            {
                 if (f.FieldType == typeof(TextMeshProUGUI) && (f.Name == "Text" || f.Name == "TheText"))
+                {
                     ((TextMeshProUGUI)f.GetValue(b)).text = labels[i];
+                }
+            }
         }
     }
 
@@ -601,7 +641,9 @@ public static class Scene
         }
         GameObject go = Add(prefabs, field, types);
         foreach (Type t in types)
+        {
             Fill(go.GetComponent(t));
+        }
         owner.GetType().GetField(field).SetValue(owner, go);
         return go;
     }
@@ -624,7 +666,9 @@ public static class Scene
             buttonType.GetField("ButtonType").SetValue(c, i);
             Fill(c);
             if (i > 0)
+            {
                 ((TextMeshProUGUI)buttonType.GetField("Text").GetValue(c)).text = names[i];
+            }
         }
     }
 
@@ -633,7 +677,9 @@ public static class Scene
     {
         float[] lengths = new float[100];
         for (int i = 0; i < lengths.Length; i++)
+        {
             lengths[i] = 0.1f;
+        }
         return lengths;
     }
 
@@ -659,7 +705,9 @@ public static class Scene
         GameObject go = new GameObject(name, typeof(RectTransform));
         go.transform.SetParent(parent.transform, false);
         foreach (Type t in types)
+        {
             AddComponent(go, t);
+        }
         return go;
     }
 
@@ -670,7 +718,9 @@ public static class Scene
     {
         Component c = go.AddComponent(type);
         if (typeof(Globals).GetField(type.Name) != null)
+        {
             Singletons[type] = c;
+        }
         return c;
     }
 
@@ -687,10 +737,13 @@ public static class Scene
     static void Fill(object c, Component owner, int depth)
     {
         for (Type t = c.GetType(); t != null && t.Assembly != typeof(GameObject).Assembly; t = t.BaseType)
+        {
             foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
             {
                 if (!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null)
+                {
                     continue;
+                }
                 object value = f.GetValue(c);
                 Type ft = f.FieldType;
                 if (ft.IsArray && IsReference(ft.GetElementType()) && (value == null || ((Array)value).Length == 0))
@@ -698,7 +751,9 @@ public static class Scene
                     ArrayLengths.TryGetValue(t.Name + "." + f.Name, out int n);
                     Array arr = Array.CreateInstance(ft.GetElementType(), n);
                     for (int i = 0; i < n; i++)
+                    {
                         arr.SetValue(Reference(owner, ft.GetElementType(), f.Name + "_" + i, depth), i);
+                    }
                     f.SetValue(c, arr);
                 }
                 else if (ft.IsArray && ft.GetElementType().Assembly == typeof(Globals).Assembly && ft.GetElementType().IsClass && value == null)
@@ -714,10 +769,15 @@ public static class Scene
                     f.SetValue(c, arr);
                 }
                 else if (IsReference(ft) && (value == null || (value is UnityEngine.Object o && !o)))
+                {
                     f.SetValue(c, Reference(owner, ft, f.Name, depth));
+                }
                 else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && value == null)
+                {
                     f.SetValue(c, Activator.CreateInstance(ft));
+                }
             }
+        }
     }
 
     static bool IsReference(Type t)
@@ -728,29 +788,47 @@ public static class Scene
     static object Reference(Component owner, Type type, string name, int depth)
     {
         if (type == typeof(Material))
+        {
             return new Material((Shader)null) { name = name };
+        }
         if (type == typeof(Sprite))
+        {
             return Sprite.Create(new Texture2D(1, 1), new Rect(0, 0, 1, 1), Vector2.zero, 100f);
+        }
         if (type != typeof(GameObject))
         {
             // A singleton, or the window this part belongs to
             if (Singletons.TryGetValue(type, out Component single))
+            {
                 return single;
+            }
             for (Transform p = owner.transform; p != null; p = p.parent)
+            {
                 if (p.GetComponent(type) != null)
+                {
                     return p.GetComponent(type);
+                }
+            }
             if (type.IsAbstract)
+            {
                 return null;
+            }
         }
         GameObject go = new GameObject(name, typeof(RectTransform));
         go.transform.SetParent(owner.transform, false);
         if (type == typeof(GameObject))
+        {
             return go;
+        }
         if (typeof(Transform).IsAssignableFrom(type))
+        {
             return go.transform;
+        }
         Component c = AddComponent(go, type);
         if (depth < 4)
+        {
             Fill(c, depth + 1);
+        }
         return c;
     }
 }

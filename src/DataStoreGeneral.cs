@@ -99,7 +99,9 @@ public class DataStoreGeneral : MonoBehaviour
     {
         KeyBinding[] keys = new KeyBinding[Consts.KEY_BINDINGS.MAX_KEYS];
         for (int i = 0; i < keys.Length; i++)
+        {
             keys[i] = new KeyBinding();
+        }
         foreach (DataStoreDB.DataFields.SettingsKeyBindData rec in Globals.DataStoreDB.ReadDataFile(Consts.DB_INFO.Tables.SettingsKeyBindData))
         {
             keys[rec.KeyID].KeyCode = (KeyCode)rec.KeyCode;
@@ -124,7 +126,9 @@ public class DataStoreGeneral : MonoBehaviour
             VersionNum = Consts.VERSION_NUM, ShownControllerWarning = false
         };
         foreach (DataStoreDB.DataFields.SettingsData fileRec in Globals.DataStoreDB.ReadDataFile(Consts.DB_INFO.Tables.SettingsData))
+        {
             rec = fileRec;
+        }
         rec.SerialKey = Settings.SerialKey;
         rec.SkipTutorial = Settings.SkipTutorial ? 1 : 0;
         rec.DontSendTestInfo = Settings.DontSendTestInfo ? 1 : 0;
@@ -208,7 +212,9 @@ public class DataStoreGeneral : MonoBehaviour
     {
         float shipTime = 0;
         foreach (DataStoreDB.DataFields.GameData rec in Globals.DataStoreDB.ReadDataFile(Consts.DB_INFO.Tables.GameData, null, CurrGameID))
+        {
             shipTime = rec.StatsShipTime ?? 0;
+        }
         return shipTime;
     }
 

@@ -114,8 +114,10 @@ public class GUIController : MonoBehaviour
 		// Which picture of each pool is lent out
 		int poolSize = 0;
 		foreach (ControllerButtonSet set in ControllerButtons)
-			poolSize = Math.Max(poolSize, set.TheButton.Length);
-		ControllerButtonsUsed = new bool[ControllerButtons.Length, poolSize];
+        {
+            poolSize = Math.Max(poolSize, set.TheButton.Length);
+        }
+        ControllerButtonsUsed = new bool[ControllerButtons.Length, poolSize];
 		DevConsoleEnabled = Array.IndexOf(Environment.GetCommandLineArgs(), Consts.COMMAND_LINE_ARG_DEV_CONSOLE) != -1;
 	}
 
@@ -127,19 +129,25 @@ public class GUIController : MonoBehaviour
 		{
 			Globals.DataStoreGeneral.ControllerPluggedIn = pluggedIn;
 			if (pluggedIn)
-				Globals.DataStoreGeneral.ControllerType = Array.Exists(Input.GetJoystickNames(), n => n.Contains("Wireless Controller")) ? Consts.CONTROLLERS.TYPES.PS : Consts.CONTROLLERS.TYPES.XBOX;
-			controllerPlugin?.Invoke();
+            {
+                Globals.DataStoreGeneral.ControllerType = Array.Exists(Input.GetJoystickNames(), n => n.Contains("Wireless Controller")) ? Consts.CONTROLLERS.TYPES.PS : Consts.CONTROLLERS.TYPES.XBOX;
+            }
+            controllerPlugin?.Invoke();
 		}
 
 		// The key that opened the info box does not answer it too
 		if (_InfoBox.activeSelf && modals.Count > 0 && modals[modals.Count - 1] == _InfoBox && Time.frameCount != infoBoxOpenedFrame)
-			InfoBoxInput();
+        {
+            InfoBoxInput();
+        }
 
-		// The developer console opens on the back-quote key, once the game was started with its switch
-		if (DevConsoleEnabled && !Typing() && Input.GetKeyDown(KeyCode.BackQuote) && !IsPanelOpen(Consts.GUI_PANELS.DEV_CONSOLE))
-			DisplayPanel(Consts.GUI_PANELS.DEV_CONSOLE);
-		// The statistics key opens the statistics on the ship or in a loaded world (pausing it) when no window is open
-		else if (!IsModalOpen() && Globals.DataStoreGeneral.CurrGameID != -1 && !Globals.DataStoreGeneral.LoadingWorld && (Globals.DataStoreGeneral.CurrWorldID != -1 || Globals.ShipComputer.gameObject.activeInHierarchy) && InputCheckDown(Consts.KEY_BINDINGS.KEY_STAT_WINDOW))
+        // The developer console opens on the back-quote key, once the game was started with its switch
+        if (DevConsoleEnabled && !Typing() && Input.GetKeyDown(KeyCode.BackQuote) && !IsPanelOpen(Consts.GUI_PANELS.DEV_CONSOLE))
+        {
+            DisplayPanel(Consts.GUI_PANELS.DEV_CONSOLE);
+        }
+        // The statistics key opens the statistics on the ship or in a loaded world (pausing it) when no window is open
+        else if (!IsModalOpen() && Globals.DataStoreGeneral.CurrGameID != -1 && !Globals.DataStoreGeneral.LoadingWorld && (Globals.DataStoreGeneral.CurrWorldID != -1 || Globals.ShipComputer.gameObject.activeInHierarchy) && InputCheckDown(Consts.KEY_BINDINGS.KEY_STAT_WINDOW))
 		{
 			if (Globals.DataStoreGeneral.CurrWorldID != -1)
 			{
@@ -155,24 +163,46 @@ public class GUIController : MonoBehaviour
 	private void LateUpdate()
 	{
 		for (int i = 0; i < controllerHeldLastFrame.Length; i++)
-			controllerHeldLastFrame[i] = ControllerHeld(i);
-	}
+        {
+            controllerHeldLastFrame[i] = ControllerHeld(i);
+        }
+    }
 
 	#region Panels
 	public void DisplayPanel(string panel)
 	{
 		switch (panel)
 		{
-			case Consts.GUI_PANELS.GAME_DIFFICULTY: _GameDifficulty.GetComponent<GameDifficulty>().OpenWindow(); break;
-			case Consts.GUI_PANELS.GAME_EDIT: _GameEdit.GetComponent<GameEdit>().OpenWindow(); break;
-			case Consts.GUI_PANELS.KEY_BINDINGS: _KeyBindings.GetComponent<KeyBindings>().OpenWindow(false); break;
-			case Consts.GUI_PANELS.KEY_BIND_SET: _KeyBindSet.GetComponent<KeyBindSet>().OpenWindow(); break;
-			case Consts.GUI_PANELS.DEV_CONSOLE: _DevConsole.GetComponent<DevConsole>().OpenWindow(); break;
-			case Consts.GUI_PANELS.STATS: _Statistics.GetComponent<Statistics>().OpenWindow(); break;
-			case Consts.GUI_PANELS.WORLD_MAP: _WorldMap.OpenWindow(); break;
-			case Consts.GUI_PANELS.DEMO: _Demo.GetComponent<DEMO>().OpenWindow(); break;
-			case Consts.GUI_PANELS.ACHIEVEMENTS: _Achievements.GetComponent<AchievementsWindow>().OpenWindow(); break;
-			default: Debug.LogWarning($"DisplayPanel: no panel {panel}"); break;
+			case Consts.GUI_PANELS.GAME_DIFFICULTY:
+				_GameDifficulty.GetComponent<GameDifficulty>().OpenWindow();
+				break;
+			case Consts.GUI_PANELS.GAME_EDIT:
+				_GameEdit.GetComponent<GameEdit>().OpenWindow();
+				break;
+			case Consts.GUI_PANELS.KEY_BINDINGS:
+				_KeyBindings.GetComponent<KeyBindings>().OpenWindow(false);
+				break;
+			case Consts.GUI_PANELS.KEY_BIND_SET:
+				_KeyBindSet.GetComponent<KeyBindSet>().OpenWindow();
+				break;
+			case Consts.GUI_PANELS.DEV_CONSOLE:
+				_DevConsole.GetComponent<DevConsole>().OpenWindow();
+				break;
+			case Consts.GUI_PANELS.STATS:
+				_Statistics.GetComponent<Statistics>().OpenWindow();
+				break;
+			case Consts.GUI_PANELS.WORLD_MAP:
+				_WorldMap.OpenWindow();
+				break;
+			case Consts.GUI_PANELS.DEMO:
+				_Demo.GetComponent<DEMO>().OpenWindow();
+				break;
+			case Consts.GUI_PANELS.ACHIEVEMENTS:
+				_Achievements.GetComponent<AchievementsWindow>().OpenWindow();
+				break;
+			default:
+				Debug.LogWarning($"DisplayPanel: no panel {panel}");
+				break;
 		}
 	}
 
@@ -183,18 +213,26 @@ public class GUIController : MonoBehaviour
 	{
 		switch (panel)
 		{
-			case Consts.GUI_PANELS.ESC_MENU: _EscMenu.GetComponent<EscMenu>().OpenWindow(); break;
-			default: Debug.LogWarning($"DisplayIngameGUI: no panel {panel}"); break;
+			case Consts.GUI_PANELS.ESC_MENU:
+				_EscMenu.GetComponent<EscMenu>().OpenWindow();
+				break;
+			default:
+				Debug.LogWarning($"DisplayIngameGUI: no panel {panel}");
+				break;
 		}
 	}
 
 	public void DisplayPanelArgs(string panel, int arg1, int arg2 = 0)
 	{
 		if (panel == Consts.GUI_PANELS.MSG_DIALOGUE)
-			DisplayDialogue(arg1, arg2);
-		else
-			DisplayPanel(panel);
-	}
+        {
+            DisplayDialogue(arg1, arg2);
+        }
+        else
+        {
+            DisplayPanel(panel);
+        }
+    }
 
 	/// <summary>
 	/// The AI's dialogue: the Consts.UI_INFO.GAME_MSGS.AI_FULL_SCREEN.TYPES id names the class that
@@ -207,8 +245,10 @@ public class GUIController : MonoBehaviour
 		string[][] pages = (string[][])dialogues.GetNestedType(type.Name).GetField("TEXT").GetValue(null);
 		string text = string.Join("<br><br>", Array.ConvertAll(pages, page => string.Join("<br>", page)));
 		if (text.Contains("{0}"))
-			text = string.Format(text, _KeyBindings.GetComponent<KeyBindings>().GetActivityDesc(keyBinding));
-		DisplayModalInfo(text, new[] { "OK" }, new Action[] { null });
+        {
+            text = string.Format(text, _KeyBindings.GetComponent<KeyBindings>().GetActivityDesc(keyBinding));
+        }
+        DisplayModalInfo(text, new[] { "OK" }, new Action[] { null });
 	}
 
 	public bool IsPanelOpen(string panel)
@@ -216,20 +256,48 @@ public class GUIController : MonoBehaviour
 		GameObject go = null;
 		switch (panel)
 		{
-			case Consts.GUI_PANELS.MAIN_MENU: go = _MainMenu; break;
-			case Consts.GUI_PANELS.GAME_DIFFICULTY: go = _GameDifficulty; break;
-			case Consts.GUI_PANELS.GAME_EDIT: go = _GameEdit; break;
-			case Consts.GUI_PANELS.KEY_BINDINGS: go = _KeyBindings; break;
-			case Consts.GUI_PANELS.KEY_BIND_SET: go = _KeyBindSet; break;
-			case Consts.GUI_PANELS.STATS: go = _Statistics; break;
-			case Consts.GUI_PANELS.DEV_CONSOLE: go = _DevConsole; break;
-			case Consts.GUI_PANELS.WORLD_MAP: go = _WorldMap.gameObject; break;
-			case Consts.GUI_PANELS.DEMO: go = _Demo; break;
-			case Consts.GUI_PANELS.GDPR_DEMO: go = _GDPRDemo; break;
-			case Consts.GUI_PANELS.GDPR_TESTING: go = _GDPRTesting; break;
-			case Consts.GUI_PANELS.ACHIEVEMENTS: go = _Achievements; break;
-			case Consts.GUI_PANELS.INFO_BOX: go = _InfoBox; break;
-			case Consts.GUI_PANELS.ESC_MENU: go = _EscMenu; break;
+			case Consts.GUI_PANELS.MAIN_MENU:
+				go = _MainMenu;
+				break;
+			case Consts.GUI_PANELS.GAME_DIFFICULTY:
+				go = _GameDifficulty;
+				break;
+			case Consts.GUI_PANELS.GAME_EDIT:
+				go = _GameEdit;
+				break;
+			case Consts.GUI_PANELS.KEY_BINDINGS:
+				go = _KeyBindings;
+				break;
+			case Consts.GUI_PANELS.KEY_BIND_SET:
+				go = _KeyBindSet;
+				break;
+			case Consts.GUI_PANELS.STATS:
+				go = _Statistics;
+				break;
+			case Consts.GUI_PANELS.DEV_CONSOLE:
+				go = _DevConsole;
+				break;
+			case Consts.GUI_PANELS.WORLD_MAP:
+				go = _WorldMap.gameObject;
+				break;
+			case Consts.GUI_PANELS.DEMO:
+				go = _Demo;
+				break;
+			case Consts.GUI_PANELS.GDPR_DEMO:
+				go = _GDPRDemo;
+				break;
+			case Consts.GUI_PANELS.GDPR_TESTING:
+				go = _GDPRTesting;
+				break;
+			case Consts.GUI_PANELS.ACHIEVEMENTS:
+				go = _Achievements;
+				break;
+			case Consts.GUI_PANELS.INFO_BOX:
+				go = _InfoBox;
+				break;
+			case Consts.GUI_PANELS.ESC_MENU:
+				go = _EscMenu;
+				break;
 		}
 		return go != null && go.activeInHierarchy;
 	}
@@ -243,8 +311,10 @@ public class GUIController : MonoBehaviour
 	public void ModalHide()
 	{
 		if (modals.Count > 0)
-			modals.RemoveAt(modals.Count - 1);
-	}
+        {
+            modals.RemoveAt(modals.Count - 1);
+        }
+    }
 
 	public bool IsModalOpen()
 	{
@@ -276,8 +346,10 @@ public class GUIController : MonoBehaviour
 		{
 			InfoBoxButtons[i].gameObject.SetActive(i < buttons.Length);
 			if (i < buttons.Length)
-				InfoBoxButtons[i].SetButton(i, buttons[i]);
-		}
+            {
+                InfoBoxButtons[i].SetButton(i, buttons[i]);
+            }
+        }
 		_InfoBox.SetActive(true);
 		ModalShow(_InfoBox);
 		infoBoxOpenedFrame = Time.frameCount;
@@ -288,21 +360,31 @@ public class GUIController : MonoBehaviour
 	{
 		infoBoxSelected = idx;
 		for (int i = 0; i < InfoBoxButtons.Length; i++)
-			InfoBoxButtons[i].Highlight(i == idx);
-	}
+        {
+            InfoBoxButtons[i].Highlight(i == idx);
+        }
+    }
 
 	private void InfoBoxInput()
 	{
 		int count = infoBoxActions == null ? 1 : Math.Max(1, infoBoxActions.Length);
 		if (InputNavUI_GetKeyDown(KeyCode.RightArrow) || InputNavUI_GetKeyDown(KeyCode.Tab))
-			SelectInfoBoxButton((infoBoxSelected + 1) % count);
-		else if (InputNavUI_GetKeyDown(KeyCode.LeftArrow))
-			SelectInfoBoxButton((infoBoxSelected + count - 1) % count);
-		else if (KeyBoardMouseClick() || InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.A))
-			InfoBoxButtonPressed(infoBoxSelected);
-		else if (infoBoxCancel >= 0 && (InputNavUI_GetKeyDown(KeyCode.Escape) || InputNavUI_GetControllerCancelUpDown()))
-			InfoBoxButtonPressed(infoBoxCancel);
-	}
+        {
+            SelectInfoBoxButton((infoBoxSelected + 1) % count);
+        }
+        else if (InputNavUI_GetKeyDown(KeyCode.LeftArrow))
+        {
+            SelectInfoBoxButton((infoBoxSelected + count - 1) % count);
+        }
+        else if (KeyBoardMouseClick() || InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.A))
+        {
+            InfoBoxButtonPressed(infoBoxSelected);
+        }
+        else if (infoBoxCancel >= 0 && (InputNavUI_GetKeyDown(KeyCode.Escape) || InputNavUI_GetControllerCancelUpDown()))
+        {
+            InfoBoxButtonPressed(infoBoxCancel);
+        }
+    }
 
 	public void InfoBoxButtonPressed(int idx)
 	{
@@ -311,8 +393,10 @@ public class GUIController : MonoBehaviour
 		// The key that closed the box must not act again on the window beneath it this frame
 		Input.ResetInputAxes();
 		if (infoBoxActions != null && idx < infoBoxActions.Length && infoBoxActions[idx] != null)
-			infoBoxActions[idx]();
-	}
+        {
+            infoBoxActions[idx]();
+        }
+    }
 	#endregion
 
 	#region Input
@@ -333,8 +417,10 @@ public class GUIController : MonoBehaviour
 	public bool InputNavUI_GetKey(KeyCode key, bool withController = false)
 	{
 		if (Typing())
-			return false;
-		return Input.GetKey(key) || (withController && ControllerHeld(ControllerDirection(key)));
+        {
+            return false;
+        }
+        return Input.GetKey(key) || (withController && ControllerHeld(ControllerDirection(key)));
 	}
 
 	/// <summary>
@@ -343,19 +429,26 @@ public class GUIController : MonoBehaviour
 	public bool InputNavUI_GetKeyDown(KeyCode key, bool a = false, bool b = false, bool c = false, bool d = false)
 	{
 		if (Typing())
-			return false;
-		return Input.GetKeyDown(key) || ((a || b || c || d) && InputNavUI_GetControllerDown(ControllerDirection(key)));
+        {
+            return false;
+        }
+        return Input.GetKeyDown(key) || ((a || b || c || d) && InputNavUI_GetControllerDown(ControllerDirection(key)));
 	}
 
 	private int ControllerDirection(KeyCode key)
 	{
 		switch (key)
 		{
-			case KeyCode.UpArrow: return Consts.CONTROLLERS.BUTTON.DPAD_U;
-			case KeyCode.DownArrow: return Consts.CONTROLLERS.BUTTON.DPAD_D;
-			case KeyCode.LeftArrow: return Consts.CONTROLLERS.BUTTON.DPAD_L;
-			case KeyCode.RightArrow: return Consts.CONTROLLERS.BUTTON.DPAD_R;
-			case KeyCode.Tab: return Consts.CONTROLLERS.BUTTON.RB;
+			case KeyCode.UpArrow:
+				return Consts.CONTROLLERS.BUTTON.DPAD_U;
+			case KeyCode.DownArrow:
+				return Consts.CONTROLLERS.BUTTON.DPAD_D;
+			case KeyCode.LeftArrow:
+				return Consts.CONTROLLERS.BUTTON.DPAD_L;
+			case KeyCode.RightArrow:
+				return Consts.CONTROLLERS.BUTTON.DPAD_R;
+			case KeyCode.Tab:
+				return Consts.CONTROLLERS.BUTTON.RB;
 		}
 		return -1;
 	}
@@ -368,12 +461,18 @@ public class GUIController : MonoBehaviour
 	private bool ControllerHeld(int button)
 	{
 		if (ControllerButtonKeys.TryGetValue(button, out KeyCode key))
-			return Input.GetKey(key);
-		if (ControllerButtonAxes.TryGetValue(button, out int[] axis))
-			return Input.GetAxis(string.Format(Consts.CONTROLLERS.UNITY_INPUT_NAMES.NAME_XBOX[axis[0]], 1)) * axis[1] > 0.5f;
-		if (button == Consts.CONTROLLERS.BUTTON.DPAD)
-			return ControllerHeld(Consts.CONTROLLERS.BUTTON.DPAD_D) || ControllerHeld(Consts.CONTROLLERS.BUTTON.DPAD_L) || ControllerHeld(Consts.CONTROLLERS.BUTTON.DPAD_R) || ControllerHeld(Consts.CONTROLLERS.BUTTON.DPAD_U);
-		return false;
+        {
+            return Input.GetKey(key);
+        }
+        if (ControllerButtonAxes.TryGetValue(button, out int[] axis))
+        {
+            return Input.GetAxis(string.Format(Consts.CONTROLLERS.UNITY_INPUT_NAMES.NAME_XBOX[axis[0]], 1)) * axis[1] > 0.5f;
+        }
+        if (button == Consts.CONTROLLERS.BUTTON.DPAD)
+        {
+            return ControllerHeld(Consts.CONTROLLERS.BUTTON.DPAD_D) || ControllerHeld(Consts.CONTROLLERS.BUTTON.DPAD_L) || ControllerHeld(Consts.CONTROLLERS.BUTTON.DPAD_R) || ControllerHeld(Consts.CONTROLLERS.BUTTON.DPAD_U);
+        }
+        return false;
 	}
 
 	public bool InputNavUI_GetControllerHeld(int button)
@@ -384,8 +483,10 @@ public class GUIController : MonoBehaviour
 	public bool InputNavUI_GetControllerDown(int button)
 	{
 		if (ControllerButtonKeys.TryGetValue(button, out KeyCode key))
-			return Input.GetKeyDown(key);
-		return button >= 0 && button < controllerHeldLastFrame.Length && ControllerHeld(button) && !controllerHeldLastFrame[button];
+        {
+            return Input.GetKeyDown(key);
+        }
+        return button >= 0 && button < controllerHeldLastFrame.Length && ControllerHeld(button) && !controllerHeldLastFrame[button];
 	}
 
 	public bool InputNavUI_GetControllerDown(ControllerKeyCodes button)
@@ -397,10 +498,14 @@ public class GUIController : MonoBehaviour
 	{
 		switch (button)
 		{
-			case XboxButton.A: return InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.A);
-			case XboxButton.B: return InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.B);
-			case XboxButton.X: return InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.X);
-			case XboxButton.Y: return InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.Y);
+			case XboxButton.A:
+				return InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.A);
+			case XboxButton.B:
+				return InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.B);
+			case XboxButton.X:
+				return InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.X);
+			case XboxButton.Y:
+				return InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.Y);
 		}
 		return false;
 	}
@@ -415,10 +520,14 @@ public class GUIController : MonoBehaviour
 		int[] stick = { Consts.CONTROLLERS.BUTTON.STICK_LU, Consts.CONTROLLERS.BUTTON.STICK_LD, Consts.CONTROLLERS.BUTTON.STICK_LL, Consts.CONTROLLERS.BUTTON.STICK_LR };
 		int[] buttons = { Consts.CONTROLLERS.BUTTON.A, Consts.CONTROLLERS.BUTTON.B, Consts.CONTROLLERS.BUTTON.X, Consts.CONTROLLERS.BUTTON.Y, Consts.CONTROLLERS.BUTTON.LB, Consts.CONTROLLERS.BUTTON.RB, -1, -1, Consts.CONTROLLERS.BUTTON.EXTRA, Consts.CONTROLLERS.BUTTON.LT, Consts.CONTROLLERS.BUTTON.RT };
 		if (control == Consts.CONTROLLERS.BUTTONS_UI.DPAD)
-			return InputNavUI_GetControllerDown(dpad[dir]);
-		if (control == Consts.CONTROLLERS.BUTTONS_UI.STICK)
-			return InputNavUI_GetControllerDown(stick[dir]);
-		return InputNavUI_GetControllerDown(buttons[control]);
+        {
+            return InputNavUI_GetControllerDown(dpad[dir]);
+        }
+        if (control == Consts.CONTROLLERS.BUTTONS_UI.STICK)
+        {
+            return InputNavUI_GetControllerDown(stick[dir]);
+        }
+        return InputNavUI_GetControllerDown(buttons[control]);
 	}
 
 	public bool InputNavUI_GetControllerCancelUpDown()
@@ -430,8 +539,10 @@ public class GUIController : MonoBehaviour
 	public void InputNavUI_CheckBoxToggleChk(GameObject go)
 	{
 		if (go != null && go.GetComponent<Toggle>() != null && (InputNavUI_GetKeyDown(KeyCode.Space) || InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.A)))
-			go.GetComponent<Toggle>().isOn = !go.GetComponent<Toggle>().isOn;
-	}
+        {
+            go.GetComponent<Toggle>().isOn = !go.GetComponent<Toggle>().isOn;
+        }
+    }
 
 	/// <summary>
 	/// The key or mouse button, or the controller button with its modifier held (and no modifier
@@ -441,18 +552,24 @@ public class GUIController : MonoBehaviour
 	{
 		KeyBinding bind = SettingsKeyBindings[inputAction];
 		if (StandardKeyFlags[inputAction] ? Input.GetKeyDown(bind.KeyCode) : bind.MouseButton >= 0 && Input.GetMouseButtonDown(bind.MouseButton))
-			return true;
-		bool modHeld = bind.ControllerButtonMod < 0 ? !ControllerModButtons.Exists(ControllerHeld) : ControllerHeld(bind.ControllerButtonMod);
+        {
+            return true;
+        }
+        bool modHeld = bind.ControllerButtonMod < 0 ? !ControllerModButtons.Exists(ControllerHeld) : ControllerHeld(bind.ControllerButtonMod);
 		return bind.ControllerButton >= 0 && InputNavUI_GetControllerDown(bind.ControllerButton) && modHeld;
 	}
 
 	public void ControllerPluginDelegate(Action setup, bool add)
 	{
 		if (add)
-			controllerPlugin += setup;
-		else
-			controllerPlugin -= setup;
-	}
+        {
+            controllerPlugin += setup;
+        }
+        else
+        {
+            controllerPlugin -= setup;
+        }
+    }
 
 	// When tabbing, a button that is hidden is passed over
 	public bool ControllerSkipThisObject(KeyBindingsButton b)
@@ -480,16 +597,22 @@ public class GUIController : MonoBehaviour
 	{
 		StandardKeyFlags = new bool[SettingsKeyBindings.Length];
 		for (int i = 0; i < SettingsKeyBindings.Length; i++)
-			StandardKeyFlags[i] = SettingsKeyBindings[i].KeyCode != KeyCode.None;
-	}
+        {
+            StandardKeyFlags[i] = SettingsKeyBindings[i].KeyCode != KeyCode.None;
+        }
+    }
 
 	public void FindAllControllerModButtons()
 	{
 		ControllerModButtons.Clear();
 		foreach (KeyBinding bind in SettingsKeyBindings)
-			if (bind.ControllerButtonMod != -1 && !ControllerModButtons.Contains(bind.ControllerButtonMod))
-				ControllerModButtons.Add(bind.ControllerButtonMod);
-	}
+        {
+            if (bind.ControllerButtonMod != -1 && !ControllerModButtons.Contains(bind.ControllerButtonMod))
+            {
+                ControllerModButtons.Add(bind.ControllerButtonMod);
+            }
+        }
+    }
 
 	public void SetCursorVisible(bool visible)
 	{
@@ -511,8 +634,10 @@ public class GUIController : MonoBehaviour
 	{
 		ScrollRect scroll = container.GetComponentInParent<ScrollRect>();
 		if (scroll == null || container.childCount < 2)
-			return;
-		scroll.verticalNormalizedPosition = 1f - item.GetSiblingIndex() / (float)(container.childCount - 1);
+        {
+            return;
+        }
+        scroll.verticalNormalizedPosition = 1f - item.GetSiblingIndex() / (float)(container.childCount - 1);
 	}
 	#endregion
 
@@ -534,8 +659,10 @@ public class GUIController : MonoBehaviour
 		int worldID = Globals.DataStoreGeneral.CurrWorldID != -1 ? Globals.DataStoreGeneral.CurrWorldID : Globals.ShipTeleporter.SelectedPlanetID;
 		int num = Globals.DataStoreStats.NumPuzzles[worldID];
 		if (worldID == Consts.TELEPORTER.PLANETS.AURA)
-			num = Globals.DataStoreGeneral.IsTerratorLevel ? num - 10 : Mathf.Min(num, 10);
-		return num;
+        {
+            num = Globals.DataStoreGeneral.IsTerratorLevel ? num - 10 : Mathf.Min(num, 10);
+        }
+        return num;
 	}
 
 	public string GetGameDifficultyText(int difficulty, bool modified)

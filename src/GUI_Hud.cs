@@ -37,14 +37,18 @@ public class GUI_Hud : MonoBehaviour
 		{
 			shown = inWorld;
 			foreach (GameObject part in new[] { Globals.GUI_Messages.gameObject, Globals.GUI_Backpack.gameObject, MiniMap.gameObject, TheZoomLevel.gameObject })
-				part.SetActive(inWorld);
-			FocusRectHUD.SetActive(false);
+            {
+                part.SetActive(inWorld);
+            }
+            FocusRectHUD.SetActive(false);
 		}
 		// Esc with no window open pauses the world with the escape menu; the Esc that closed a
 		// window this frame does not
 		if (inWorld && !Globals.GUIController.IsModalOpen() && !modalLastFrame && Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Escape))
-			Globals.GUIController.DisplayIngameGUI(Consts.GUI_PANELS.ESC_MENU);
-	}
+        {
+            Globals.GUIController.DisplayIngameGUI(Consts.GUI_PANELS.ESC_MENU);
+        }
+    }
 
 	private void LateUpdate()
 	{
@@ -75,8 +79,10 @@ public class GUI_Hud : MonoBehaviour
 		// The selected message is orange only while the message list has the focus
 		GUI_Messages messages = Globals.GUI_Messages;
 		if (messages.CurrItem != -1)
-			messages.MessageContainer.transform.GetChild(messages.CurrItem).GetComponent<HUDMsgItem>().HighLight(group == 2);
-	}
+        {
+            messages.MessageContainer.transform.GetChild(messages.CurrItem).GetComponent<HUDMsgItem>().HighLight(group == 2);
+        }
+    }
 
 	public void PauseForMiniMap()
 	{

@@ -29,6 +29,8 @@ public class InfoBoxButton : MonoBehaviour, IPointerEnterHandler, IPointerClickH
     public void OnPointerClick(PointerEventData eventData)
     {
         if (eventData.button == PointerEventData.InputButton.Left)
+        {
             Globals.GUIController.InfoBoxButtonPressed(buttonIdx);
+        }
     }
 }

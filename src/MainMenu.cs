@@ -26,27 +26,39 @@ public class MainMenu : MonoBehaviour
         // Load Game is only there when a save is
         MainMenuButtons[BUTTONS.LOAD_GAME].Disabled = false;
         if (Directory.GetDirectories(Globals.DataStoreDB.GameFullPath + Globals.DataStoreDB.GameSaveRelPath, "GameSave_?????").Length == 0)
+        {
             MainMenuButtons[BUTTONS.LOAD_GAME].DisableButton();
+        }
         SelectButton(selectedButton);
     }
 
     private void Update()
     {
         if (Globals.GUIController.IsModalOpen())
+        {
             return;
+        }
         if (Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.DownArrow, true))
+        {
             MoveSelection(1);
+        }
         if (Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow, true))
+        {
             MoveSelection(-1);
+        }
         if (Globals.GUIController.KeyBoardMouseClick() || Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.A))
+        {
             ButtonAction(selectedButton);
+        }
     }
 
     private void MoveSelection(int dir)
     {
         int idx = selectedButton;
         do
+        {
             idx = (idx + dir + MainMenuButtons.Length) % MainMenuButtons.Length;
+        }
         while (MainMenuButtons[idx].Disabled);
         SelectButton(idx);
     }
@@ -55,13 +67,17 @@ public class MainMenu : MonoBehaviour
     {
         selectedButton = idx;
         for (int i = 0; i < MainMenuButtons.Length; i++)
+        {
             MainMenuButtons[i].Highlight(i == idx);
+        }
     }
 
     public void ButtonAction(int button)
     {
         if (MainMenuButtons[button].Disabled)
+        {
             return;
+        }
         Globals.SoundController.PlaySound(9);
         switch (button)
         {
@@ -70,13 +86,21 @@ public class MainMenu : MonoBehaviour
                 // The demo and testing builds ask for consent before a game starts
                 string ng = button == BUTTONS.NEW_GAME ? "NG" : "LG";
                 if (Consts.ENV_DEMO)
+                {
                     Globals.GUIController._GDPRDemo.GetComponent<GDPR_DEMO>().OpenWindow(ng);
+                }
                 else if (Consts.ENV_ALPHA)
+                {
                     Globals.GUIController._GDPRTesting.GetComponent<GDPR_Testing>().OpenWindow(ng);
+                }
                 else if (button == BUTTONS.NEW_GAME)
+                {
                     NewGame();
+                }
                 else
+                {
                     LoadGame();
+                }
                 break;
             case BUTTONS.SETTINGS:
                 DisableMenu();
@@ -124,7 +148,9 @@ public class MainMenu : MonoBehaviour
     {
         int gameID = 1;
         foreach (string dir in Directory.GetDirectories(Globals.DataStoreDB.GameFullPath + Globals.DataStoreDB.GameSaveRelPath, "GameSave_?????"))
+        {
             gameID = Math.Max(gameID, int.Parse(dir.Substring(dir.Length - 5)) + 1);
+        }
 
         int now = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         Globals.DataStoreGeneral.IsTerratorLevel = false;
@@ -132,7 +158,9 @@ public class MainMenu : MonoBehaviour
         // A new game's record starts with every column at its zero value
         DataStoreDB.DataFields.GameData gameData = new DataStoreDB.DataFields.GameData();
         foreach (PropertyInfo p in typeof(DataStoreDB.DataFields.GameData).GetProperties())
+        {
             p.SetValue(gameData, p.PropertyType == typeof(string) ? "" : Activator.CreateInstance(Nullable.GetUnderlyingType(p.PropertyType)));
+        }
         gameData.Created = now;
         gameData.LastPlayed = now;
         gameData.DifficultyLevel = difficulty;

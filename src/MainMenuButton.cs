@@ -21,18 +21,24 @@ public class MainMenuButton : MonoBehaviour, IPointerEnterHandler, IPointerClick
     public void Highlight(bool on)
     {
         if (!Disabled)
+        {
             TheText.color = on ? Globals.GUIController.OrangeLightColor : Globals.GUIController.OrangeMediumColor;
+        }
     }
 
     public void OnPointerEnter(PointerEventData eventData)
     {
         if (TheMenu.enabled && !Disabled)
+        {
             TheMenu.SelectButton(System.Array.IndexOf(TheMenu.MainMenuButtons, this));
+        }
     }
 
     public void OnPointerClick(PointerEventData eventData)
     {
         if (eventData.button == PointerEventData.InputButton.Left && TheMenu.enabled)
+        {
             TheMenu.ButtonAction(System.Array.IndexOf(TheMenu.MainMenuButtons, this));
+        }
     }
 }

@@ -23,22 +23,30 @@ public class ShipComputer : MonoBehaviour
 	private void OnEnable()
 	{
 		if (Globals.DataStoreGeneral.CurrGameID == -1)
-			return;
-		int stage = Globals.DataStoreGeneral.TutorialStage;
+        {
+            return;
+        }
+        int stage = Globals.DataStoreGeneral.TutorialStage;
 		bool tutorial = !Globals.DataStoreGeneral.Settings.SkipTutorial && stage < 3;
 		for (int i = 0; i < TheWheelController.transform.childCount; i++)
 		{
 			WheelButton segment = TheWheelController.transform.GetChild(i).GetComponent<WheelButton>();
 			if (tutorial && i != (int)Framework.SHIP_PANELS.TELEPORTER && !(i == (int)Framework.SHIP_PANELS.CUSTOMIZE && stage == 2))
-				segment.LockWheelButton();
-			else
-				segment.UnLockWheelButton();
-		}
+            {
+                segment.LockWheelButton();
+            }
+            else
+            {
+                segment.UnLockWheelButton();
+            }
+        }
 	}
 
 	private void Start()
 	{
 		if (Globals.DataStoreGeneral.CurrGameID == -1)
-			gameObject.SetActive(false);
-	}
+        {
+            gameObject.SetActive(false);
+        }
+    }
 }

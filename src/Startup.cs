@@ -24,7 +24,9 @@ public class Startup : MonoBehaviour
         Globals.DataStoreGeneral.LoadSettings();
         Globals.GUIController._MainMenu.SetActive(true);
         if (Consts.ENV_DEMO)
+        {
             Globals.GUIController.DisplayPanel(Consts.GUI_PANELS.DEMO);
+        }
     }
 
     /// <summary>

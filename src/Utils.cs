@@ -60,9 +60,12 @@ public static class Utils
     {
         switch (GetOStype())
         {
-            case Consts.DB_INFO.OS_TYPES.WINDOWS: return Consts.DB_INFO.OS_TYPES_PATH_SEP.WINDOWS;
-            case Consts.DB_INFO.OS_TYPES.MACOS: return Consts.DB_INFO.OS_TYPES_PATH_SEP.MACOS;
-            default: return Consts.DB_INFO.OS_TYPES_PATH_SEP.LINUX;
+            case Consts.DB_INFO.OS_TYPES.WINDOWS:
+                return Consts.DB_INFO.OS_TYPES_PATH_SEP.WINDOWS;
+            case Consts.DB_INFO.OS_TYPES.MACOS:
+                return Consts.DB_INFO.OS_TYPES_PATH_SEP.MACOS;
+            default:
+                return Consts.DB_INFO.OS_TYPES_PATH_SEP.LINUX;
         }
     }
 

@@ -30,7 +30,9 @@ public abstract class GameTest : IDisposable
     {
         Game.Take();
         foreach (string line in lines)
+        {
             Game.Run(line);
+        }
         return Game.Take();
     }
 

@@ -42,7 +42,9 @@ public class GamesTests : GameTest
     {
         Run($"click {Rows}[{row}]", "click Canvas/MainMenuGameSelect/RenameButton", "wait 0.3");
         for (int i = 0; i < 12; i++)
+        {
             Run("key Backspace");
+        }
         return Run("type " + name, "key Return", "wait 0.3");
     }
 

@@ -9,7 +9,9 @@ public class ShipTests : GameTest
         Start();
         Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Normal");
         if (skipTutorial)
+        {
             Run("click Canvas/GameDifficulty/SkipTutorial");
+        }
         Run("click Canvas/GameDifficulty/Start", "wait 1");
     }
 

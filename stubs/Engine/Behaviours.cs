@@ -15,7 +15,15 @@ namespace UnityEngine
         public string tag { get => go.tag; set => go.tag = value; }
         public bool CompareTag(string tag) => go.CompareTag(tag);
         internal override string GetName() => go != null ? go.name : base.GetName();
-        internal override void SetName(string value) { if (go != null) go.name = value; else base.SetName(value); }
+        internal override void SetName(string value) { if (go != null)
+            {
+                go.name = value;
+            }
+            else
+            {
+                base.SetName(value);
+            }
+        }
 
         public T GetComponent<T>() => go.GetComponent<T>();
         public Component GetComponent(Type type) => go.GetComponent(type);
@@ -38,7 +46,7 @@ namespace UnityEngine
         public bool enabled
         {
             get => enabledField;
-            set { if (enabledField == value) return; enabledField = value; EngineHost.Sync(this); }
+            set { if (enabledField == value) { return; } enabledField = value; EngineHost.Sync(this); }
         }
         public bool isActiveAndEnabled => enabledField && go != null && go.activeInHierarchy && !destroyed;
     }
@@ -49,7 +57,10 @@ namespace UnityEngine
 
         public Coroutine StartCoroutine(IEnumerator routine)
         {
-            if (routine == null) throw new NullReferenceException("routine is null");
+            if (routine == null)
+            {
+                throw new NullReferenceException("routine is null");
+            }
             if (destroyed || !go.activeInHierarchy)
             {
                 Debug.LogError($"Coroutine couldn't be started because the the game object '{name}' is inactive!");
@@ -84,9 +95,14 @@ namespace UnityEngine
         {
             lock (cache)
             {
-                if (cache.TryGetValue((type, name), out var m)) return m;
+                if (cache.TryGetValue((type, name), out var m))
+                {
+                    return m;
+                }
                 for (var t = type; m == null && t != null && t != typeof(MonoBehaviour); t = t.BaseType)
+                {
                     m = t.GetMethod(name, Flags, null, Type.EmptyTypes, null);
+                }
                 return cache[(type, name)] = m;
             }
         }
@@ -95,13 +111,24 @@ namespace UnityEngine
         internal static MethodInfo FindWithArg(Type type, string name, object value)
         {
             for (var t = type; t != null && t != typeof(MonoBehaviour); t = t.BaseType)
+            {
                 foreach (var m in t.GetMethods(Flags))
                 {
-                    if (m.Name != name) continue;
+                    if (m.Name != name)
+                    {
+                        continue;
+                    }
                     var ps = m.GetParameters();
-                    if (ps.Length == 0 && value == null) return m;
-                    if (ps.Length == 1 && (value == null ? !ps[0].ParameterType.IsValueType : ps[0].ParameterType.IsInstanceOfType(value))) return m;
+                    if (ps.Length == 0 && value == null)
+                    {
+                        return m;
+                    }
+                    if (ps.Length == 1 && (value == null ? !ps[0].ParameterType.IsValueType : ps[0].ParameterType.IsInstanceOfType(value)))
+                    {
+                        return m;
+                    }
                 }
+            }
             return null;
         }
 
@@ -110,9 +137,15 @@ namespace UnityEngine
         internal static void Send(MonoBehaviour mb, string name)
         {
             var m = Find(mb.GetType(), name);
-            if (m == null) return;
+            if (m == null)
+            {
+                return;
+            }
             var r = Call(mb, m, null);
-            if (r is IEnumerator e && name == "Start" && !mb.destroyed && mb.go.activeInHierarchy) mb.StartCoroutine(e);
+            if (r is IEnumerator e && name == "Start" && !mb.destroyed && mb.go.activeInHierarchy)
+            {
+                mb.StartCoroutine(e);
+            }
         }
 
         internal static object Call(object target, MethodInfo m, object[] args)

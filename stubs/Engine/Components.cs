@@ -9,8 +9,15 @@ namespace UnityEngine
             get
             {
                 foreach (var r in EngineHost.roots.ToArray())
+                {
                     foreach (var c in r.GetComponentsInChildren<Camera>())
-                        if (c.CompareTag("MainCamera") && c.isActiveAndEnabled) return c;
+                    {
+                        if (c.CompareTag("MainCamera") && c.isActiveAndEnabled)
+                        {
+                            return c;
+                        }
+                    }
+                }
                 return null;
             }
         }
@@ -34,10 +41,18 @@ namespace UnityEngine
         public void Stop() => Stop(true);
         public void Stop(bool withChildren)
         {
-            if (!isPlaying) return;
+            if (!isPlaying)
+            {
+                return;
+            }
             isPlaying = false;
             foreach (var c in gameObject.components.ToArray())
-                if (c is MonoBehaviour mb && !mb.destroyed) Messages.Send(mb, "OnParticleSystemStopped");
+            {
+                if (c is MonoBehaviour mb && !mb.destroyed)
+                {
+                    Messages.Send(mb, "OnParticleSystemStopped");
+                }
+            }
         }
         public void Clear() { }
         public void Clear(bool withChildren) { }

@@ -34,8 +34,14 @@ namespace UnityEngine
         {
             get
             {
-                if (waitUntil < 0) waitUntil = Time.unscaledTimeD + waitTime;
-                if (Time.unscaledTimeD + 1e-6 < waitUntil) return true;
+                if (waitUntil < 0)
+                {
+                    waitUntil = Time.unscaledTimeD + waitTime;
+                }
+                if (Time.unscaledTimeD + 1e-6 < waitUntil)
+                {
+                    return true;
+                }
                 Reset();
                 return false;
             }
@@ -65,10 +71,18 @@ namespace UnityEngine
         void Finish()
         {
             done = true;
-            if (waiters == null) return;
+            if (waiters == null)
+            {
+                return;
+            }
             var w = waiters; waiters = null;
             foreach (var c in w)
-                if (!c.done && c.waitFor == this && c.owner != null && !c.owner.destroyed) c.Step();
+            {
+                if (!c.done && c.waitFor == this && c.owner != null && !c.owner.destroyed)
+                {
+                    c.Step();
+                }
+            }
         }
 
         /// <summary>Runs the routine until it yields something to wait for, or ends.</summary>
@@ -80,7 +94,10 @@ namespace UnityEngine
                 bool more;
                 try { more = top.MoveNext(); }
                 catch (Exception e) { EngineHost.ReportException(e); Finish(); return; }
-                if (done) return;
+                if (done)
+                {
+                    return;
+                }
                 if (!more)
                 {
                     stack.Pop();
@@ -91,22 +108,34 @@ namespace UnityEngine
                 resumeFrame = Time.frameCount + 1; resumeTime = -1; endOfFrame = false; waitFor = null;
                 switch (y)
                 {
-                    case WaitForSeconds w: resumeTime = Time.timeD + w.seconds; return;
+                    case WaitForSeconds w:
+                        resumeTime = Time.timeD + w.seconds;
+                        return;
                     case WaitForEndOfFrame _:
                         endOfFrame = true;
                         resumeFrame = Coroutines.inEndOfFrame ? Time.frameCount + 1 : Time.frameCount;
                         return;
                     case Coroutine c:
-                        if (c.done) continue;
+                        if (c.done)
+                        {
+                            continue;
+                        }
                         waitFor = c;
                         (c.waiters ??= new List<Coroutine>()).Add(this);
                         return;
                     case IEnumerator e:
-                        if (stack.Contains(e)) return;
-                        if (e is CustomYieldInstruction) e.Reset(); // a re-used instruction starts its wait afresh
+                        if (stack.Contains(e))
+                        {
+                            return;
+                        }
+                        if (e is CustomYieldInstruction)
+                        {
+                            e.Reset(); // a re-used instruction starts its wait afresh
+                        }
                         stack.Push(e);
                         continue;
-                    default: return; // null and anything else: next frame
+                    default: // null and anything else: next frame
+                        return;
                 }
             }
         }
@@ -125,14 +154,30 @@ namespace UnityEngine
             return c;
         }
 
-        internal static void Stop(MonoBehaviour owner, Coroutine c) { if (c != null && c.owner == owner) c.done = true; }
+        internal static void Stop(MonoBehaviour owner, Coroutine c) { if (c != null && c.owner == owner)
+            {
+                c.done = true;
+            }
+        }
         internal static void Stop(MonoBehaviour owner, IEnumerator routine)
         {
-            foreach (var c in all) if (c.owner == owner && c.routine == routine) c.done = true;
+            foreach (var c in all)
+            {
+                if (c.owner == owner && c.routine == routine)
+                {
+                    c.done = true;
+                }
+            }
         }
         internal static void StopAll(MonoBehaviour owner)
         {
-            foreach (var c in all) if (c.owner == owner) c.done = true;
+            foreach (var c in all)
+            {
+                if (c.owner == owner)
+                {
+                    c.done = true;
+                }
+            }
         }
 
         /// <summary>Resumes every routine whose wait is over: after Update (normal phase) or after LateUpdate (end-of-frame phase).</summary>
@@ -142,7 +187,12 @@ namespace UnityEngine
             try
             {
                 foreach (var c in all.ToArray())
-                    if (c.Ready(endOfFrame)) c.Step();
+                {
+                    if (c.Ready(endOfFrame))
+                    {
+                        c.Step();
+                    }
+                }
             }
             finally { inEndOfFrame = false; }
             all.RemoveAll(c => c.done);
@@ -159,7 +209,13 @@ namespace UnityEngine
             calls.Add(new Call { owner = owner, method = method, due = Time.timeD + Math.Max(0f, delay) });
         internal static void Cancel(MonoBehaviour owner, string method)
         {
-            foreach (var c in calls) if (c.owner == owner && (method == null || c.method == method)) c.cancelled = true;
+            foreach (var c in calls)
+            {
+                if (c.owner == owner && (method == null || c.method == method))
+                {
+                    c.cancelled = true;
+                }
+            }
             calls.RemoveAll(c => c.cancelled);
         }
         internal static bool Pending(MonoBehaviour owner, string method) => calls.Exists(c => !c.cancelled && c.owner == owner && (method == null || c.method == method));
@@ -169,10 +225,16 @@ namespace UnityEngine
         {
             foreach (var c in calls.ToArray())
             {
-                if (c.cancelled || Time.timeD + 1e-6 < c.due) continue;
+                if (c.cancelled || Time.timeD + 1e-6 < c.due)
+                {
+                    continue;
+                }
                 c.cancelled = true;
                 calls.Remove(c);
-                if (c.owner.destroyed) continue;
+                if (c.owner.destroyed)
+                {
+                    continue;
+                }
                 var m = Messages.Find(c.owner.GetType(), c.method);
                 if (m == null) { Debug.LogError($"Trying to Invoke method: {c.owner.GetType().Name}.{c.method} couldn't be called."); continue; }
                 Messages.Call(c.owner, m, null);

@@ -39,17 +39,37 @@ namespace UnityEngine
         {
             sceneLoading = false;
             var list = new List<MonoBehaviour>();
-            foreach (var r in roots.ToArray()) CollectActive(r, list);
+            foreach (var r in roots.ToArray())
+            {
+                CollectActive(r, list);
+            }
             foreach (var mb in list)
+            {
                 if (!mb.destroyed && !mb.awoken && mb.go.activeInHierarchy) { mb.awoken = true; Messages.Send(mb, "Awake"); }
-            foreach (var mb in list) Sync(mb);
+            }
+            foreach (var mb in list)
+            {
+                Sync(mb);
+            }
         }
 
         static void CollectActive(GameObject g, List<MonoBehaviour> into)
         {
-            if (!g.activeInHierarchy) return;
-            foreach (var c in g.components) if (c is MonoBehaviour mb) into.Add(mb);
-            foreach (var ch in g.transformField.children.ToArray()) CollectActive(ch.go, into);
+            if (!g.activeInHierarchy)
+            {
+                return;
+            }
+            foreach (var c in g.components)
+            {
+                if (c is MonoBehaviour mb)
+                {
+                    into.Add(mb);
+                }
+            }
+            foreach (var ch in g.transformField.children.ToArray())
+            {
+                CollectActive(ch.go, into);
+            }
         }
 
         // ---- the frame ----
@@ -58,18 +78,36 @@ namespace UnityEngine
         public static void Frame()
         {
             var focused = FocusedInput;
-            if (focused != null && focused) focused.ProcessKeys();
-            else FocusedInput = null;
+            if (focused != null && focused)
+            {
+                focused.ProcessKeys();
+            }
+            else
+            {
+                FocusedInput = null;
+            }
 
             var snap = behaviours.ToArray();
             foreach (var mb in snap)
+            {
                 if (mb.live && !mb.started && !mb.destroyed) { mb.started = true; Messages.Send(mb, "Start"); }
+            }
             foreach (var mb in snap)
-                if (mb.live && mb.started && !mb.destroyed) Messages.Send(mb, "Update");
+            {
+                if (mb.live && mb.started && !mb.destroyed)
+                {
+                    Messages.Send(mb, "Update");
+                }
+            }
             Coroutines.Run(false);
             Invokes.Run();
             foreach (var mb in snap)
-                if (mb.live && mb.started && !mb.destroyed) Messages.Send(mb, "LateUpdate");
+            {
+                if (mb.live && mb.started && !mb.destroyed)
+                {
+                    Messages.Send(mb, "LateUpdate");
+                }
+            }
             Coroutines.Run(true);
             ProcessDestroys();
             Time.Advance();
@@ -91,7 +129,11 @@ namespace UnityEngine
         /// <summary>Sets Input.mousePosition.</summary>
         public static void SetMousePosition(Vector3 position) => Input.mousePosition = position;
         /// <summary>Types text into the focused TMP_InputField (nothing when none is focused).</summary>
-        public static void Type(string text) { if (FocusedInput != null && FocusedInput) FocusedInput.TypeText(text ?? ""); }
+        public static void Type(string text) { if (FocusedInput != null && FocusedInput)
+            {
+                FocusedInput.TypeText(text ?? "");
+            }
+        }
 
         // ---- pointer (left button) ----
 
@@ -109,7 +151,10 @@ namespace UnityEngine
         /// <summary>Forgets every object (marked destroyed, no messages) and resets time, input, pointer, selection, focus, the quit flag, Steam and Random.</summary>
         public static void Reset()
         {
-            foreach (var r in roots.ToArray()) MarkDestroyed(r);
+            foreach (var r in roots.ToArray())
+            {
+                MarkDestroyed(r);
+            }
             roots.Clear(); behaviours.Clear(); Coroutines.all.Clear(); Invokes.Clear(); pendingDestroy.Clear(); dying.Clear();
             sceneLoading = false; suspendWake = 0;
             Time.Reset(); Input.Reset(); Pointer.Reset(); EventSystem.ResetCurrent();
@@ -123,8 +168,14 @@ namespace UnityEngine
 
         static void MarkDestroyed(GameObject g)
         {
-            foreach (var ch in g.transformField.children) MarkDestroyed(ch.go);
-            foreach (var c in g.components) c.destroyed = true;
+            foreach (var ch in g.transformField.children)
+            {
+                MarkDestroyed(ch.go);
+            }
+            foreach (var c in g.components)
+            {
+                c.destroyed = true;
+            }
             g.destroyed = true;
         }
 
@@ -141,19 +192,28 @@ namespace UnityEngine
         /// <summary>Brings a component's messages in line with its state: Awake on first activity, OnEnable/OnDisable on changes; inactive objects lose their coroutines.</summary>
         internal static void Sync(Component c)
         {
-            if (!(c is MonoBehaviour mb) || mb.destroyed || mb.go == null || dying.Contains(mb)) return;
+            if (!(c is MonoBehaviour mb) || mb.destroyed || mb.go == null || dying.Contains(mb))
+            {
+                return;
+            }
             if (!mb.go.activeInHierarchy)
             {
                 if (mb.live) { mb.live = false; Messages.Send(mb, "OnDisable"); }
                 Coroutines.StopAll(mb);
                 return;
             }
-            if (sceneLoading || suspendWake > 0) return;
+            if (sceneLoading || suspendWake > 0)
+            {
+                return;
+            }
             if (!mb.awoken)
             {
                 mb.awoken = true;
                 Messages.Send(mb, "Awake");
-                if (mb.destroyed || !mb.go.activeInHierarchy) return;
+                if (mb.destroyed || !mb.go.activeInHierarchy)
+                {
+                    return;
+                }
             }
             if (mb.enabledField && !mb.live) { mb.live = true; Messages.Send(mb, "OnEnable"); }
             else if (!mb.enabledField && mb.live) { mb.live = false; Messages.Send(mb, "OnDisable"); }
@@ -162,9 +222,18 @@ namespace UnityEngine
         /// <summary>Sync for every component of the object and its descendants, parents first.</summary>
         internal static void SyncTree(GameObject g)
         {
-            if (g.destroyed) return;
-            foreach (var c in g.components.ToArray()) Sync(c);
-            foreach (var ch in g.transformField.children.ToArray()) SyncTree(ch.go);
+            if (g.destroyed)
+            {
+                return;
+            }
+            foreach (var c in g.components.ToArray())
+            {
+                Sync(c);
+            }
+            foreach (var ch in g.transformField.children.ToArray())
+            {
+                SyncTree(ch.go);
+            }
         }
 
         internal static void QueueDestroy(Object obj, float delay) => pendingDestroy.Add((obj, Time.timeD + Math.Max(0f, delay)));
@@ -174,9 +243,15 @@ namespace UnityEngine
             for (int pass = 0; pass < 8; pass++)
             {
                 var due = pendingDestroy.FindAll(p => Time.timeD + 1e-6 >= p.due);
-                if (due.Count == 0) break;
+                if (due.Count == 0)
+                {
+                    break;
+                }
                 pendingDestroy.RemoveAll(p => Time.timeD + 1e-6 >= p.due);
-                foreach (var p in due) DestroyNow(p.obj);
+                foreach (var p in due)
+                {
+                    DestroyNow(p.obj);
+                }
             }
             behaviours.RemoveAll(b => b.destroyed);
         }
@@ -184,17 +259,26 @@ namespace UnityEngine
         /// <summary>OnDisable for what was enabled, OnDestroy for what had woken, then the object leaves the hierarchy and reads as null.</summary>
         internal static void DestroyNow(Object obj)
         {
-            if (obj is null || obj.destroyed || dying.Contains(obj)) return;
+            if (obj is null || obj.destroyed || dying.Contains(obj))
+            {
+                return;
+            }
             switch (obj)
             {
-                case GameObject g: DestroyGameObject(g); break;
-                case Transform _: Debug.LogError("Destroying the transform component is not permitted. Destroy the GameObject instead."); break;
+                case GameObject g:
+                    DestroyGameObject(g);
+                    break;
+                case Transform _:
+                    Debug.LogError("Destroying the transform component is not permitted. Destroy the GameObject instead.");
+                    break;
                 case Component c:
                     dying.Add(c);
                     try { Retire(c); c.go.components.Remove(c); c.destroyed = true; }
                     finally { dying.Remove(c); }
                     break;
-                default: obj.destroyed = true; break;
+                default:
+                    obj.destroyed = true;
+                    break;
             }
         }
 
@@ -202,34 +286,63 @@ namespace UnityEngine
         {
             var all = new List<GameObject>();
             Preorder(g, all);
-            foreach (var x in all) dying.Add(x);
+            foreach (var x in all)
+            {
+                dying.Add(x);
+            }
             try
             {
                 foreach (var x in all)
+                {
                     foreach (var c in x.components.ToArray())
+                    {
                         if (c is MonoBehaviour mb && mb.live) { mb.live = false; Messages.Send(mb, "OnDisable"); }
+                    }
+                }
                 foreach (var x in all)
+                {
                     foreach (var c in x.components.ToArray()) { dying.Add(c); Retire(c); }
+                }
                 var t = g.transformField;
-                if (t.parentField != null) t.parentField.children.Remove(t); else roots.Remove(g);
+                if (t.parentField != null)
+                {
+                    t.parentField.children.Remove(t);
+                }
+                else
+                {
+                    roots.Remove(g);
+                }
                 t.parentField = null;
                 foreach (var x in all)
                 {
-                    foreach (var c in x.components) c.destroyed = true;
+                    foreach (var c in x.components)
+                    {
+                        c.destroyed = true;
+                    }
                     x.destroyed = true;
                 }
             }
             finally
             {
-                foreach (var x in all) { dying.Remove(x); foreach (var c in x.components) dying.Remove(c); }
+                foreach (var x in all) { dying.Remove(x); foreach (var c in x.components)
+                    {
+                        dying.Remove(c);
+                    }
+                }
             }
         }
 
         static void Retire(Component c)
         {
-            if (!(c is MonoBehaviour mb)) return;
+            if (!(c is MonoBehaviour mb))
+            {
+                return;
+            }
             if (mb.live) { mb.live = false; Messages.Send(mb, "OnDisable"); }
-            if (mb.awoken) Messages.Send(mb, "OnDestroy");
+            if (mb.awoken)
+            {
+                Messages.Send(mb, "OnDestroy");
+            }
             Coroutines.StopAll(mb);
             Invokes.Cancel(mb, null);
         }
@@ -237,7 +350,10 @@ namespace UnityEngine
         static void Preorder(GameObject g, List<GameObject> into)
         {
             into.Add(g);
-            foreach (var ch in g.transformField.children) Preorder(ch.go, into);
+            foreach (var ch in g.transformField.children)
+            {
+                Preorder(ch.go, into);
+            }
         }
     }
 }

@@ -29,7 +29,11 @@ namespace UnityEngine.EventSystems
         public GameObject selectedObject
         {
             get => system != null ? system.currentSelectedGameObject : null;
-            set { if (system != null) system.SetSelectedGameObject(value, this); }
+            set { if (system != null)
+                {
+                    system.SetSelectedGameObject(value, this);
+                }
+            }
         }
     }
 
@@ -78,8 +82,16 @@ namespace UnityEngine.EventSystems
         public GameObject firstSelectedGameObject { get; set; }
         public bool sendNavigationEvents { get; set; } = true;
 
-        protected virtual void OnEnable() { if (currentField == null) currentField = this; }
-        protected virtual void OnDisable() { if (currentField == this) currentField = null; }
+        protected virtual void OnEnable() { if (currentField == null)
+            {
+                currentField = this;
+            }
+        }
+        protected virtual void OnDisable() { if (currentField == this)
+            {
+                currentField = null;
+            }
+        }
 
         public void SetSelectedGameObject(GameObject selected) => SetSelectedGameObject(selected, new BaseEventData(this));
 
@@ -90,7 +102,10 @@ namespace UnityEngine.EventSystems
             selecting = true;
             try
             {
-                if (selected == this.selected) return;
+                if (selected == this.selected)
+                {
+                    return;
+                }
                 var old = this.selected;
                 Dispatch.Execute<IDeselectHandler>(old, h => h.OnDeselect(pointer));
                 this.selected = selected;
@@ -104,10 +119,15 @@ namespace UnityEngine.EventSystems
         {
             raycastResults.Clear();
             var target = Pointer.over;
-            if (target == null || !target.activeInHierarchy) return;
+            if (target == null || !target.activeInHierarchy)
+            {
+                return;
+            }
             int i = 0;
             for (var t = target.transform; t != null; t = t.parent)
+            {
                 raycastResults.Add(new RaycastResult { gameObject = t.gameObject, index = i++, screenPosition = eventData?.position ?? default });
+            }
         }
 
         public bool IsPointerOverGameObject() => Pointer.over != null && Pointer.over.activeInHierarchy;
@@ -125,11 +145,17 @@ namespace UnityEngine.EventSystems
         /// <summary>Calls every handler of type T on the object; true if there was one.</summary>
         internal static bool Execute<T>(GameObject target, Action<T> call) where T : class, IEventSystemHandler
         {
-            if (target == null || !target.activeInHierarchy) return false;
+            if (target == null || !target.activeInHierarchy)
+            {
+                return false;
+            }
             bool any = false;
             foreach (var c in target.components.ToArray())
             {
-                if (!(c is T h) || c.destroyed || !Valid(c)) continue;
+                if (!(c is T h) || c.destroyed || !Valid(c))
+                {
+                    continue;
+                }
                 any = true;
                 try { call(h); }
                 catch (Exception e) { EngineHost.ReportException(e); }
@@ -141,15 +167,25 @@ namespace UnityEngine.EventSystems
         internal static GameObject GetHandler<T>(GameObject target) where T : class, IEventSystemHandler
         {
             for (var t = target != null ? target.transform : null; t != null; t = t.parent)
+            {
                 foreach (var c in t.gameObject.components)
-                    if (c is T && !c.destroyed && Valid(c)) return t.gameObject;
+                {
+                    if (c is T && !c.destroyed && Valid(c))
+                    {
+                        return t.gameObject;
+                    }
+                }
+            }
             return null;
         }
 
         internal static GameObject ExecuteHierarchy<T>(GameObject target, Action<T> call) where T : class, IEventSystemHandler
         {
             var h = GetHandler<T>(target);
-            if (h != null) Execute(h, call);
+            if (h != null)
+            {
+                Execute(h, call);
+            }
             return h;
         }
     }
@@ -169,12 +205,20 @@ namespace UnityEngine.EventSystems
             {
                 bool stop = false;
                 foreach (var c in t.gameObject.components)
+                {
                     if (c is CanvasGroup g && g.isActiveAndEnabled)
                     {
-                        if (!g.blocksRaycasts) return null;
+                        if (!g.blocksRaycasts)
+                        {
+                            return null;
+                        }
                         stop |= g.ignoreParentGroups;
                     }
-                if (stop) break;
+                }
+                if (stop)
+                {
+                    break;
+                }
             }
             return target;
         }
@@ -200,13 +244,22 @@ namespace UnityEngine.EventSystems
         internal static void Enter(GameObject target)
         {
             over = target = Hit(target);
-            if (target == enterTarget && target != null) return;
+            if (target == enterTarget && target != null)
+            {
+                return;
+            }
             var newChain = new List<GameObject>();
-            for (var t = target != null ? target.transform : null; t != null; t = t.parent) newChain.Add(t.gameObject);
+            for (var t = target != null ? target.transform : null; t != null; t = t.parent)
+            {
+                newChain.Add(t.gameObject);
+            }
             var data = Data(target);
             foreach (var g in hovered.ToArray())
             {
-                if (newChain.Contains(g)) continue;
+                if (newChain.Contains(g))
+                {
+                    continue;
+                }
                 hovered.Remove(g);
                 Dispatch.Execute<IPointerExitHandler>(g, h => h.OnPointerExit(data));
             }
@@ -214,7 +267,10 @@ namespace UnityEngine.EventSystems
             data.pointerEnter = target;
             foreach (var g in newChain)
             {
-                if (hovered.Contains(g)) continue;
+                if (hovered.Contains(g))
+                {
+                    continue;
+                }
                 hovered.Add(g);
                 Dispatch.Execute<IPointerEnterHandler>(g, h => h.OnPointerEnter(data));
             }
@@ -228,7 +284,10 @@ namespace UnityEngine.EventSystems
             data.pointerPressRaycast = data.pointerCurrentRaycast;
             // As Unity: pressing outside the selection's own handler object clears the selection.
             var es = EventSystem.current;
-            if (es != null && Dispatch.GetHandler<ISelectHandler>(target) != es.currentSelectedGameObject) es.SetSelectedGameObject(null, data);
+            if (es != null && Dispatch.GetHandler<ISelectHandler>(target) != es.currentSelectedGameObject)
+            {
+                es.SetSelectedGameObject(null, data);
+            }
             pressed = Dispatch.ExecuteHierarchy<IPointerDownHandler>(target, h => h.OnPointerDown(data)) ?? Dispatch.GetHandler<IPointerClickHandler>(target);
         }
 

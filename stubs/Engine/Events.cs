@@ -14,18 +14,34 @@ namespace UnityEngine.Events
     public class UnityEvent : UnityEventBase
     {
         readonly List<UnityAction> calls = new List<UnityAction>();
-        public void AddListener(UnityAction call) { if (call != null) calls.Add(call); }
+        public void AddListener(UnityAction call) { if (call != null)
+            {
+                calls.Add(call);
+            }
+        }
         public void RemoveListener(UnityAction call) => calls.Remove(call);
         public override void RemoveAllListeners() => calls.Clear();
-        public void Invoke() { foreach (var c in calls.ToArray()) c(); }
+        public void Invoke() { foreach (var c in calls.ToArray())
+            {
+                c();
+            }
+        }
     }
 
     public class UnityEvent<T0> : UnityEventBase
     {
         readonly List<UnityAction<T0>> calls = new List<UnityAction<T0>>();
-        public void AddListener(UnityAction<T0> call) { if (call != null) calls.Add(call); }
+        public void AddListener(UnityAction<T0> call) { if (call != null)
+            {
+                calls.Add(call);
+            }
+        }
         public void RemoveListener(UnityAction<T0> call) => calls.Remove(call);
         public override void RemoveAllListeners() => calls.Clear();
-        public void Invoke(T0 arg0) { foreach (var c in calls.ToArray()) c(arg0); }
+        public void Invoke(T0 arg0) { foreach (var c in calls.ToArray())
+            {
+                c(arg0);
+            }
+        }
     }
 }

@@ -20,7 +20,12 @@ namespace UnityEngine
         public GameObject(string name, params Type[] components) : this(name, Array.IndexOf(components ?? Type.EmptyTypes, typeof(RectTransform)) >= 0)
         {
             foreach (var t in components ?? Type.EmptyTypes)
-                if (!typeof(Transform).IsAssignableFrom(t)) AddComponent(t);
+            {
+                if (!typeof(Transform).IsAssignableFrom(t))
+                {
+                    AddComponent(t);
+                }
+            }
         }
 
         internal GameObject(string name, bool rectTransform)
@@ -44,14 +49,22 @@ namespace UnityEngine
             get
             {
                 for (var t = transformField; t != null; t = t.parentField)
-                    if (!t.go.activeSelfField) return false;
+                {
+                    if (!t.go.activeSelfField)
+                    {
+                        return false;
+                    }
+                }
                 return !destroyed;
             }
         }
 
         public void SetActive(bool value)
         {
-            if (activeSelfField == value || destroyed) return;
+            if (activeSelfField == value || destroyed)
+            {
+                return;
+            }
             activeSelfField = value;
             EngineHost.SyncTree(this);
         }
@@ -62,15 +75,27 @@ namespace UnityEngine
         public Component AddComponent(Type componentType)
         {
             if (componentType == null || !typeof(Component).IsAssignableFrom(componentType) || componentType.IsAbstract)
+            {
                 throw new ArgumentException("AddComponent: not a concrete component type: " + componentType);
+            }
             if (componentType == typeof(RectTransform) || componentType == typeof(Transform))
             {
-                if (componentType == typeof(RectTransform) && !(transformField is RectTransform)) transformField.ReplaceWithRect();
+                if (componentType == typeof(RectTransform) && !(transformField is RectTransform))
+                {
+                    transformField.ReplaceWithRect();
+                }
                 return transformField;
             }
             foreach (RequireComponent rc in componentType.GetCustomAttributes(typeof(RequireComponent), true))
+            {
                 foreach (var req in new[] { rc.m_Type0, rc.m_Type1, rc.m_Type2 })
-                    if (req != null && GetComponent(req) == null) AddComponent(req);
+                {
+                    if (req != null && GetComponent(req) == null)
+                    {
+                        AddComponent(req);
+                    }
+                }
+            }
             var c = (Component)Activator.CreateInstance(componentType, true);
             AttachComponent(c);
             EngineHost.Sync(c);
@@ -81,14 +106,22 @@ namespace UnityEngine
         {
             c.go = this;
             components.Add(c);
-            if (c is MonoBehaviour mb) EngineHost.behaviours.Add(mb);
+            if (c is MonoBehaviour mb)
+            {
+                EngineHost.behaviours.Add(mb);
+            }
         }
 
         public T GetComponent<T>() => GetComponent(typeof(T)) is T t ? t : default;
         public Component GetComponent(Type type)
         {
             foreach (var c in components)
-                if (!c.destroyed && type.IsInstanceOfType(c)) return c;
+            {
+                if (!c.destroyed && type.IsInstanceOfType(c))
+                {
+                    return c;
+                }
+            }
             return null;
         }
         public T[] GetComponents<T>() => Collect<T>(new List<T>()).ToArray();
@@ -96,7 +129,12 @@ namespace UnityEngine
         List<T> Collect<T>(List<T> into)
         {
             foreach (var c in components)
-                if (!c.destroyed && c is T t) into.Add(t);
+            {
+                if (!c.destroyed && c is T t)
+                {
+                    into.Add(t);
+                }
+            }
             return into;
         }
 
@@ -109,7 +147,12 @@ namespace UnityEngine
         public Component GetComponentInChildren(Type type, bool includeInactive = false)
         {
             foreach (var c in GetComponentsInChildren<Component>(includeInactive))
-                if (type.IsInstanceOfType(c)) return c;
+            {
+                if (type.IsInstanceOfType(c))
+                {
+                    return c;
+                }
+            }
             return null;
         }
         public T[] GetComponentsInChildren<T>() => GetComponentsInChildren<T>(false);
@@ -121,9 +164,15 @@ namespace UnityEngine
         }
         static void Walk<T>(GameObject g, List<T> list, bool includeInactive)
         {
-            if (!includeInactive && !g.activeInHierarchy) return;
+            if (!includeInactive && !g.activeInHierarchy)
+            {
+                return;
+            }
             g.Collect(list);
-            foreach (var ch in g.transformField.children.ToArray()) Walk(ch.go, list, includeInactive);
+            foreach (var ch in g.transformField.children.ToArray())
+            {
+                Walk(ch.go, list, includeInactive);
+            }
         }
 
         public T GetComponentInParent<T>() => GetComponentInParent<T>(false);
@@ -131,9 +180,15 @@ namespace UnityEngine
         {
             for (var t = transformField; t != null; t = t.parentField)
             {
-                if (!includeInactive && !t.go.activeInHierarchy) continue;
+                if (!includeInactive && !t.go.activeInHierarchy)
+                {
+                    continue;
+                }
                 var c = t.go.GetComponent<T>();
-                if (c != null) return c;
+                if (c != null)
+                {
+                    return c;
+                }
             }
             return default;
         }
@@ -145,14 +200,23 @@ namespace UnityEngine
             bool found = false;
             foreach (var c in components.ToArray())
             {
-                if (!(c is MonoBehaviour mb) || c.destroyed) continue;
+                if (!(c is MonoBehaviour mb) || c.destroyed)
+                {
+                    continue;
+                }
                 var m = Messages.FindWithArg(c.GetType(), methodName, value);
-                if (m == null) continue;
+                if (m == null)
+                {
+                    continue;
+                }
                 found = true;
                 var ps = m.GetParameters();
                 Messages.Call(mb, m, ps.Length == 0 ? null : new[] { value });
             }
-            if (!found) Debug.LogError($"SendMessage {methodName} has no receiver!");
+            if (!found)
+            {
+                Debug.LogError($"SendMessage {methodName} has no receiver!");
+            }
         }
     }
 }

@@ -37,14 +37,24 @@ namespace UnityEngine
         }
 
         // ---- driven by EngineHost ----
-        internal static void Press(KeyCode k) { if (!GetKey(k)) down.Add(k); pulse.Add(k); }
-        internal static void Hold(KeyCode k) { if (!GetKey(k)) down.Add(k); held.Add(k); }
-        internal static void Release(KeyCode k) { if (held.Remove(k)) up.Add(k); }
+        internal static void Press(KeyCode k) { if (!GetKey(k)) { down.Add(k); } pulse.Add(k); }
+        internal static void Hold(KeyCode k) { if (!GetKey(k)) { down.Add(k); } held.Add(k); }
+        internal static void Release(KeyCode k) { if (held.Remove(k))
+            {
+                up.Add(k);
+            }
+        }
 
         internal static void EndFrame()
         {
             down.Clear(); up.Clear();
-            foreach (var k in pulse) if (!held.Contains(k)) up.Add(k);
+            foreach (var k in pulse)
+            {
+                if (!held.Contains(k))
+                {
+                    up.Add(k);
+                }
+            }
             pulse.Clear();
             axesReset = false;
         }

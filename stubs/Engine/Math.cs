@@ -126,8 +126,14 @@ namespace UnityEngine
         static float Norm(double rad)
         {
             double deg = rad * 180.0 / Math.PI % 360.0;
-            if (deg < 0) deg += 360.0;
-            if (deg > 359.9995) deg = 0;
+            if (deg < 0)
+            {
+                deg += 360.0;
+            }
+            if (deg > 359.9995)
+            {
+                deg = 0;
+            }
             return (float)deg;
         }
 
@@ -142,7 +148,10 @@ namespace UnityEngine
         public static Quaternion Lerp(Quaternion a, Quaternion b, float t) => LerpUnclamped(a, b, Mathf.Clamp01(t));
         public static Quaternion LerpUnclamped(Quaternion a, Quaternion b, float t)
         {
-            if (Dot(a, b) < 0) b = new Quaternion(-b.x, -b.y, -b.z, -b.w);
+            if (Dot(a, b) < 0)
+            {
+                b = new Quaternion(-b.x, -b.y, -b.z, -b.w);
+            }
             var r = new Quaternion(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t, a.w + (b.w - a.w) * t);
             float m = (float)Math.Sqrt(Dot(r, r));
             return m < 1e-6f ? identity : new Quaternion(r.x / m, r.y / m, r.z / m, r.w / m);
@@ -252,8 +261,8 @@ namespace UnityEngine
         public static float Max(float a, float b) => a > b ? a : b;
         public static int Min(int a, int b) => a < b ? a : b;
         public static int Max(int a, int b) => a > b ? a : b;
-        public static float Min(params float[] v) { float m = v.Length > 0 ? v[0] : 0; foreach (var f in v) m = Math.Min(m, f); return m; }
-        public static float Max(params float[] v) { float m = v.Length > 0 ? v[0] : 0; foreach (var f in v) m = Math.Max(m, f); return m; }
+        public static float Min(params float[] v) { float m = v.Length > 0 ? v[0] : 0; foreach (var f in v) { m = Math.Min(m, f); } return m; }
+        public static float Max(params float[] v) { float m = v.Length > 0 ? v[0] : 0; foreach (var f in v) { m = Math.Max(m, f); } return m; }
         public static float Clamp(float value, float min, float max) => value < min ? min : value > max ? max : value;
         public static int Clamp(int value, int min, int max) => value < min ? min : value > max ? max : value;
         public static float Clamp01(float value) => value < 0f ? 0f : value > 1f ? 1f : value;
@@ -297,7 +306,10 @@ namespace UnityEngine
         public static float Range(float minInclusive, float maxInclusive) => minInclusive + (maxInclusive - minInclusive) * value;
         public static int Range(int minInclusive, int maxExclusive)
         {
-            if (maxExclusive <= minInclusive) return minInclusive;
+            if (maxExclusive <= minInclusive)
+            {
+                return minInclusive;
+            }
             return minInclusive + (int)(Next() % (uint)(maxExclusive - minInclusive));
         }
     }
@@ -315,14 +327,23 @@ namespace UnityEngine
         public static implicit operator LayerMask(int v) => new LayerMask { value = v };
         public static int NameToLayer(string layerName)
         {
-            if (layerName == null) return -1;
+            if (layerName == null)
+            {
+                return -1;
+            }
             lock (layers)
             {
                 if (!layers.TryGetValue(layerName, out int l))
                 {
                     l = 8;
-                    while (layers.ContainsValue(l)) l++;
-                    if (l > 31) return -1;
+                    while (layers.ContainsValue(l))
+                    {
+                        l++;
+                    }
+                    if (l > 31)
+                    {
+                        return -1;
+                    }
                     layers[layerName] = l;
                 }
                 return l;
@@ -331,7 +352,11 @@ namespace UnityEngine
         public static int GetMask(params string[] layerNames)
         {
             int mask = 0;
-            foreach (var n in layerNames) { int l = NameToLayer(n); if (l >= 0) mask |= 1 << l; }
+            foreach (var n in layerNames) { int l = NameToLayer(n); if (l >= 0)
+                {
+                    mask |= 1 << l;
+                }
+            }
             return mask;
         }
     }
@@ -344,7 +369,10 @@ namespace UnityEngine
         {
             lock (ids)
             {
-                if (!ids.TryGetValue(name ?? "", out int id)) ids[name ?? ""] = id = ids.Count;
+                if (!ids.TryGetValue(name ?? "", out int id))
+                {
+                    ids[name ?? ""] = id = ids.Count;
+                }
                 return id;
             }
         }

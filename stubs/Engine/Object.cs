@@ -24,7 +24,10 @@ namespace UnityEngine
         public static bool operator ==(Object x, Object y)
         {
             bool xn = IsNull(x), yn = IsNull(y);
-            if (xn || yn) return xn && yn;
+            if (xn || yn)
+            {
+                return xn && yn;
+            }
             return ReferenceEquals(x, y);
         }
         public static bool operator !=(Object x, Object y) => !(x == y);
@@ -41,9 +44,15 @@ namespace UnityEngine
 
         public static Object Instantiate(Object original, Transform parent, bool worldPositionStays)
         {
-            if (IsNull(original)) throw new ArgumentException("The Object you want to instantiate is null.");
+            if (IsNull(original))
+            {
+                throw new ArgumentException("The Object you want to instantiate is null.");
+            }
             GameObject srcGo = original as GameObject ?? (original as Component)?.gameObject;
-            if (srcGo is null) return original.CloneAsset();
+            if (srcGo is null)
+            {
+                return original.CloneAsset();
+            }
             var map = new Dictionary<Object, Object>();
             GameObject clone;
             EngineHost.suspendWake++;
@@ -52,7 +61,10 @@ namespace UnityEngine
                 clone = Cloner.CloneTree(srcGo, map);
                 clone.name = srcGo.name + "(Clone)";
                 Cloner.CopyAllFields(map);
-                if (parent != null) clone.transform.SetParent(parent, worldPositionStays);
+                if (parent != null)
+                {
+                    clone.transform.SetParent(parent, worldPositionStays);
+                }
             }
             finally { EngineHost.suspendWake--; }
             EngineHost.SyncTree(clone);
@@ -72,7 +84,10 @@ namespace UnityEngine
         public static void Destroy(Object obj) => Destroy(obj, 0f);
         public static void Destroy(Object obj, float t)
         {
-            if (IsNull(obj)) return;
+            if (IsNull(obj))
+            {
+                return;
+            }
             EngineHost.QueueDestroy(obj, t);
         }
         public static void DestroyImmediate(Object obj) => EngineHost.DestroyNow(obj);
@@ -97,31 +112,51 @@ namespace UnityEngine
             map[src.transform] = go.transform;
             foreach (var c in src.components)
             {
-                if (c is Transform || c.destroyed) continue;
+                if (c is Transform || c.destroyed)
+                {
+                    continue;
+                }
                 var copy = (Component)Activator.CreateInstance(c.GetType(), true);
                 go.AttachComponent(copy);
                 map[c] = copy;
             }
             foreach (var child in src.transform.children.ToArray())
+            {
                 CloneTree(child.gameObject, map).transform.SetParent(go.transform, false);
+            }
             return go;
         }
 
         internal static void CopyAllFields(Dictionary<Object, Object> map)
         {
             foreach (var kv in map)
-                if (kv.Key is Component src) CopyFields(src, kv.Value, src.GetType(), map, 0);
+            {
+                if (kv.Key is Component src)
+                {
+                    CopyFields(src, kv.Value, src.GetType(), map, 0);
+                }
+            }
         }
 
         static FieldInfo[] Fields(Type t)
         {
             lock (fieldCache)
             {
-                if (fieldCache.TryGetValue(t, out var f)) return f;
+                if (fieldCache.TryGetValue(t, out var f))
+                {
+                    return f;
+                }
                 var list = new List<FieldInfo>();
                 for (var tt = t; tt != null && tt != typeof(object); tt = tt.BaseType)
+                {
                     foreach (var fi in tt.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                        if (IsSerialized(fi)) list.Add(fi);
+                    {
+                        if (IsSerialized(fi))
+                        {
+                            list.Add(fi);
+                        }
+                    }
+                }
                 return fieldCache[t] = list.ToArray();
             }
         }
@@ -129,9 +164,15 @@ namespace UnityEngine
         static bool IsSerialized(FieldInfo f)
         {
 #pragma warning disable SYSLIB0050 // [NonSerialized] is how fields opt out, as in Unity
-            if (f.IsInitOnly || f.IsLiteral || (f.Attributes & FieldAttributes.NotSerialized) != 0) return false;
+            if (f.IsInitOnly || f.IsLiteral || (f.Attributes & FieldAttributes.NotSerialized) != 0)
+            {
+                return false;
+            }
 #pragma warning restore SYSLIB0050
-            if (f.DeclaringType.Assembly == engine) return true; // the stand-in's own state (marked [NonSerialized] where it must not be copied)
+            if (f.DeclaringType.Assembly == engine)
+            {
+                return true; // the stand-in's own state (marked [NonSerialized] where it must not be copied)
+            }
             return f.IsPublic || f.IsDefined(typeof(SerializeField), true);
         }
 
@@ -140,46 +181,88 @@ namespace UnityEngine
             foreach (var f in Fields(t))
             {
                 object v = CopyValue(f.GetValue(src), f.FieldType, map, depth);
-                if (!ReferenceEquals(v, Skip)) f.SetValue(dst, v);
+                if (!ReferenceEquals(v, Skip))
+                {
+                    f.SetValue(dst, v);
+                }
             }
         }
 
         /// <summary>The types Unity serializes: primitives, enums, strings, Object references, the engine's value types, [Serializable] classes and structs, and one-dimensional arrays and Lists of those.</summary>
         static bool IsSerializable(Type t, bool allowCollection = true)
         {
-            if (t.IsPrimitive || t.IsEnum || t == typeof(string) || typeof(Object).IsAssignableFrom(t)) return true;
-            if (t.IsArray) return allowCollection && t.GetArrayRank() == 1 && IsSerializable(t.GetElementType(), false);
-            if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return allowCollection && IsSerializable(t.GetGenericArguments()[0], false);
-            if (t.Assembly == engine && t.IsValueType) return true;
-            if (t.IsGenericType || t.IsAbstract || t.IsInterface || t.Assembly == typeof(object).Assembly) return false;
+            if (t.IsPrimitive || t.IsEnum || t == typeof(string) || typeof(Object).IsAssignableFrom(t))
+            {
+                return true;
+            }
+            if (t.IsArray)
+            {
+                return allowCollection && t.GetArrayRank() == 1 && IsSerializable(t.GetElementType(), false);
+            }
+            if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
+            {
+                return allowCollection && IsSerializable(t.GetGenericArguments()[0], false);
+            }
+            if (t.Assembly == engine && t.IsValueType)
+            {
+                return true;
+            }
+            if (t.IsGenericType || t.IsAbstract || t.IsInterface || t.Assembly == typeof(object).Assembly)
+            {
+                return false;
+            }
             return t.IsDefined(typeof(SerializableAttribute), false);
         }
 
         /// <summary>A copy of a serialized value with Object references remapped into the clone; Skip for what Unity does not serialize.</summary>
         static object CopyValue(object v, Type declared, Dictionary<Object, Object> map, int depth)
         {
-            if (depth > 10 || !IsSerializable(declared)) return Skip;
-            if (typeof(Object).IsAssignableFrom(declared)) return v is Object o && map.TryGetValue(o, out var m) ? m : v;
-            if (declared.IsPrimitive || declared.IsEnum || declared.Assembly == engine && declared.IsValueType) return v;
-            if (declared == typeof(string)) return v ?? "";
+            if (depth > 10 || !IsSerializable(declared))
+            {
+                return Skip;
+            }
+            if (typeof(Object).IsAssignableFrom(declared))
+            {
+                return v is Object o && map.TryGetValue(o, out var m) ? m : v;
+            }
+            if (declared.IsPrimitive || declared.IsEnum || declared.Assembly == engine && declared.IsValueType)
+            {
+                return v;
+            }
+            if (declared == typeof(string))
+            {
+                return v ?? "";
+            }
             if (declared.IsArray)
             {
                 var et = declared.GetElementType();
                 var a = (Array)v;
                 var r = Array.CreateInstance(et, a?.Length ?? 0);
-                for (int i = 0; i < r.Length; i++) r.SetValue(CopyValue(a.GetValue(i), et, map, depth + 1), i);
+                for (int i = 0; i < r.Length; i++)
+                {
+                    r.SetValue(CopyValue(a.GetValue(i), et, map, depth + 1), i);
+                }
                 return r;
             }
             if (declared.IsGenericType)
             {
                 var et = declared.GetGenericArguments()[0];
                 var r = (IList)Activator.CreateInstance(declared);
-                if (v != null) foreach (var e in (IList)v) r.Add(CopyValue(e, et, map, depth + 1));
+                if (v != null)
+                {
+                    foreach (var e in (IList)v)
+                    {
+                        r.Add(CopyValue(e, et, map, depth + 1));
+                    }
+                }
                 return r;
             }
             // a [Serializable] class or struct: a new instance with its serialized fields copied
             object copy = declared.IsValueType ? Activator.CreateInstance(declared) : CreateInstance(declared);
-            if (v != null) CopyFields(v, copy, declared, map, depth + 1);
+            if (v != null)
+            {
+                CopyFields(v, copy, declared, map, depth + 1);
+            }
             return copy;
         }
 

@@ -22,14 +22,25 @@ namespace UnityEngine
         /// <summary>Loads "folder/name" (no extension; '/' or '\' separators): the file in that folder whose name without extension matches, as a TextAsset; null when there is none.</summary>
         public static Object Load(string path)
         {
-            if (string.IsNullOrEmpty(path)) return null;
+            if (string.IsNullOrEmpty(path))
+            {
+                return null;
+            }
             var parts = path.Replace('\\', '/').Trim('/').Split('/');
             var dir = Path.Combine(EngineHost.ResourcesRoot, Path.Combine(parts[..^1]));
-            if (!Directory.Exists(dir)) return null;
+            if (!Directory.Exists(dir))
+            {
+                return null;
+            }
             string found = null;
             foreach (var f in Directory.GetFiles(dir))
+            {
                 if (Path.GetFileNameWithoutExtension(f) == parts[^1] && !f.EndsWith(".meta", StringComparison.Ordinal)) { found = f; break; }
-            if (found == null) return null;
+            }
+            if (found == null)
+            {
+                return null;
+            }
             return new TextAsset(File.ReadAllBytes(found)) { name = parts[^1] };
         }
 

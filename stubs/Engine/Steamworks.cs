@@ -71,11 +71,18 @@ namespace Steamworks
         public static void TestSetUp(uint appId = 0) { available = true; SteamAPI.appId = appId; }
 
         /// <summary>Test hook: queues a callback (e.g. a GameOverlayActivated_t) for the next RunCallbacks.</summary>
-        public static void TestPost<T>(T callback) where T : struct { if (initialized) queue.Enqueue(callback); }
+        public static void TestPost<T>(T callback) where T : struct { if (initialized)
+            {
+                queue.Enqueue(callback);
+            }
+        }
 
         public static bool Init()
         {
-            if (!available) return false;
+            if (!available)
+            {
+                return false;
+            }
             initialized = true;
             return true;
         }
@@ -90,17 +97,22 @@ namespace Steamworks
         /// <summary>Calls the registered handlers for every queued callback.</summary>
         public static void RunCallbacks()
         {
-            if (!initialized) return;
+            if (!initialized)
+            {
+                return;
+            }
             int n = queue.Count;
             for (int i = 0; i < n && queue.Count > 0; i++)
             {
                 var cb = queue.Dequeue();
                 foreach (var h in handlers.ToArray())
+                {
                     if (h.Type == cb.GetType())
                     {
                         try { h.Dispatch(cb); }
                         catch (Exception e) { EngineHost.ReportException(e); }
                     }
+                }
             }
         }
 
@@ -129,7 +141,10 @@ namespace Steamworks
 
         public static bool RequestCurrentStats()
         {
-            if (!SteamAPI.initialized) return false;
+            if (!SteamAPI.initialized)
+            {
+                return false;
+            }
             SteamAPI.Enqueue(new UserStatsReceived_t { m_nGameID = SteamAPI.GameId, m_eResult = EResult.k_EResultOK });
             return true;
         }
@@ -137,7 +152,10 @@ namespace Steamworks
         public static bool GetAchievementAndUnlockTime(string pchName, out bool pbAchieved, out uint punUnlockTime)
         {
             pbAchieved = false; punUnlockTime = 0;
-            if (!SteamAPI.initialized || string.IsNullOrEmpty(pchName)) return false;
+            if (!SteamAPI.initialized || string.IsNullOrEmpty(pchName))
+            {
+                return false;
+            }
             if (achievements.TryGetValue(pchName, out var a)) { pbAchieved = a.achieved; punUnlockTime = a.time; }
             return true;
         }
@@ -145,27 +163,47 @@ namespace Steamworks
         /// <summary>Unlocks it, stamped with a fixed clock (2023-11-14 plus the game's unscaled seconds) so runs stay deterministic.</summary>
         public static bool SetAchievement(string pchName)
         {
-            if (!SteamAPI.initialized || string.IsNullOrEmpty(pchName)) return false;
-            if (achievements.TryGetValue(pchName, out var a) && a.achieved) return true;
+            if (!SteamAPI.initialized || string.IsNullOrEmpty(pchName))
+            {
+                return false;
+            }
+            if (achievements.TryGetValue(pchName, out var a) && a.achieved)
+            {
+                return true;
+            }
             achievements[pchName] = (true, 1700000000u + (uint)Time.unscaledTime);
-            if (!changed.Contains(pchName)) changed.Add(pchName);
+            if (!changed.Contains(pchName))
+            {
+                changed.Add(pchName);
+            }
             return true;
         }
 
         public static bool ClearAchievement(string pchName)
         {
-            if (!SteamAPI.initialized || string.IsNullOrEmpty(pchName)) return false;
+            if (!SteamAPI.initialized || string.IsNullOrEmpty(pchName))
+            {
+                return false;
+            }
             achievements[pchName] = (false, 0);
-            if (!changed.Contains(pchName)) changed.Add(pchName);
+            if (!changed.Contains(pchName))
+            {
+                changed.Add(pchName);
+            }
             return true;
         }
 
         /// <summary>Queues a UserAchievementStored_t for each achievement changed since the last store.</summary>
         public static bool StoreStats()
         {
-            if (!SteamAPI.initialized) return false;
+            if (!SteamAPI.initialized)
+            {
+                return false;
+            }
             foreach (var n in changed)
+            {
                 SteamAPI.Enqueue(new UserAchievementStored_t { m_nGameID = SteamAPI.GameId, m_rgchAchievementName = n });
+            }
             changed.Clear();
             return true;
         }

@@ -86,12 +86,27 @@ namespace TMPro
         void SetText(string value, bool notify)
         {
             value ??= "";
-            if (characterLimit > 0 && value.Length > characterLimit) value = value.Substring(0, characterLimit);
-            if (value == textField) return;
+            if (characterLimit > 0 && value.Length > characterLimit)
+            {
+                value = value.Substring(0, characterLimit);
+            }
+            if (value == textField)
+            {
+                return;
+            }
             textField = value;
-            if (caretPosition > value.Length) caretPosition = value.Length;
-            if (textComponent != null) textComponent.text = value;
-            if (notify) onValueChangedField.Invoke(value);
+            if (caretPosition > value.Length)
+            {
+                caretPosition = value.Length;
+            }
+            if (textComponent != null)
+            {
+                textComponent.text = value;
+            }
+            if (notify)
+            {
+                onValueChangedField.Invoke(value);
+            }
         }
 
         public bool isFocused => EngineHost.FocusedInput == this;
@@ -99,7 +114,10 @@ namespace TMPro
         /// <summary>Focuses this field (ending the edit of any other focused field) and remembers the text for Escape.</summary>
         public void ActivateInputField()
         {
-            if (!isActiveAndEnabled || !IsInteractable() || isFocused) return;
+            if (!isActiveAndEnabled || !IsInteractable() || isFocused)
+            {
+                return;
+            }
             EngineHost.FocusedInput?.DeactivateInputField();
             EngineHost.FocusedInput = this;
             originalText = textField;
@@ -110,7 +128,10 @@ namespace TMPro
         /// <summary>Ends the edit: the field loses focus and onEndEdit fires with the text.</summary>
         public void DeactivateInputField(bool clearSelection)
         {
-            if (!isFocused) return;
+            if (!isFocused)
+            {
+                return;
+            }
             EngineHost.FocusedInput = null;
             onEndEditField.Invoke(textField);
         }
@@ -121,7 +142,10 @@ namespace TMPro
         public virtual void OnDeselect(BaseEventData eventData) => DeactivateInputField();
         public virtual void OnPointerClick(PointerEventData eventData)
         {
-            if (eventData.button == PointerEventData.InputButton.Left) ActivateInputField();
+            if (eventData.button == PointerEventData.InputButton.Left)
+            {
+                ActivateInputField();
+            }
         }
         public virtual void OnSubmit(BaseEventData eventData) => ActivateInputField();
 
@@ -132,8 +156,14 @@ namespace TMPro
         {
             foreach (char ch in s)
             {
-                if (characterLimit > 0 && textField.Length >= characterLimit) break;
-                if (ch == '\n' || ch == '\r') continue;
+                if (characterLimit > 0 && textField.Length >= characterLimit)
+                {
+                    break;
+                }
+                if (ch == '\n' || ch == '\r')
+                {
+                    continue;
+                }
                 text = textField + ch;
             }
             caretPosition = textField.Length;
@@ -149,11 +179,16 @@ namespace TMPro
             }
             else if (Input.GetKeyDown(KeyCode.Escape))
             {
-                if (restoreOriginalTextOnEscape) text = originalText;
+                if (restoreOriginalTextOnEscape)
+                {
+                    text = originalText;
+                }
                 DeactivateInputField();
             }
             else if (Input.GetKeyDown(KeyCode.Backspace) && textField.Length > 0)
+            {
                 text = textField.Substring(0, textField.Length - 1);
+            }
         }
     }
 }

@@ -38,7 +38,10 @@ namespace UnityEngine
         public Color32[] GetPixels32() => (Color32[])pixels.Clone();
         public void SetPixels32(Color32[] colors)
         {
-            if (colors == null || colors.Length != pixels.Length) throw new ArgumentException("Texture2D.SetPixels32: array size does not match the texture.");
+            if (colors == null || colors.Length != pixels.Length)
+            {
+                throw new ArgumentException("Texture2D.SetPixels32: array size does not match the texture.");
+            }
             Array.Copy(colors, pixels, pixels.Length);
         }
         public Color GetPixel(int x, int y)
@@ -48,7 +51,10 @@ namespace UnityEngine
         }
         public void SetPixel(int x, int y, Color color)
         {
-            if (x < 0 || y < 0 || x >= w || y >= h) return;
+            if (x < 0 || y < 0 || x >= w || y >= h)
+            {
+                return;
+            }
             pixels[y * w + x] = color;
         }
         public void Apply() { }
@@ -66,28 +72,35 @@ namespace UnityEngine
         {
             var b = PngBuilder.Create(w, h, true);
             for (int y = 0; y < h; y++)
+            {
                 for (int x = 0; x < w; x++)
                 {
                     var c = pixels[(h - 1 - y) * w + x];
                     b.SetPixel(new Pixel(c.r, c.g, c.b, c.a, false), x, y);
                 }
+            }
             return b.Save();
         }
 
         internal bool FromPng(byte[] data)
         {
-            if (data == null || data.Length == 0) return false;
+            if (data == null || data.Length == 0)
+            {
+                return false;
+            }
             Png png;
             try { png = Png.Open(data, (IChunkVisitor)null); }
             catch (Exception) { return false; }
             int nw = png.Width, nh = png.Height;
             var px = new Color32[nw * nh];
             for (int y = 0; y < nh; y++)
+            {
                 for (int x = 0; x < nw; x++)
                 {
                     var p = png.GetPixel(x, y);
                     px[(nh - 1 - y) * nw + x] = new Color32(p.R, p.G, p.B, png.HasAlphaChannel ? p.A : (byte)255);
                 }
+            }
             w = nw; h = nh; pixels = px;
             return true;
         }
@@ -123,7 +136,10 @@ namespace UnityEngine
         {
             lock (ids)
             {
-                if (!ids.TryGetValue(name ?? "", out int id)) ids[name ?? ""] = id = ids.Count + 1;
+                if (!ids.TryGetValue(name ?? "", out int id))
+                {
+                    ids[name ?? ""] = id = ids.Count + 1;
+                }
                 return id;
             }
         }
@@ -137,7 +153,10 @@ namespace UnityEngine
         /// <summary>A copy of the source material and its values.</summary>
         public Material(Material source)
         {
-            if (source == null) return;
+            if (source == null)
+            {
+                return;
+            }
             shader = source.shader;
             name = source.name;
             values = new Dictionary<int, object>(source.values);

@@ -16,24 +16,46 @@ namespace UnityEngine
         protected internal Transform() { }
 
         public Transform parent { get => parentField; set => SetParent(value, true); }
-        public Transform root { get { var t = this; while (t.parentField != null) t = t.parentField; return t; } }
+        public Transform root { get { var t = this; while (t.parentField != null) { t = t.parentField; } return t; } }
         public int childCount => children.Count;
         public Transform GetChild(int index)
         {
-            if (index < 0 || index >= children.Count) throw new UnityException("Transform child out of bounds");
+            if (index < 0 || index >= children.Count)
+            {
+                throw new UnityException("Transform child out of bounds");
+            }
             return children[index];
         }
 
         public void SetParent(Transform p) => SetParent(p, true);
         public void SetParent(Transform p, bool worldPositionStays)
         {
-            if (p == parentField) return;
+            if (p == parentField)
+            {
+                return;
+            }
             for (var t = p; t != null; t = t.parentField)
+            {
                 if (t == this) { Debug.LogError("SetParent: a transform cannot be its own ancestor."); return; }
+            }
             Vector3 pos = position; Quaternion rot = rotation;
-            if (parentField != null) parentField.children.Remove(this); else EngineHost.roots.Remove(go);
+            if (parentField != null)
+            {
+                parentField.children.Remove(this);
+            }
+            else
+            {
+                EngineHost.roots.Remove(go);
+            }
             parentField = p;
-            if (p != null) p.children.Add(this); else if (!go.destroyed) EngineHost.roots.Add(go);
+            if (p != null)
+            {
+                p.children.Add(this);
+            }
+            else if (!go.destroyed)
+            {
+                EngineHost.roots.Add(go);
+            }
             if (worldPositionStays) { position = pos; rotation = rot; }
             EngineHost.SyncTree(go);
         }
@@ -41,7 +63,10 @@ namespace UnityEngine
         public int GetSiblingIndex() => parentField != null ? parentField.children.IndexOf(this) : EngineHost.roots.IndexOf(go);
         public void SetSiblingIndex(int index)
         {
-            if (parentField == null) return;
+            if (parentField == null)
+            {
+                return;
+            }
             var list = parentField.children;
             list.Remove(this);
             list.Insert(Math.Clamp(index, 0, list.Count), this);
@@ -56,16 +81,26 @@ namespace UnityEngine
             foreach (var part in n.Split('/'))
             {
                 Transform next = null;
-                foreach (var c in cur.children) if (c.name == part) { next = c; break; }
-                if (next == null) return null;
+                foreach (var c in cur.children)
+                {
+                    if (c.name == part) { next = c; break; }
+                }
+                if (next == null)
+                {
+                    return null;
+                }
                 cur = next;
             }
             return cur;
         }
-        public bool IsChildOf(Transform p) { for (var t = this; t != null; t = t.parentField) if (t == p) return true; return false; }
+        public bool IsChildOf(Transform p) { for (var t = this; t != null; t = t.parentField) { if (t == p) { return true; } } return false; }
 
         /// <summary>Walks the children by index, so the list may change while it is walked (as Unity's enumerator).</summary>
-        public IEnumerator GetEnumerator() { for (int i = 0; i < children.Count; i++) yield return children[i]; }
+        public IEnumerator GetEnumerator() { for (int i = 0; i < children.Count; i++)
+            {
+                yield return children[i];
+            }
+        }
 
         public Vector3 localPosition { get => localPositionField; set => localPositionField = value; }
         public Vector3 position
@@ -88,8 +123,14 @@ namespace UnityEngine
         {
             var r = new RectTransform { go = go, parentField = parentField, localPositionField = localPositionField, localRotationField = localRotationField, localScaleField = localScaleField };
             r.children.AddRange(children);
-            foreach (var c in children) c.parentField = r;
-            if (parentField != null) parentField.children[parentField.children.IndexOf(this)] = r;
+            foreach (var c in children)
+            {
+                c.parentField = r;
+            }
+            if (parentField != null)
+            {
+                parentField.children[parentField.children.IndexOf(this)] = r;
+            }
             go.components[go.components.IndexOf(this)] = r;
             go.transformField = r;
             destroyed = true;

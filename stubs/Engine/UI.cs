@@ -86,28 +86,45 @@ namespace UnityEngine.UI
         public Graphic targetGraphic { get; set; }
         public virtual void Select()
         {
-            if (EventSystem.current != null) EventSystem.current.SetSelectedGameObject(gameObject);
+            if (EventSystem.current != null)
+            {
+                EventSystem.current.SetSelectedGameObject(gameObject);
+            }
         }
         /// <summary>Its own flag and every enabled CanvasGroup above it (up to one that ignores parent groups).</summary>
         public bool IsInteractable()
         {
-            if (!interactableField) return false;
+            if (!interactableField)
+            {
+                return false;
+            }
             for (var t = transform; t != null; t = t.parent)
             {
                 bool stop = false;
                 foreach (var g in t.GetComponents<CanvasGroup>())
+                {
                     if (g.isActiveAndEnabled)
                     {
-                        if (!g.interactable) return false;
+                        if (!g.interactable)
+                        {
+                            return false;
+                        }
                         stop |= g.ignoreParentGroups;
                     }
-                if (stop) break;
+                }
+                if (stop)
+                {
+                    break;
+                }
             }
             return true;
         }
         public virtual void OnPointerDown(PointerEventData eventData)
         {
-            if (eventData.button == PointerEventData.InputButton.Left && IsInteractable()) Select();
+            if (eventData.button == PointerEventData.InputButton.Left && IsInteractable())
+            {
+                Select();
+            }
         }
     }
 
@@ -118,7 +135,10 @@ namespace UnityEngine.UI
         public ButtonClickedEvent onClick { get => onClickField; set => onClickField = value; }
         public virtual void OnPointerClick(PointerEventData eventData)
         {
-            if (eventData.button == PointerEventData.InputButton.Left && IsActive() && IsInteractable()) onClickField.Invoke();
+            if (eventData.button == PointerEventData.InputButton.Left && IsActive() && IsInteractable())
+            {
+                onClickField.Invoke();
+            }
         }
     }
 
@@ -132,12 +152,15 @@ namespace UnityEngine.UI
         public bool isOn
         {
             get => isOnField;
-            set { if (isOnField == value) return; isOnField = value; onValueChangedField.Invoke(value); }
+            set { if (isOnField == value) { return; } isOnField = value; onValueChangedField.Invoke(value); }
         }
         public void SetIsOnWithoutNotify(bool value) => isOnField = value;
         public virtual void OnPointerClick(PointerEventData eventData)
         {
-            if (eventData.button == PointerEventData.InputButton.Left && IsActive() && IsInteractable()) isOn = !isOn;
+            if (eventData.button == PointerEventData.InputButton.Left && IsActive() && IsInteractable())
+            {
+                isOn = !isOn;
+            }
         }
     }
 
@@ -162,10 +185,19 @@ namespace UnityEngine.UI
         void Set(float v, bool notify)
         {
             v = Mathf.Clamp(v, Math.Min(minField, maxField), Math.Max(minField, maxField));
-            if (whole) v = Mathf.Round(v);
-            if (v == valueField) return;
+            if (whole)
+            {
+                v = Mathf.Round(v);
+            }
+            if (v == valueField)
+            {
+                return;
+            }
             valueField = v;
-            if (notify) onValueChangedField.Invoke(v);
+            if (notify)
+            {
+                onValueChangedField.Invoke(v);
+            }
         }
     }
 
@@ -179,7 +211,7 @@ namespace UnityEngine.UI
         public float value
         {
             get => valueField;
-            set { float v = Mathf.Clamp01(value); if (v == valueField) return; valueField = v; onValueChangedField.Invoke(v); }
+            set { float v = Mathf.Clamp01(value); if (v == valueField) { return; } valueField = v; onValueChangedField.Invoke(v); }
         }
         public float size { get => sizeField; set => sizeField = Mathf.Clamp01(value); }
         public void SetValueWithoutNotify(float input) => valueField = Mathf.Clamp01(input);
@@ -197,12 +229,20 @@ namespace UnityEngine.UI
         public float verticalNormalizedPosition
         {
             get => vertical;
-            set { vertical = Mathf.Clamp01(value); if (verticalScrollbar != null) verticalScrollbar.value = vertical; }
+            set { vertical = Mathf.Clamp01(value); if (verticalScrollbar != null)
+                {
+                    verticalScrollbar.value = vertical;
+                }
+            }
         }
         public float horizontalNormalizedPosition
         {
             get => horizontal;
-            set { horizontal = Mathf.Clamp01(value); if (horizontalScrollbar != null) horizontalScrollbar.value = horizontal; }
+            set { horizontal = Mathf.Clamp01(value); if (horizontalScrollbar != null)
+                {
+                    horizontalScrollbar.value = horizontal;
+                }
+            }
         }
         public Vector2 normalizedPosition
         {

@@ -55,8 +55,12 @@ public class Blocks : MonoBehaviour
     {
         Grid = new Cell[width, height];
         for (int x = 0; x < width; x++)
+        {
             for (int y = 0; y < height; y++)
+            {
                 Grid[x, y] = new Cell();
+            }
+        }
         AreaGroups = 0;
         pendingSeen.Clear();
     }
@@ -68,14 +72,19 @@ public class Blocks : MonoBehaviour
     public Cell GetCell(int x, int y)
     {
         if (x < 0 || y < 0 || x >= Grid.GetLength(0) || y >= Grid.GetLength(1))
+        {
             return null;
+        }
         return Grid[x, y];
     }
 
     public void SetType(int x, int y, int blockID, int physBlockType, int physBlockID, int physBlockEmColorID, int e1, int e2, int e3, int e4, int e5, int eMul, int eJail, int jaxer)
     {
         Cell c = GetCell(x, y);
-        if (c == null) return;
+        if (c == null)
+        {
+            return;
+        }
         c.BlockID = blockID;
         c.PhysBlockType = physBlockType;
         c.PhysBlockID = physBlockID;
@@ -92,7 +101,10 @@ public class Blocks : MonoBehaviour
     public void SetSprites(int x, int y, int[] sprites)
     {
         Cell c = GetCell(x, y);
-        if (c == null) return;
+        if (c == null)
+        {
+            return;
+        }
         c.Sprites = (int[])sprites.Clone();
     }
 
@@ -102,21 +114,30 @@ public class Blocks : MonoBehaviour
     public void SetSpritesSingle(int x, int y, int slot, int spriteID)
     {
         Cell c = GetCell(x, y);
-        if (c == null) return;
+        if (c == null)
+        {
+            return;
+        }
         c.Sprites[slot] = spriteID;
     }
 
     public void SetCrackStage(int x, int y, int stage)
     {
         Cell c = GetCell(x, y);
-        if (c == null) return;
+        if (c == null)
+        {
+            return;
+        }
         c.CrackStage = stage;
     }
 
     public void SetItem(int x, int y, int itemType, int itemID)
     {
         Cell c = GetCell(x, y);
-        if (c == null) return;
+        if (c == null)
+        {
+            return;
+        }
         c.ItemType = itemType;
         c.ItemID = itemID;
     }
@@ -127,7 +148,10 @@ public class Blocks : MonoBehaviour
     public void SetSeen(int x, int y, bool seen, bool refresh)
     {
         Cell c = GetCell(x, y);
-        if (c == null) return;
+        if (c == null)
+        {
+            return;
+        }
         c.Seen = seen;
     }
 
@@ -137,35 +161,49 @@ public class Blocks : MonoBehaviour
     public void UpdateSeen(int x, int y)
     {
         Cell c = GetCell(x, y);
-        if (c == null) return;
+        if (c == null)
+        {
+            return;
+        }
         pendingSeen.Add(c);
     }
 
     public void UpdateSeenApply()
     {
         foreach (Cell c in pendingSeen)
+        {
             c.Seen = true;
+        }
         pendingSeen.Clear();
     }
 
     public void SetMinable(int x, int y, bool minable)
     {
         Cell c = GetCell(x, y);
-        if (c == null) return;
+        if (c == null)
+        {
+            return;
+        }
         c.Minable = minable;
     }
 
     public void SetMagPath(int x, int y, int magPath)
     {
         Cell c = GetCell(x, y);
-        if (c == null) return;
+        if (c == null)
+        {
+            return;
+        }
         c.MagPath = magPath;
     }
 
     public void SetDoorPathDecal(int x, int y, int faceID, int rot)
     {
         Cell c = GetCell(x, y);
-        if (c == null) return;
+        if (c == null)
+        {
+            return;
+        }
         c.DoorDecalFaceID = faceID;
         c.DoorDecalRot = rot;
     }
@@ -184,7 +222,10 @@ public class Blocks : MonoBehaviour
     public void SetOrig(int x, int y, int blockID, int physBlockType, int physBlockID, int puzzleGroupID, byte[] sprites)
     {
         Cell c = GetCell(x, y);
-        if (c == null) return;
+        if (c == null)
+        {
+            return;
+        }
         c.OrigBlockID = blockID;
         c.OrigPhysBlockType = physBlockType;
         c.OrigPhysBlockID = physBlockID;
@@ -225,7 +266,9 @@ public class Blocks : MonoBehaviour
         foreach (LevelController.FixtureData f in Globals.LevelController.TheFixtures)
         {
             if (f.blockX == x && f.blockY == y)
+            {
                 return true;
+            }
         }
         return false;
     }

@@ -20,7 +20,9 @@ public class PhysBlockController : MonoBehaviour
     public void CompletePuzzle(int groupID)
     {
         if (!CompletedPuzzles.Contains(groupID))
+        {
             CompletedPuzzles.Add(groupID);
+        }
     }
 
     public void SpawnFinalChest(int chestID)

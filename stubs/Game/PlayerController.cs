@@ -16,7 +16,9 @@ public class PlayerController : MonoBehaviour
         Globals.PlayerController = this;
         // The body is the player's own object unless the scene gave one.
         if (!PlayerInfo.TheBody)
+        {
             PlayerInfo.TheBody = gameObject;
+        }
         PlayerInfo.CachePlayerTransform = PlayerInfo.TheBody.transform;
     }
 

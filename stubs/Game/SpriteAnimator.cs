@@ -40,7 +40,9 @@ public class SpriteAnimator : MonoBehaviour
         Option3 = option3;
         Playing = true;
         if (running != null)
+        {
             StopCoroutine(running);
+        }
         running = loop ? null : StartCoroutine(PlayOnce());
     }
 
@@ -50,6 +52,8 @@ public class SpriteAnimator : MonoBehaviour
         Playing = false;
         running = null;
         if (stopCallBack != null)
+        {
             stopCallBack();
+        }
     }
 }

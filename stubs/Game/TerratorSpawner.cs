@@ -61,7 +61,9 @@ public class TerratorSpawner
     {
         Frozen = on;
         foreach (Terrator t in Terrators)
+        {
             t.Frozen = on;
+        }
     }
 
     /// <summary>
@@ -74,7 +76,9 @@ public class TerratorSpawner
         foreach (Terrator t in Terrators)
         {
             if (t.Killed)
+            {
                 continue;
+            }
             if (part == 2)
             {
                 t.OneSegmentLeft = true;
@@ -85,7 +89,9 @@ public class TerratorSpawner
                 Globals.DataStoreGeneral.TerratorsKilled++;
             }
             if (onlyOne)
+            {
                 break;
+            }
         }
     }
 
