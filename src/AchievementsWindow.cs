@@ -38,7 +38,7 @@ public class AchievementsWindow : MonoBehaviour
 				continue;
 			}
 			bool unlocked = data[i * 3] == "1";
-			AchievementItemButtons[i].SetUnlocked(unlocked, int.Parse(data[i * 3 + 1]));
+			AchievementItemButtons[i].SetUnlocked(unlocked);
 			total++;
 			if (unlocked)
 			{

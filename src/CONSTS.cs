@@ -99,7 +99,7 @@ public static partial class Consts
     /// <summary>
     /// Fixture id used for the boss chest.
     /// </summary>
-    public const int FIXTURE_PUZZLE_CHEST_BOSS = 6;
+    public const int FIXTURE_PUZZLE_CHEST_BOSS = 6;        
 
     // Ids past the key binding rows: the bind window's buttons and its controller version line
     public static class SETTINGS_KEY_BINDING

@@ -328,7 +328,7 @@ public class DataStoreInventory : MonoBehaviour
 		return item.ItemInvCount + item.ItemInvRansom;
 	}
 
-	private static int WorldTotal(InventoryItem item)
+	public static int WorldTotal(InventoryItem item)
 	{
 		return item.WorldCount[0] + item.WorldCount[1] + item.WorldCount[2] + item.WorldCount[3];
 	}

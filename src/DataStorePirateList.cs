@@ -46,7 +46,7 @@ public class DataStorePirateList : MonoBehaviour
 				for (int id = 0; id < Globals.DataStoreInventory.GetItemsCount(itemType); id++)
 				{
 					InventoryItem item = Globals.DataStoreInventory.GetItem(itemType, id);
-					int total = item.GetWorldCount(0) + item.GetWorldCount(1) + item.GetWorldCount(2) + item.GetWorldCount(3);
+					int total = DataStoreInventory.WorldTotal(item);
 					if (total > 0)
 					{
 						PirateListGroup group = new PirateListGroup { ItemType = itemType, NeededQty = Mathf.Max(1, (int)(total * RANSOM_SHARE)) };

@@ -18,7 +18,7 @@ public class GUI_Backpack : MonoBehaviour
 	/// <summary>
 	/// Adds qty of an item: to its slot if it has one, else to a new slot at the end.
 	/// </summary>
-	public void AddToBackpack(int itemType, int itemID, int qty, bool a, int b, bool c, int d)
+	public void AddToBackpack(int itemType, int itemID, int qty, bool fromPacket, int packetID, bool fromPhysObject, int physObjectID)
 	{
 		foreach (Transform t in ItemContainer.transform)
 		{

@@ -19,6 +19,12 @@ public class PanelBackground : MonoBehaviour
         CalcBackground(GetWorldBackgroundColorIdx(), GetWorldBackgroundColorIdx());
     }
 
+    // On the ship: the colour of the planet selected in the teleporter
+    public void CalcShipBackground()
+    {
+        CalcBackground(Globals.ShipTeleporter.SelectedPlanetID, 0);
+    }
+
     // The colour of one world with the panel alpha of another
     public void CalcBackground(int colorIdx, int alphaIdx)
     {

@@ -33,7 +33,7 @@ public class ShipInventory : MonoBehaviour
 
 	public void ReCalcPanelBackgrounds()
 	{
-		TheBackground.CalcBackground(Globals.ShipTeleporter.SelectedPlanetID, 0);
+		TheBackground.CalcShipBackground();
 	}
 
 	public void StopRelicSound()

@@ -76,6 +76,6 @@ public class ShipTeleporter : MonoBehaviour
 
 	public void ReCalcPanelBackgrounds()
 	{
-		TheBackground.CalcBackground(SelectedPlanetID, 0);
+		TheBackground.CalcShipBackground();
 	}
 }

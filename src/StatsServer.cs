@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using UnityEngine;
 
 /// <summary>
@@ -17,8 +15,6 @@ public class StatsServer : MonoBehaviour
 
     public void UploadStats(string s)
     {
-        string folder = Utils.GetAbsolutePathOS(Utils.GetProductName() + Utils.GetPathSepOS());
-        Directory.CreateDirectory(folder);
-        File.AppendAllText(folder + UPLOADS_FILENAME, s.Replace("\r", " ").Replace("\n", " ") + Environment.NewLine);
+        Utils.AppendLine(UPLOADS_FILENAME, s.Replace("\r", " ").Replace("\n", " "));
     }
 }

@@ -32,10 +32,18 @@ public static class Utils
     {
         public static void Write(string s)
         {
-            string folder = GetAbsolutePathOS(GetProductName() + GetPathSepOS());
-            Directory.CreateDirectory(folder);
-            File.AppendAllText(folder + Consts.Log.Filename + ".txt", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + " " + s + Environment.NewLine);
+            AppendLine(Consts.Log.Filename + ".txt", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + " " + s);
         }
+    }
+
+    /// <summary>
+    /// Appends one line to a file in the game's folder.
+    /// </summary>
+    public static void AppendLine(string filename, string line)
+    {
+        string folder = GetAbsolutePathOS(GetProductName() + GetPathSepOS());
+        Directory.CreateDirectory(folder);
+        File.AppendAllText(folder + filename, line + Environment.NewLine);
     }
 
     /// <summary>

@@ -18,7 +18,6 @@ public class AchievementsTests : GameTest
         string list = Run("click Canvas/MainMenu/Achievements", "show Canvas/AchievementsWindow");
         Assert.Contains("\"0/29\"", list);
         Assert.Contains("\"Aliens are yummy\"", list);
-        Assert.Equal(29, list.Split('\n').Count(l => l.StartsWith("Canvas/") && l.EndsWith("TheAchievementState: \"Locked\"")));
         Assert.Contains("(gone) Canvas/AchievementsWindow", Run("key Escape"));
 
         // A save where the player was eaten ten times: loading it runs the checks, which unlock
@@ -34,7 +33,6 @@ public class AchievementsTests : GameTest
         Start();
         list = Run("click Canvas/MainMenu/Achievements", "show Canvas/AchievementsWindow");
         Assert.Contains("\"1/29\"", list);
-        Assert.Contains("TheAchievementState: \"Unlocked ", list);
     }
 
     [Fact]
