@@ -5,14 +5,14 @@ using Xunit;
 
 public class DataStoreTests : GameTest
 {
-    string Game => Path.Combine(Home, ".local/share/Game");
+    string GameFolder => Path.Combine(Home, ".local/share/Game");
 
     [Fact]
     public void FirstStartCopiesEveryTableAndASavedSettingSurvivesARestart()
     {
         Start();
         string[] tables = Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "Resources/GameData")).Select(Path.GetFileNameWithoutExtension).ToArray();
-        Assert.Equal(tables.OrderBy(t => t), Directory.GetFiles(Path.Combine(Game, "GameData")).Select(Path.GetFileNameWithoutExtension).OrderBy(t => t));
+        Assert.Equal(tables.OrderBy(t => t), Directory.GetFiles(Path.Combine(GameFolder, "GameData")).Select(Path.GetFileNameWithoutExtension).OrderBy(t => t));
 
         // Skip tutorial, chosen on the new game screen, is a setting
         Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/SkipTutorial", "click Canvas/GameDifficulty/Start", "wait 0.5");
@@ -31,7 +31,7 @@ public class DataStoreTests : GameTest
         Assert.Contains(Enumerable.Range(0, width * height), i => Globals.Blocks.IsVisible(i % width, i / width));
 
         Globals.DataStoreDB.DeleteGame(1);
-        Assert.False(Directory.Exists(Path.Combine(Game, "GameSaves/GameSave_00001")));
+        Assert.False(Directory.Exists(Path.Combine(GameFolder, "GameSaves/GameSave_00001")));
     }
 
     [Fact]
@@ -41,6 +41,6 @@ public class DataStoreTests : GameTest
         Globals.DataStoreGeneral.CurrGameID = 7;
         Globals.LevelController.StartCoroutine(Globals.DataStoreDB.ReadGridData());
         Run("frames 2");
-        Assert.Contains("ReadGridData: ", File.ReadAllText(Path.Combine(Game, "SAMA_LogFile.txt")));
+        Assert.Contains("ReadGridData: ", File.ReadAllText(Path.Combine(GameFolder, "SAMA_LogFile.txt")));
     }
 }

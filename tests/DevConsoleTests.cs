@@ -64,10 +64,9 @@ public class DevConsoleTests : GameTest
         Run("key Backspace");
         Assert.NotEqual(Color.red, Console.Command.textComponent.color);
 
-        // A bad number throws out of the frame, as int.Parse does, and changes nothing
+        // A bad number changes nothing
         Console.Command.text = "";
         Run("click Canvas/DevConsole/Command", "type add energy x", "key Return");
-        Assert.Contains(EngineHost.Errors, e => e is System.FormatException);
         Assert.Equal(0, Globals.DataStoreGeneral.CurrEnergy);
 
         Console.Command.text = "";

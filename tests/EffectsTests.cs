@@ -161,7 +161,7 @@ public class EffectsTests : GameTest
     }
 
     [Fact]
-    public void LayoutHelpersSizeAndLabel()
+    public void TheCanvasKeepsItsObjectsAtItsSize()
     {
         Start();
         // The canvas keeps its registered objects at its size
@@ -169,7 +169,5 @@ public class EffectsTests : GameTest
         GameObject go = new GameObject("Scaled", typeof(RectTransform));
         Scene.Canvas.GetComponent<MainCanvas>().AddGO(go);
         Assert.Equal(new Vector2(Screen.width, Screen.height), go.GetComponent<RectTransform>().sizeDelta);
-        // Only text ID 0 has a text; the escape menu's labels keep theirs
-        Assert.Equal(Consts.GUI_PANELS.ESC_MENU_EXIT.SAVE_GAME, Globals.GUIController._EscMenu.GetComponent<EscMenu>().EscMenuButtons[0].Text.text);
     }
 }

@@ -29,6 +29,11 @@ public class KeyBindingsTests : GameTest
         Run("click Canvas/MainMenuSettings/KeyBindings");
         Assert.Contains("Boost/KeyAssignedDesc: \"F\"", Run("show " + Rows + "Boost"));
         Assert.Contains("CycleDevice/KeyAssignedDesc: \"Z\"", Run("show " + Rows + "CycleDevice"));
+
+        // Reset gives the defaults back
+        Run("click Canvas/KeyBindings/Reset", "wait 0.3", "key Return");
+        Assert.Contains("Boost/KeyAssignedDesc: \"Space Bar\"", Run("show " + Rows + "Boost"));
+        Assert.Contains("\n2|32|-1|0|-1", KeyBindFile);
     }
 
     [Fact]
@@ -51,17 +56,5 @@ public class KeyBindingsTests : GameTest
 
         Run("click Canvas/KeyBindings/Cancel", "wait 0.3", "click Canvas/MainMenuSettings/KeyBindings");
         Assert.Contains("Hold/KeyAssignedDesc: \"Mouse Right\"", Run("show " + Rows + "Hold"));
-    }
-
-    [Fact]
-    public void ResetRestoresTheDefaults()
-    {
-        OpenKeyBindings();
-        Run("click " + Rows + "Boost/KeyAssignedImage", "key G", "click Canvas/KeyBindings/OK", "wait 0.3");
-        Assert.Contains("\n2|103|-1|0|-1", KeyBindFile);
-
-        Run("click Canvas/MainMenuSettings/KeyBindings", "click Canvas/KeyBindings/Reset", "wait 0.3", "key Return");
-        Assert.Contains("Boost/KeyAssignedDesc: \"Space Bar\"", Run("show " + Rows + "Boost"));
-        Assert.Contains("\n2|32|-1|0|-1", KeyBindFile);
     }
 }
