@@ -23,6 +23,8 @@ public class Host
     {
         Consts.ENV_DEMO = switches.Contains("--demo");
         Consts.ENV_ALPHA = switches.Contains("--testing");
+        // The game reads its own switches from the command line it is given
+        Startup.CommandLineArgs = switches;
         Scene.Build();
         if (switches.Contains("--controller"))
         {

@@ -500,7 +500,6 @@ public static class Scene
             {
                 Add(tester.TheControllerButtons, "Button" + i, typeof(TextMeshProUGUI));
             }
-            tester.gameObject.SetActive(Environment.GetCommandLineArgs().Contains(Consts.COMMAND_LINE_ARG_CONTROLLER_TESTER));
             ClickToCloseGameError gameError = (ClickToCloseGameError)Panel(typeof(ClickToCloseGameError));
             Label(gameError.gameObject, "Text", "The game has stopped because of an error. Click or press a button to close it.");
             gameError.gameObject.AddComponent<Button>().onClick.AddListener(gameError.CloseGameError);

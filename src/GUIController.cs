@@ -56,6 +56,7 @@ public class GUIController : MonoBehaviour
 	public GameObject _GDPRTesting;
 	public GameObject _EscMenu;
 	public GameObject _Achievements;
+	public ControllerTester _ControllerTester;
 
 	// The info box of DisplayModalInfo: its text and its buttons
 	public GameObject _InfoBox;
@@ -118,7 +119,8 @@ public class GUIController : MonoBehaviour
             poolSize = Math.Max(poolSize, set.TheButton.Length);
         }
         ControllerButtonsUsed = new bool[ControllerButtons.Length, poolSize];
-		DevConsoleEnabled = Array.IndexOf(Environment.GetCommandLineArgs(), Consts.COMMAND_LINE_ARG_DEV_CONSOLE) != -1;
+		DevConsoleEnabled = Array.IndexOf(Startup.CommandLineArgs, Consts.COMMAND_LINE_ARG_DEV_CONSOLE) != -1;
+		_ControllerTester.gameObject.SetActive(Array.IndexOf(Startup.CommandLineArgs, Consts.COMMAND_LINE_ARG_CONTROLLER_TESTER) != -1);
 	}
 
 	private void Update()

@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 
 /// <summary>
@@ -6,6 +7,11 @@ using UnityEngine;
 /// </summary>
 public class Startup : MonoBehaviour
 {
+    /// <summary>
+    /// The switches the game was started with (Consts.COMMAND_LINE_ARG_*).
+    /// </summary>
+    public static string[] CommandLineArgs = Environment.GetCommandLineArgs();
+
     /// <summary>
     /// Why the game quit: 0 from the menu, 5 from the error screen, 6, 7 and 8 when the demo or
     /// testing terms were declined.

@@ -7,8 +7,7 @@ public class DevConsoleTests : GameTest
     // The game started with the console's switch, a new game begun and the console opened
     string StartNewGameWithConsole()
     {
-        Start();
-        Globals.GUIController.DevConsoleEnabled = true;
+        Start("");
         Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Start", "wait 0.5");
         return Run("key BackQuote");
     }

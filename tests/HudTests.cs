@@ -94,12 +94,9 @@ public class HudTests : GameTest
     [Fact]
     public void TheControllerTesterAndTheGameErrorAnswerTheirKeys()
     {
-        Start("--controller");
-        GameObject tester = Game.Find("Canvas/ControllerTester");
-        tester.SetActive(true);
+        Start("--controller", Consts.COMMAND_LINE_ARG_CONTROLLER_TESTER);
         Assert.Contains("Button00 = True", Run("hold JoystickButton0"));
         Run("release JoystickButton0");
-        tester.SetActive(false);
 
         Game.Find("Canvas/ClickToCloseGameError").SetActive(true);
         Assert.Contains("quit, status 5", Run("pad 22"));

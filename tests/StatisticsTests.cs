@@ -5,8 +5,7 @@ public class StatisticsTests : GameTest
 {
     void StartNewGame()
     {
-        Start();
-        Globals.GUIController.DevConsoleEnabled = true;
+        Start("");
         Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Start", "wait 0.5");
     }
 
