@@ -1232,6 +1232,7 @@ public class KeyBindings : MonoBehaviour
 		Globals.DataStoreGeneral.Settings.ControllerDeadZoneRSV = ControllerDeadZoneRSV.value / 100;
 		Globals.DataStoreGeneral.Settings.ControllerDeadZoneLT = ControllerDeadZoneLT.value / 100;
 		Globals.DataStoreGeneral.Settings.ControllerDeadZoneRT = ControllerDeadZoneRT.value / 100;
+		Globals.DataStoreGeneral.SaveSettings();
 
 
 		//////

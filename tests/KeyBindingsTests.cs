@@ -32,6 +32,22 @@ public class KeyBindingsTests : GameTest
     }
 
     [Fact]
+    public void ControllerSettingsSetOnOkAreBackAfterAQuitAndARestart()
+    {
+        OpenKeyBindings();
+        Run("click Canvas/KeyBindings/ControllerHideCursor", "click Canvas/KeyBindings/ControllerAutoAimEnemies",
+            "send Canvas/KeyBindings/ControllerDeadZoneLSH SetSliderVal 35", "send Canvas/KeyBindings/ControllerDeadZoneRT SetSliderVal 45",
+            "click Canvas/KeyBindings/OK", "wait 0.3", "click Canvas/MainMenuSettings/Close", "click Canvas/MainMenu/Quit");
+
+        OpenKeyBindings();
+        string shown = Run("show Canvas/KeyBindings");
+        Assert.Contains("ControllerHideCursor: toggle off", shown);
+        Assert.Contains("ControllerAutoAimEnemies: toggle off", shown);
+        Assert.Contains("ControllerDeadZoneLSH: slider 35", shown);
+        Assert.Contains("ControllerDeadZoneRT: slider 45", shown);
+    }
+
+    [Fact]
     public void KeyInUseIsRefusedOnOk()
     {
         OpenKeyBindings();
