@@ -88,6 +88,7 @@ public class EscMenu : MonoBehaviour
 	// Saves the game's stores, leaves the world and shows the main menu again
 	private void SaveAndExit()
 	{
+		Globals.Achievements.AchievementsSaveLocal();
 		Globals.DataStoreGeneral.SaveGameData();
 		Globals.DataStoreInventory.Save();
 		Globals.DataStorePirateList.Save();

@@ -38,6 +38,19 @@ public class AchievementsTests : GameTest
     }
 
     [Fact]
+    public void AnUnlockInPlayIsKeptBySaveAndExit()
+    {
+        Start();
+        Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Start", "wait 0.5",
+            "send Canvas/GUIController DisplayPanel DEV_CONSOLE", "click Canvas/DevConsole/Command", "type build all customize items", "key Return",
+            "click Canvas/DevConsole/Close", "wait 0.3", "click Canvas/ShipComputer/ShipTeleporter/TeleportButton", "wait 1",
+            "key Escape", "click Canvas/EscMenu/SaveExit", "click Canvas/MainMenu/Quit");
+
+        Start();
+        Assert.Contains("TheAchievementTots: \"2/29\"", Run("click Canvas/MainMenu/Achievements"));
+    }
+
+    [Fact]
     public void WithSteamAnUnlockIsSentAndTheConsoleResetLocksThemAgain()
     {
         Start();
