@@ -32,6 +32,7 @@ public class DataStoreGeneral : MonoBehaviour
     public bool WorldMapItemIcons;
     public bool WorldMapMiscIcons;
     public int TerratorsKilled;
+    private float shipTime;
 
     // Controller (kept up to date by GUIController)
     public bool ControllerPluggedIn;
@@ -64,6 +65,15 @@ public class DataStoreGeneral : MonoBehaviour
         {
             KeyCodeTranslate.Add("Alpha" + i, i.ToString());
             KeyCodeTranslate.Add("Keypad" + i, "Num " + i);
+        }
+    }
+
+    // Ship time runs while the player is on the ship; a paused game (timeScale 0) adds nothing
+    private void Update()
+    {
+        if (Globals.ShipComputer.gameObject.activeInHierarchy)
+        {
+            shipTime += Time.deltaTime;
         }
     }
 
@@ -169,11 +179,12 @@ public class DataStoreGeneral : MonoBehaviour
             WorldMapPortalIcons = rec.WorldMapPortalIcons ?? false;
             WorldMapItemIcons = rec.WorldMapItemIcons ?? false;
             WorldMapMiscIcons = rec.WorldMapMiscIcons ?? false;
+            shipTime = rec.StatsShipTime ?? 0;
         }
     }
 
     /// <summary>
-    /// Writes back into the save's GameData what LoadGameData read.
+    /// Writes back into the save's GameData what LoadGameData read, and the worlds' play time.
     /// </summary>
     public void SaveGameData()
     {
@@ -193,7 +204,9 @@ public class DataStoreGeneral : MonoBehaviour
             WorldMapPuzzleIcons = WorldMapPuzzleIcons,
             WorldMapPortalIcons = WorldMapPortalIcons,
             WorldMapItemIcons = WorldMapItemIcons,
-            WorldMapMiscIcons = WorldMapMiscIcons
+            WorldMapMiscIcons = WorldMapMiscIcons,
+            PlayTime = Globals.DataStoreStats.GetPlayTime(0) + Globals.DataStoreStats.GetPlayTime(1) + Globals.DataStoreStats.GetPlayTime(2) + Globals.DataStoreStats.GetPlayTime(3),
+            StatsShipTime = shipTime
         }, CurrGameID);
     }
 
@@ -210,11 +223,6 @@ public class DataStoreGeneral : MonoBehaviour
     /// </summary>
     public float GetShipTime()
     {
-        float shipTime = 0;
-        foreach (DataStoreDB.DataFields.GameData rec in Globals.DataStoreDB.ReadDataFile(Consts.DB_INFO.Tables.GameData, null, CurrGameID))
-        {
-            shipTime = rec.StatsShipTime ?? 0;
-        }
         return shipTime;
     }
 

@@ -46,6 +46,18 @@ public class StatisticsTests : GameTest
     }
 
     [Fact]
+    public void ShipAndWorldTimeAreCountedAndSaveAndExitKeepsThem()
+    {
+        StartNewGame();
+        Run("wait 3", "key X");
+        Assert.Contains("ShipTimeStatS: \"03\"", Run("key End"));
+
+        Run("click Canvas/Statistics/TheCloseButton", "click Canvas/ShipComputer/ShipTeleporter/TeleportButton", "wait 2",
+            "key Escape", "click Canvas/EscMenu/SaveExit");
+        Assert.Matches("GamePlayTime: \"0h 00m 0[5-9]s\"", Run("click Canvas/MainMenu/LoadGame"));
+    }
+
+    [Fact]
     public void ClosingAtTutorialStageFourAdvancesWithTheAisDialogue()
     {
         StartNewGame();
