@@ -38,9 +38,9 @@ public class AchievementsTests : GameTest
     [Fact]
     public void AnUnlockInPlayIsKeptBySaveAndExit()
     {
-        Start();
+        Start("");
         Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Start", "wait 0.5",
-            "send Canvas/GUIController DisplayPanel DEV_CONSOLE", "click Canvas/DevConsole/Command", "type build all customize items", "key Return",
+            "key BackQuote", "type build all customize items", "key Return",
             "click Canvas/DevConsole/Close", "wait 0.3", "click Canvas/ShipComputer/ShipTeleporter/TeleportButton", "wait 1",
             "key Escape", "click Canvas/EscMenu/SaveExit", "click Canvas/MainMenu/Quit");
 
@@ -51,7 +51,7 @@ public class AchievementsTests : GameTest
     [Fact]
     public void WithSteamAnUnlockIsSentAndTheConsoleResetLocksThemAgain()
     {
-        Start();
+        Start("");
         SteamAPI.TestSetUp(480);
         Run("wait 6");
         Assert.True(SteamManager.Initialized);
@@ -62,7 +62,7 @@ public class AchievementsTests : GameTest
         Assert.True(achieved);
         Assert.Matches(@"^30\|1\|\d+\|1$", AchievementRow(Consts.ACHIEVEMENTS.TYPE.EATEN_10));
 
-        Run("send Canvas/GUIController DisplayPanel DEV_CONSOLE", "click Canvas/DevConsole/Command", "type reset all achievements", "key Return", "frames 2");
+        Run("key BackQuote", "type reset all achievements", "key Return", "frames 2");
         SteamUserStats.GetAchievementAndUnlockTime("EATEN_10", out achieved, out _);
         Assert.False(achieved);
         Assert.Equal("30|0|0|0", AchievementRow(Consts.ACHIEVEMENTS.TYPE.EATEN_10));
