@@ -13,8 +13,8 @@ using static Consts.UI_INFO;
 /// </summary>
 public class DataStorePirateMessages : MonoBehaviour
 {
-	// Text colour per MSG_TYPE (INFO, AI, PIRATE, RELIC); the last three are the TEXT_BOLD_AI/_PIRATE/_RELIC colours
-	private static readonly Color[] MSG_COLORS = { Color.white, new Color32(0xff, 0x78, 0x23, 0xff), new Color32(0xfc, 0x46, 0x2e, 0xff), new Color32(0xfb, 0xb6, 0x22, 0xff) };
+	// Text colour per message item ID (HUDMsgItem.ItemID: Tutorials, Guides, System Log, Pirate Comms): white, then the TEXT_BOLD_AI/_PIRATE colours
+	private static readonly Color[] MSG_COLORS = { Color.white, Color.white, new Color32(0xff, 0x78, 0x23, 0xff), new Color32(0xfc, 0x46, 0x2e, 0xff) };
 	private static readonly string[] PLANETS = { "_AURA", "_TARTARUS", "_METIS", "_LELANTOS" };
 	// MSG names whose dialogue class is named differently
 	private static readonly Dictionary<string, string> ALIASES = new Dictionary<string, string>
@@ -110,12 +110,12 @@ public class DataStorePirateMessages : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Colour of a message item's text for its MSG_TYPE: full colour when unread or selected,
+	/// Colour of a message item's text for its item ID: full colour when unread or selected,
 	/// darker when read and not selected.
 	/// </summary>
-	public Color GetMsgTextColor(bool read, int msgType, bool selected)
+	public Color GetMsgTextColor(bool read, int itemID, bool selected)
 	{
-		Color color = MSG_COLORS[msgType];
+		Color color = MSG_COLORS[itemID];
 		return (read && !selected) ? Color.Lerp(color, Color.black, 0.3f) : color;
 	}
 

@@ -79,8 +79,8 @@ public class GUI_Messages : MonoBehaviour
 		{
 			HUDMsgItem item = container.GetChild(i).GetComponent<HUDMsgItem>();
 			item.Text.text = Globals.DataStorePirateMessages.GetMsgText(shown[i].MsgID);
-			// GetMsgTextColor takes the message's MSG_TYPE
-			item.ItemID = shown[i].Pirate ? Consts.UI_INFO.MSG_TYPE.PIRATE : Consts.UI_INFO.MSG_TYPE.AI;
+			// ItemID: 2 System Log, 3 Pirate Comms
+			item.ItemID = shown[i].Pirate ? 3 : 2;
 			item.UnSelectItem();
 		}
 		if (select != -1)

@@ -54,7 +54,7 @@ public class HUDMsgItem : MonoBehaviour, IPointerEnterHandler, IPointerExitHandl
 	{
 		MainOutLine.color = Globals.GUIController.GreenColor;
 		MainOutLine.sprite = Globals.GUIController.Outline2px;
-		Text.color = Globals.DataStorePirateMessages.GetMsgTextColor(true, ItemID, false);
+		Text.color = Globals.DataStorePirateMessages.GetMsgTextColor(Globals.DataStorePirateMessages.Messages[transform.GetSiblingIndex()].Read == 1, ItemID, false);
 	}
 	public void SelectItem(bool setRead, bool scrollTo)
 	{
@@ -70,6 +70,11 @@ public class HUDMsgItem : MonoBehaviour, IPointerEnterHandler, IPointerExitHandl
 				transform.parent.GetChild(Globals.GUI_Messages.CurrItem).GetComponent<HUDMsgFlash>().FlashInstaStop();
 			}
 			transform.parent.GetChild(Globals.GUI_Messages.CurrItem).GetComponent<HUDMsgItem>().UnSelectItem();
+		}
+		// Marks the item's message (same index in the log) read
+		if (setRead)
+		{
+			Globals.DataStorePirateMessages.Messages[transform.GetSiblingIndex()].Read = 1;
 		}
 
 		Globals.GUI_Messages.SelectedItemOverlay.SetActive(true);
