@@ -122,8 +122,8 @@ namespace UnityEngine
         public static void Hold(KeyCode key) => Input.Hold(key);
         /// <summary>Lets a held key go (GetKeyUp in the next frame).</summary>
         public static void Release(KeyCode key) => Input.Release(key);
-        /// <summary>Sets the value Input.GetAxis answers for this name until changed.</summary>
-        public static void SetAxis(string axisName, float value) => Input.axes[axisName] = value;
+        /// <summary>Sets the joystick axis that this named axis reads, until changed.</summary>
+        public static void SetAxis(string axisName, float value) => Input.axes[Input.axisSettings[axisName]] = value;
         /// <summary>Sets what Input.GetJoystickNames answers (an empty name is an unplugged slot).</summary>
         public static void SetJoysticks(params string[] names) => Input.joysticks = names ?? new string[0];
         /// <summary>Sets Input.mousePosition.</summary>

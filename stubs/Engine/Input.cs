@@ -1,4 +1,4 @@
-// Stand-in for Unity's UnityEngine.Input and KeyCode: key, mouse and joystick-button states for the current frame and axis values, all set by the host through EngineHost.
+// Stand-in for Unity's UnityEngine.Input and KeyCode: key, mouse and joystick-button states for the current frame and joystick axis values, all set by the host through EngineHost; named axes read the joystick axes that the input settings give them.
 using System;
 using System.Collections.Generic;
 
@@ -10,7 +10,15 @@ namespace UnityEngine
         internal static readonly HashSet<KeyCode> pulse = new HashSet<KeyCode>();  // KeyDown(): down for this frame only
         internal static readonly HashSet<KeyCode> down = new HashSet<KeyCode>();
         internal static readonly HashSet<KeyCode> up = new HashSet<KeyCode>();
-        internal static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
+        internal static readonly Dictionary<int, float> axes = new Dictionary<int, float>();       // joystick axis (1 = X, 2 = Y, 3 = 3rd, ...): value
+        // The input settings: the joystick axis each named axis reads, an Xbox pad's on Windows (the controller tester's read axis NN)
+        internal static readonly Dictionary<string, int> axisSettings = new Dictionary<string, int>
+        {
+            { "Controller1_StickLeft_h", 1 }, { "Controller1_StickLeft_v", 2 }, { "Controller1_StickRight_h", 4 }, { "Controller1_StickRight_v", 5 },
+            { "Controller1_DPAD_h", 6 }, { "Controller1_DPAD_v", 7 }, { "Controller1_TriggerLeft", 9 }, { "Controller1_TriggerRight", 10 },
+            { "ControllerTesterAxis_01", 1 }, { "ControllerTesterAxis_02", 2 }, { "ControllerTesterAxis_03", 3 }, { "ControllerTesterAxis_04", 4 }, { "ControllerTesterAxis_05", 5 },
+            { "ControllerTesterAxis_06", 6 }, { "ControllerTesterAxis_07", 7 }, { "ControllerTesterAxis_08", 8 }, { "ControllerTesterAxis_09", 9 }, { "ControllerTesterAxis_10", 10 },
+        };
         internal static string[] joysticks = new string[0];
         static bool axesReset;
 
@@ -24,8 +32,8 @@ namespace UnityEngine
         public static bool anyKeyDown => down.Count > 0;
         public static Vector3 mousePosition { get; internal set; }
 
-        /// <summary>The host's value for the axis (0 when never set, or after ResetInputAxes in this frame).</summary>
-        public static float GetAxis(string axisName) => !axesReset && axes.TryGetValue(axisName, out float v) ? v : 0f;
+        /// <summary>The host's value for the named axis's joystick axis (0 when never set, or after ResetInputAxes in this frame).</summary>
+        public static float GetAxis(string axisName) => !axesReset && axes.TryGetValue(axisSettings[axisName], out float v) ? v : 0f;
         public static float GetAxisRaw(string axisName) => GetAxis(axisName);
         public static string[] GetJoystickNames() => (string[])joysticks.Clone();
 
