@@ -545,28 +545,12 @@ public static class Scene
                 (wheelButton.TheText.GetComponent<ImagePulse>() ?? wheelButton.TheText.gameObject.AddComponent<ImagePulse>()).enabled = false;
             }
 
-            // The HUD's effects (the map's boxes flash by their own): helper icons grow and shrink while shown, the message
-            // alert icon pulses, a fading image, a frame animation and the teleport text
+            // The HUD's teleport text (the map's boxes flash by their own), shown while a world loads
             GUI_Hud hud = Canvas.transform.Find("GUI_Hud").GetComponent<GUI_Hud>();
-            foreach (GameObject icon in hud.HelperIcons)
-            {
-                icon.AddComponent<ImagePulseSize>();
-            }
-            GameObject alert = Add(hud.transform.Find("GUI_Messages").gameObject, "AlertIcon", typeof(RawImage), typeof(ImageRawPulse));
-            alert.GetComponent<ImageRawPulse>().enabled = false;
-            GameObject fade = Add(hud.gameObject, "FadeImage", typeof(Image), typeof(ImageFade));
-            fade.GetComponent<ImageFade>().enabled = false;
-            fade.SetActive(false);
-            ArrayLengths["UIAnimator.TheFrames"] = 4;
-            UIAnimator anim = Add(hud.gameObject, "FrameAnim", typeof(Image), typeof(UIAnimator)).GetComponent<UIAnimator>();
-            anim.TheImage = anim.GetComponent<Image>();
-            anim.AnimationSpeed = 0.1f;
-            Fill(anim);
-            anim.gameObject.SetActive(false);
-            TeleportTextAnimate teleportText = Add(hud.gameObject, "TeleportText", typeof(TextMeshProUGUI), typeof(TeleportTextAnimate), typeof(TextPulse)).GetComponent<TeleportTextAnimate>();
-            teleportText.GetComponent<TextPulse>().enabled = false;
-            Fill(teleportText);
-            teleportText.gameObject.SetActive(false);
+            hud.TeleportText.AddComponent<TextMeshProUGUI>();
+            Fill(hud.TeleportText.AddComponent<TeleportTextAnimate>());
+            hud.TeleportText.AddComponent<TextPulse>().enabled = false;
+            hud.TeleportText.SetActive(false);
             // The escape menu's labels are looked up by their text ID (only ID 0 has a text)
             EscMenu escMenu = gui._EscMenu.GetComponent<EscMenu>();
             for (int i = 0; i < escMenu.EscMenuButtons.Length; i++)

@@ -10,6 +10,7 @@ public class GUI_Hud : MonoBehaviour
 	public MiniMap MiniMap;
 	public GameObject FocusRectHUD;
 	public GameObject[] HelperIcons;
+	public GameObject TeleportText;
 	public Slider TheZoomLevel;
 	/// <summary>
 	/// The region (FocusControlHUD.TabIdx) that has the focus: 1 backpack, 2 messages, 3 to 5 and 7
@@ -21,6 +22,7 @@ public class GUI_Hud : MonoBehaviour
 	// The regions whose pointer-down pauses the game for the map (FocusControlHUD.OnPointerDown)
 	private static readonly int[] MINI_MAP_TABS = { 3, 4, 5, 7, 8, 9, 10, 11, 12 };
 	private bool shown = true;
+	private bool loading;
 	private bool pausedForMiniMap;
 	private bool modalLastFrame;
 
@@ -41,6 +43,20 @@ public class GUI_Hud : MonoBehaviour
                 part.SetActive(inWorld);
             }
             FocusRectHUD.SetActive(false);
+		}
+		// The teleport text shows and pulses while a world loads
+		if (Globals.DataStoreGeneral.LoadingWorld != loading)
+		{
+			loading = Globals.DataStoreGeneral.LoadingWorld;
+			TeleportText.SetActive(loading);
+			if (loading)
+			{
+				TeleportText.GetComponent<TextPulse>().StartEffect();
+			}
+			else
+			{
+				TeleportText.GetComponent<TextPulse>().StopEffect(true);
+			}
 		}
 		// Esc with no window open pauses the world with the escape menu; the Esc that closed a
 		// window this frame does not

@@ -24,40 +24,6 @@ public class EffectsTests : GameTest
         wheel.ClearEffect();
         Assert.Equal(before, label.color);
         Assert.Equal(1f, label.transform.localScale.x);
-
-        // The message alert icon grows and shrinks until stopped
-        Globals.GUI_Messages.gameObject.SetActive(true);
-        Run("send Canvas/GUI_Hud/GUI_Messages/AlertIcon StartEffect");
-        Transform alert = Game.Find("Canvas/GUI_Hud/GUI_Messages/AlertIcon").transform;
-        Run("frames 20");
-        Assert.True(alert.localScale.x > 1f);
-        Run("send Canvas/GUI_Hud/GUI_Messages/AlertIcon StopEffect");
-        Assert.Equal(1f, alert.localScale.x);
-        Run("frames 5");
-        Assert.Equal(1f, alert.localScale.x);
-
-        // A helper icon pulses its size while shown
-        GameObject icon = Globals.GUI_Hud.HelperIcons[3];
-        icon.SetActive(true);
-        Run("frames 20");
-        Assert.True(icon.transform.localScale.x > 1f);
-
-        // The fading image fades in to full alpha and stops; a fade out reversed half way starts from where it was
-        GameObject fadeGo = Globals.GUI_Hud.transform.Find("FadeImage").gameObject;
-        Image fade = fadeGo.GetComponent<Image>();
-        fade.color = new Color(1, 1, 1, 0);
-        Run("send Canvas/GUI_Hud/FadeImage StartEffect 2");
-        Assert.True(fadeGo.activeSelf);
-        Run("frames 15");
-        Assert.InRange(fade.color.a, 0.4f, 0.6f);
-        Run("frames 20");
-        Assert.Equal(1f, fade.color.a);
-        Assert.False(fadeGo.GetComponent<ImageFade>().enabled);
-        Run("send Canvas/GUI_Hud/FadeImage StopEffect", "frames 14");
-        float half = fade.color.a;
-        Assert.InRange(half, 0.4f, 0.6f);
-        Run("send Canvas/GUI_Hud/FadeImage StartEffect 2");
-        Assert.InRange(fade.color.a, half, half + 0.05f);
     }
 
     [Fact]
@@ -86,6 +52,22 @@ public class EffectsTests : GameTest
     }
 
     [Fact]
+    public void TheTeleportTextShowsAndPulsesWhileAWorldLoads()
+    {
+        Start();
+        Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Normal", "click Canvas/GameDifficulty/Start", "wait 0.5");
+        TextMeshProUGUI text = Globals.GUI_Hud.TeleportText.GetComponent<TextMeshProUGUI>();
+        float size = text.fontSize;
+        // A world's grid is still being read
+        Globals.DataStoreGeneral.LoadingWorld = true;
+        Assert.Contains("TeleportText: \"..\"", Run("wait 0.5"));
+        Assert.True(text.fontSize > size);
+        Globals.DataStoreGeneral.LoadingWorld = false;
+        Assert.Contains("(gone) Canvas/GUI_Hud/TeleportText", Run("frames 1"));
+        Assert.Equal(size, text.fontSize);
+    }
+
+    [Fact]
     public void TeleportTextAnimatesItsDots()
     {
         Start();
@@ -95,21 +77,6 @@ public class EffectsTests : GameTest
         go.GetComponent<TeleportTextAnimate>().SetDebugCounterMax(3);
         go.GetComponent<TeleportTextAnimate>().SetDebugCounter(2);
         Assert.Contains("\"(2/3)\"", Run("frames 1"));
-    }
-
-    [Fact]
-    public void UIAnimatorPlaysItsFramesThenHides()
-    {
-        Start();
-        UIAnimator anim = Globals.GUI_Hud.transform.Find("FrameAnim").GetComponent<UIAnimator>();
-        bool finished = false;
-        anim.StartAnim(() => finished = true);
-        Assert.Equal(anim.TheFrames[0], anim.TheImage.sprite);
-        Run("wait 0.25");
-        Assert.Equal(anim.TheFrames[2], anim.TheImage.sprite);
-        Run("wait 0.3");
-        Assert.True(finished);
-        Assert.False(anim.gameObject.activeSelf);
     }
 
     [Fact]

@@ -1,3 +1,4 @@
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -77,6 +78,20 @@ public class HudTests : GameTest
     }
 
     [Fact]
+    public void AClickedMessageIsSavedReadAndShowsReadAfterLoadGame()
+    {
+        EnterWorld();
+        Globals.DataStorePirateMessages.IssueMsg(8, false, false);
+        Run("frames 1", "click Canvas/GUI_Hud/GUI_Messages/MessageContainer/Msg_0", "key Escape", "click Canvas/EscMenu/SaveExit");
+        Assert.StartsWith("8|1|1|", File.ReadAllText(Path.Combine(Home, ".local/share/Game/GameSaves/GameSave_00001/GamePirateMessageData.dat")));
+
+        Run("click Canvas/MainMenu/LoadGame", "click Canvas/MainMenuGameSelect/LoadButton", "wait 0.3",
+            "click Canvas/ShipComputer/ShipTeleporter/TeleportButton", "wait 1");
+        HUDMsgItem item = Game.Find("Canvas/GUI_Hud/GUI_Messages/MessageContainer/Msg_0").GetComponent<HUDMsgItem>();
+        Assert.Equal(Globals.DataStorePirateMessages.GetMsgTextColor(true, 2, false), item.Text.color);
+    }
+
+    [Fact]
     public void ClicksOnTheHudRegionsMoveItsFocus()
     {
         EnterWorld();
@@ -103,5 +118,15 @@ public class HudTests : GameTest
 
         Game.Find("Canvas/ClickToCloseGameError").SetActive(true);
         Assert.Contains("quit, status 5", Run("pad 22"));
+    }
+
+    [Fact]
+    public void TheControllerTesterAxisRowsFollowTheDPadAndTriggers()
+    {
+        Start("--controller");
+        Game.Find("Canvas/ControllerTester").SetActive(true);
+        Run("frames 2");
+        Assert.Contains("Axis7: \"Axis07 = 1\"", Run("pad 6"));
+        Assert.Contains("Axis9: \"Axis09 = 1\"", Run("pad 8"));
     }
 }
