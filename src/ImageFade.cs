@@ -47,7 +47,6 @@ public class ImageFade : MonoBehaviour
 
 		speed = s;
 		dir = 1;
-		t = 0;
 
 		// Activated before enabling; activating later would show a one-frame flash.
 		gameObject.SetActive(true); // Fundamentally passing in True. Don't make this 'True' below or there's a flash when it's disabled before doing this.
@@ -68,7 +67,6 @@ public class ImageFade : MonoBehaviour
 		endColor.a = 0;
 
 		dir = -1;
-		t = 0;
 
 		// Don't do this "true" above when it does disappearer it'll flash for 1 frame in the save game slots
 		enabled = true;
