@@ -96,6 +96,7 @@ public class EscMenu : MonoBehaviour
 		CloseWindow();
 		Time.timeScale = 1f;
 		Globals.LevelController.GamePaused = false;
+		Globals.LevelController.SaveWorld();
 		Globals.DataStoreGeneral.CurrWorldID = -1;
 		Globals.GUIController._MainMenu.SetActive(true);
 		Globals.GUIController._MainMenu.GetComponent<MainMenu>().ReEnableMenu();
