@@ -387,14 +387,13 @@ public static class Scene
             Fill(wm);
 
             // The scanner list's rows
-            gui.prefabWorldMapIconsItemTitle = Add(Canvas, "prefabWorldMapIconsItemTitle", typeof(TextMeshProUGUI));
-            gui.prefabWorldMapIconsItemTitle.SetActive(false);
-            gui.prefabWorldMapIconsItem = Add(Canvas, "prefabWorldMapIconsItem", typeof(TextMeshProUGUI), typeof(WorldMapIconsItem));
+            Prefab(gui, nameof(GUIController.prefabWorldMapIconsItemTitle), typeof(TextMeshProUGUI));
+            Prefab(gui, nameof(GUIController.prefabWorldMapIconsItem), typeof(TextMeshProUGUI), typeof(WorldMapIconsItem));
             WorldMapIconsItem item = gui.prefabWorldMapIconsItem.GetComponent<WorldMapIconsItem>();
-            Fill(item);
             item.TheChkBox.targetGraphic = Add(item.TheChkBox.gameObject, "Box", typeof(Image)).GetComponent<Image>();
             item.TheIcon.AddComponent<Image>();
-            gui.prefabWorldMapIconsItem.SetActive(false);
+            // The focus frame goes round the row itself; the map sets the row's map and group
+            gui.prefabWorldMapIconsItem.AddComponent<FocusControlWorldMap>().FocusObject = gui.prefabWorldMapIconsItem;
         }
         // [ship]
         {

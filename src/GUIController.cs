@@ -194,6 +194,10 @@ public class GUIController : MonoBehaviour
 			case Consts.GUI_PANELS.WORLD_MAP:
 				_WorldMap.OpenWindow();
 				break;
+			case Consts.GUI_PANELS.WORLD_MAP_HELP:
+				// The map's help is its tutorial dialogue; the map takes the keys back when it closes
+				DisplayDialogue(Consts.UI_INFO.GAME_MSGS.AI_FULL_SCREEN.TYPES.TUTORIAL_WORLD_MAP, 0, _WorldMap.EnablePanel);
+				break;
 			case Consts.GUI_PANELS.DEMO:
 				_Demo.GetComponent<DEMO>().OpenWindow();
 				break;
@@ -236,9 +240,10 @@ public class GUIController : MonoBehaviour
 
 	/// <summary>
 	/// The AI's dialogue: the Consts.UI_INFO.GAME_MSGS.AI_FULL_SCREEN.TYPES id names the class that
-	/// holds its pages, shown in the info box; a {0} in them is the key bound to keyBinding.
+	/// holds its pages, shown in the info box; a {0} in them is the key bound to keyBinding. closed
+	/// runs when the box is closed.
 	/// </summary>
-	private void DisplayDialogue(int dialogueID, int keyBinding)
+	private void DisplayDialogue(int dialogueID, int keyBinding, Action closed = null)
 	{
 		Type dialogues = typeof(Consts.UI_INFO.GAME_MSGS.AI_FULL_SCREEN);
 		FieldInfo type = Array.Find(typeof(Consts.UI_INFO.GAME_MSGS.AI_FULL_SCREEN.TYPES).GetFields(), f => (int)f.GetValue(null) == dialogueID);
@@ -248,7 +253,7 @@ public class GUIController : MonoBehaviour
         {
             text = string.Format(text, _KeyBindings.GetComponent<KeyBindings>().GetActivityDesc(keyBinding));
         }
-        DisplayModalInfo(text, new[] { "OK" }, new Action[] { null });
+        DisplayModalInfo(text, new[] { "OK" }, new Action[] { closed });
 	}
 
 	public bool IsPanelOpen(string panel)

@@ -343,7 +343,7 @@ public class WorldMap : MonoBehaviour
         theTeleportersListBox.content.anchoredPosition = new Vector3(0, 0, 0);
 
         // Only the last row's CurrentTeleport is kept; the teleporter it names is selected below,
-        // which also places the marker.
+        // which also places the marker. Until one is named, the first active one is selected.
         foreach (DataStoreDB.DataFields.GameWorldData row in Globals.DataStoreDB.ReadDataFile(Consts.DB_INFO.Tables.GameWorldData, null, Globals.DataStoreGeneral.CurrGameID, planetID))
         {
             currentTeleport = (int)row.CurrentTeleport;
@@ -362,7 +362,7 @@ public class WorldMap : MonoBehaviour
                 TeleporterHSContainer.transform.GetChild((int)row.TeleporterID).gameObject.SetActive(true);
                 TeleporterHSContainer.transform.GetChild((int)row.TeleporterID).GetComponent<WorldMapTeleporterHS>().TeleporterID = (int)row.TeleporterID;
                 TeleporterInGamePos[(int)row.TeleporterID] = new Vector2((int)row.TeleporterPosX, (int)row.TeleporterPosY);
-                if ((int)row.TeleporterID == currentTeleport)
+                if ((int)row.TeleporterID == currentTeleport || selectedTeleporter == -1)
                 {
                     SelectTeleporter((int)row.TeleporterID);
                     TeleporterMarker.SetActive(true);
@@ -951,8 +951,8 @@ public class WorldMap : MonoBehaviour
 
     /// <summary>
     /// Waits out the click sound, then acts on whichever group CurrTabGroup holds at that moment.
-    /// Teleporting first stores the selected teleporter's position as the spawn point, and needs
-    /// selectedTeleporter to be set.
+    /// Teleporting first stores the selected teleporter as the world's current one and its
+    /// position as the spawn point.
     /// </summary>
     public IEnumerator ButtonActionInternal()
     {
@@ -966,7 +966,8 @@ public class WorldMap : MonoBehaviour
                 Globals.DataStoreDB.TableUpdateData(Consts.DB_INFO.Tables.GameWorldData, new DataStoreDB.DataFields.GameWorldData
                 {
                     SpawnPosX = TeleporterInGamePos[selectedTeleporter].x,
-                    SpawnPosY = TeleporterInGamePos[selectedTeleporter].y
+                    SpawnPosY = TeleporterInGamePos[selectedTeleporter].y,
+                    CurrentTeleport = selectedTeleporter
                 }, Globals.DataStoreGeneral.CurrGameID, planetID);
                 Globals.ShipTeleporter.TeleportButton.TeleportToWorld();
                 CloseWindow();
