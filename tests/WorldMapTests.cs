@@ -1,16 +1,25 @@
 using System.IO;
+using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class WorldMapTests : GameTest
 {
-    [Fact]
-    public void TheMapOpensTogglesALayerAndTeleportsToThePickedTeleporter()
+    string Save => Path.Combine(Home, ".local/share/Game/GameSaves/GameSave_00001");
+
+    // A new game on the ship, Metis listing the given teleporter rows as its save's
+    void NewGameWithTeleporters(string rows)
     {
         Start();
         Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Normal", "click Canvas/GameDifficulty/SkipTutorial", "click Canvas/GameDifficulty/Start", "wait 1");
+        File.WriteAllText(Path.Combine(Save, "GameTeleporterData_2.dat"), rows);
+    }
+
+    [Fact]
+    public void TheMapOpensTogglesALayerAndTeleportsToThePickedTeleporter()
+    {
         // Metis has two active teleporters; back on the ship its map opens from the Teleport button
-        string save = Path.Combine(Home, ".local/share/Game/GameSaves/GameSave_00001");
-        File.WriteAllText(Path.Combine(save, "GameTeleporterData_2.dat"), "0|2|10|20\n3|2|40|30\n");
+        NewGameWithTeleporters("0|2|10|20\n3|2|40|30\n");
         string map = Run("click Canvas/ShipComputer/ShipTeleporter/TeleportButton", "wait 1");
         Assert.Contains("Canvas/WorldMap/TheTitle: \"Planet Map - Metis\"", map);
         Assert.Contains("Teleporter0/TheTeleporterListBoxItemText: \"The Overlook\"", map);
@@ -25,8 +34,59 @@ public class WorldMapTests : GameTest
         Assert.False(Globals.GUIController.IsPanelOpen(Consts.GUI_PANELS.WORLD_MAP));
         Assert.False(Globals.ShipComputer.gameObject.activeSelf);
         Assert.Equal(2, Globals.DataStoreGeneral.CurrWorldID);
-        Assert.Equal(new UnityEngine.Vector3(40, 30, 0), Globals.DataStoreGeneral.SpawnInPos);
-        Assert.True(File.Exists(Path.Combine(save, "GameGridData_2.dat")));
-        Assert.StartsWith("40|30|", File.ReadAllText(Path.Combine(save, "GameWorldData_2.dat")));
+        Assert.Equal(new Vector3(40, 30, 0), Globals.DataStoreGeneral.SpawnInPos);
+        Assert.True(File.Exists(Path.Combine(Save, "GameGridData_2.dat")));
+        // The picked teleporter is the world's current one, which the map preselects next time
+        Assert.Equal("40|30|1|0|0|0|0|0|3", File.ReadAllText(Path.Combine(Save, "GameWorldData_2.dat")).Trim());
+    }
+
+    [Fact]
+    public void TeleportersEnabledInAWorldOpenItsMapAfterLoadGame()
+    {
+        Start();
+        Globals.GUIController.DevConsoleEnabled = true;
+        Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/SkipTutorial", "click Canvas/GameDifficulty/Start", "wait 0.5",
+            "click Canvas/ShipComputer/ShipTeleporter/TeleportButton", "wait 1",
+            "key BackQuote", "type enable all teleporters", "key Return", "key Escape", "key Escape", "click Canvas/EscMenu/SaveExit",
+            "click Canvas/MainMenu/LoadGame", "click Canvas/MainMenuGameSelect/GameSelectList/GameButtonPrefab(Clone)[0]", "click Canvas/MainMenuGameSelect/LoadButton", "wait 0.5");
+        // Leaving Metis wrote its map picture, which the map shows
+        Assert.True(File.Exists(Path.Combine(Save, "GameMM_2.png")));
+
+        string map = Run("click Canvas/ShipComputer/ShipTeleporter/TeleportButton", "wait 1");
+        Assert.Contains("Canvas/WorldMap/TheTitle: \"Planet Map - Metis\"", map);
+        Assert.Contains("Teleporter12/TheTeleporterListBoxItemText: \"Lower Adust\"", map);
+        Assert.Contains("Teleporter0/TeleporterListBoxSelectedItem", Run("show Canvas/WorldMap/theTeleportersListBox"));
+        Image picture = Globals.GUI_Hud.MiniMap.spr.GetComponent<Image>();
+        Assert.Equal(Color.white, picture.color);
+        Assert.Equal(750, picture.sprite.texture.width);
+
+        // T before any choice goes to the preselected one, which becomes the world's current one
+        Run("key T", "wait 1");
+        Assert.Equal(2, Globals.DataStoreGeneral.CurrWorldID);
+        Assert.Equal(new Vector3(3, 7, 0), Globals.DataStoreGeneral.SpawnInPos);
+        Assert.Equal("3|7|1|0|0|0|0|0|0", File.ReadAllText(Path.Combine(Save, "GameWorldData_2.dat")).Trim());
+    }
+
+    [Fact]
+    public void HelpShowsTheMapsHelpAndGivesTheMapBack()
+    {
+        NewGameWithTeleporters("0|2|10|20\n");
+        Run("click Canvas/ShipComputer/ShipTeleporter/TeleportButton", "wait 1");
+        Assert.Contains("This is the <b>planet map</b>", Run("click Canvas/WorldMap/Help", "wait 1"));
+        Run("click Canvas/InfoBox/Button0", "key Escape");
+        Assert.False(Globals.GUIController.IsPanelOpen(Consts.GUI_PANELS.WORLD_MAP));
+    }
+
+    [Fact]
+    public void TheItemScannerListsTheKnownItemsUnderTheirTitles()
+    {
+        NewGameWithTeleporters("0|2|10|20\n");
+        Globals.GUIController.DevConsoleEnabled = true;
+        Run("key BackQuote", "type build item 26,9", "key Return", "key Escape");
+        Globals.DataStoreInventory.GetItem(2, 0).PlayerSeen = true;
+        string map = Run("click Canvas/ShipComputer/ShipTeleporter/TeleportButton", "wait 1");
+        Assert.Contains("Teleporter0/TheTeleporterListBoxItemText: \"The Overlook\"", map);
+        Assert.Contains("Content/prefabWorldMapIconsItemTitle(Clone): \"Minerals:\"", map);
+        Assert.Contains("Content/prefabWorldMapIconsItem(Clone): \"" + Globals.DataStoreInventory.GetItem(2, 0).ItemName + "\"", map);
     }
 }
