@@ -7,10 +7,10 @@ public class WorldMapTests : GameTest
 {
     string Save => Path.Combine(Home, ".local/share/Game/GameSaves/GameSave_00001");
 
-    // A new game on the ship, Metis listing the given teleporter rows as its save's
+    // A new game (with the console's switch) on the ship, Metis listing the given teleporter rows as its save's
     void NewGameWithTeleporters(string rows)
     {
-        Start();
+        Start("");
         Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Normal", "click Canvas/GameDifficulty/SkipTutorial", "click Canvas/GameDifficulty/Start", "wait 1");
         File.WriteAllText(Path.Combine(Save, "GameTeleporterData_2.dat"), rows);
     }
@@ -43,8 +43,7 @@ public class WorldMapTests : GameTest
     [Fact]
     public void TeleportersEnabledInAWorldOpenItsMapAfterLoadGame()
     {
-        Start();
-        Globals.GUIController.DevConsoleEnabled = true;
+        Start("");
         Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/SkipTutorial", "click Canvas/GameDifficulty/Start", "wait 0.5",
             "click Canvas/ShipComputer/ShipTeleporter/TeleportButton", "wait 1",
             "key BackQuote", "type enable all teleporters", "key Return", "key Escape", "key Escape", "click Canvas/EscMenu/SaveExit",
@@ -81,7 +80,6 @@ public class WorldMapTests : GameTest
     public void TheItemScannerListsTheKnownItemsUnderTheirTitles()
     {
         NewGameWithTeleporters("0|2|10|20\n");
-        Globals.GUIController.DevConsoleEnabled = true;
         Run("key BackQuote", "type build item 26,9", "key Return", "key Escape");
         Globals.DataStoreInventory.GetItem(2, 0).PlayerSeen = true;
         string map = Run("click Canvas/ShipComputer/ShipTeleporter/TeleportButton", "wait 1");
