@@ -407,7 +407,6 @@ public static class Scene
             Type[] panelTypes = { typeof(ShipTeleporter), typeof(ShipInventory), typeof(ShipNetwork), typeof(ShipCustomize) };
             WheelController wheel = ship.TheWheelController.AddComponent<WheelController>();
             wheel.panels = new GameObject[panelTypes.Length];
-            ArrayLengths["ShipNetwork.TabScrollViews"] = 1;
             for (int i = 0; i < panelTypes.Length; i++)
             {
                 wheel.panels[i] = Add(ship.gameObject, panelTypes[i].Name, typeof(CanvasGroup), panelTypes[i]);
@@ -432,6 +431,8 @@ public static class Scene
             }
             Fill(tele);
             ShipCustomize custom = wheel.panels[3].GetComponent<ShipCustomize>();
+            // The Build button is a part of its own, not the panel's group
+            custom.TheBuildButton = Add(custom.gameObject, nameof(ShipCustomize.TheBuildButton), typeof(CanvasGroup)).GetComponent<CanvasGroup>();
             Fill(custom);
             BuildItem build = Add(custom.gameObject, "BuildItem", typeof(BuildItem)).GetComponent<BuildItem>();
             build.upgradeType = Consts.INVENT.ITEM_TYPES.CUSTOMIZE_MINING;
@@ -440,7 +441,14 @@ public static class Scene
             material.ItemType = Consts.INVENT.ITEM_TYPES.MINERAL;
             Fill(material);
             Fill(wheel.panels[1].GetComponent<ShipInventory>());
-            Fill(wheel.panels[2].GetComponent<ShipNetwork>());
+            // The network panel's one tab, its messages: a scroll list of text rows
+            ShipNetwork network = wheel.panels[2].GetComponent<ShipNetwork>();
+            NetworkTab messagesTab = Add(network.gameObject, "Messages", typeof(NetworkTab), typeof(ScrollRect)).GetComponent<NetworkTab>();
+            messagesTab.TheContent = Add(messagesTab.gameObject, "Content", typeof(VerticalLayoutGroup)).GetComponent<RectTransform>();
+            messagesTab.GetComponent<ScrollRect>().content = messagesTab.TheContent;
+            Prefab(messagesTab, nameof(NetworkTab.NetworkItemPrefab), typeof(TextMeshProUGUI));
+            network.TabScrollViews = new[] { messagesTab };
+            Fill(network);
             ship.gameObject.SetActive(true);
         }
 
@@ -526,6 +534,7 @@ public static class Scene
             gui.UIHighlighterContainer = Add(Canvas, "UIHighlighterContainer");
             UIHighlighter highlighter = Add(gui.UIHighlighterContainer, "UIHighlighter", typeof(UIHighlighter)).GetComponent<UIHighlighter>();
             highlighter.rt = highlighter.GetComponent<RectTransform>();
+            gui.TheUIHighlighter = highlighter;
             highlighter.gameObject.SetActive(false);
             Fill(highlighter);
             highlighter.BackgroundPanel.gameObject.AddComponent<Image>();

@@ -20,6 +20,8 @@ public class DataStoreGeneral : MonoBehaviour
     public bool ModifiedDifficulty;
     public int CurrEnergy;
     public int TutorialStage;
+    public bool PanelInventoryLocked;
+    public bool PanelCustomizationLocked;
     public bool TutorialWasShown;
     public bool TutorialFirstMessageScreen;
     public bool TutorialWorldMapMessage;
@@ -158,6 +160,8 @@ public class DataStoreGeneral : MonoBehaviour
             ModifiedDifficulty = rec.ModifiedDifficulty ?? false;
             CurrEnergy = rec.CurrEnergy ?? 0;
             TutorialStage = rec.TutorialStage ?? 0;
+            PanelInventoryLocked = rec.PanelInventoryLocked ?? false;
+            PanelCustomizationLocked = rec.PanelCustomizationLocked ?? false;
             TutorialWasShown = rec.TutorialWasShown ?? false;
             TutorialFirstMessageScreen = rec.TutorialFirstMessageScreen ?? false;
             TutorialWorldMapMessage = rec.TutorialWorldMapMessage ?? false;
@@ -183,6 +187,8 @@ public class DataStoreGeneral : MonoBehaviour
             ModifiedDifficulty = ModifiedDifficulty,
             CurrEnergy = CurrEnergy,
             TutorialStage = TutorialStage,
+            PanelInventoryLocked = PanelInventoryLocked,
+            PanelCustomizationLocked = PanelCustomizationLocked,
             TutorialWasShown = TutorialWasShown,
             TutorialFirstMessageScreen = TutorialFirstMessageScreen,
             TutorialWorldMapMessage = TutorialWorldMapMessage,

@@ -120,12 +120,14 @@ public class DataStorePirateMessages : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Waits a frame (for the new items' layout), then scrolls the HUD message list to its end.
+	/// Waits a frame (for the new items' layout), then scrolls the message list to its end: the
+	/// network panel's on the ship, the HUD's in a world.
 	/// </summary>
 	public IEnumerator ScrollMessagesToBottom()
 	{
 		yield return null;
-		Globals.GUI_Messages.MessageContainer.GetComponentInParent<ScrollRect>().verticalNormalizedPosition = 0f;
+		Transform list = Globals.DataStoreGeneral.CurrWorldID == -1 ? Globals.ShipNetwork.TabScrollViews[0].TheContent : Globals.GUI_Messages.MessageContainer.transform;
+		list.GetComponentInParent<ScrollRect>().verticalNormalizedPosition = 0f;
 	}
 
 	private static string MsgName(int msgID)

@@ -38,6 +38,7 @@ public class GUIController : MonoBehaviour
 	public GameObject ScreenScalerUI;
 	public GameObject FocusRect;
 	public GameObject UIHighlighterContainer;
+	public UIHighlighter TheUIHighlighter;
 	public GameObject prefabWorldMapIconsItem;
 	public GameObject prefabWorldMapIconsItemTitle;
 

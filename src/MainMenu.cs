@@ -166,6 +166,9 @@ public class MainMenu : MonoBehaviour
         gameData.DifficultyLevel = difficulty;
         gameData.ShipSelectedPlanet = Consts.TELEPORTER.PLANETS.METIS;
         gameData.CreatedInVersion = Consts.VERSION_NUM;
+        // The tutorial keeps the ship's other segments locked until it opens them
+        gameData.PanelInventoryLocked = !Globals.DataStoreGeneral.Settings.SkipTutorial;
+        gameData.PanelCustomizationLocked = !Globals.DataStoreGeneral.Settings.SkipTutorial;
         Globals.DataStoreDB.TableUpdateData(Consts.DB_INFO.Tables.GameData, gameData, gameID);
         Globals.GUIController.LoadGameFromID(gameID);
         // The new game's ransom list is written with it

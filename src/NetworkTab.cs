@@ -1,14 +1,53 @@
+using System.Collections.Generic;
+using TMPro;
 using UnityEngine;
 
 /// <summary>
 /// One tab of the network panel: a scroll list of NetworkItemCount rows (the content's children),
-/// one of them selected.
+/// one of them selected. The rows are the game's messages (DataStorePirateMessages), oldest first,
+/// each a copy of NetworkItemPrefab showing its message's text.
 /// </summary>
 public class NetworkTab : MonoBehaviour
 {
 	public RectTransform TheContent;
+	public GameObject NetworkItemPrefab;
 	public int NetworkItemCount;
 	public int SelectedItem = -1;
+
+	// The messages the rows show, in order
+	private readonly List<DataStoreDB.DataFields.GamePirateMessageData> shown = new List<DataStoreDB.DataFields.GamePirateMessageData>();
+
+	// Rebuilds the rows when the log has changed
+	private void Update()
+	{
+		List<DataStoreDB.DataFields.GamePirateMessageData> messages = Globals.DataStorePirateMessages.Messages;
+		bool same = messages.Count == shown.Count;
+		for (int i = 0; same && i < messages.Count; i++)
+		{
+			same = messages[i] == shown[i];
+		}
+		if (same)
+		{
+			return;
+		}
+		shown.Clear();
+		shown.AddRange(messages);
+		while (TheContent.childCount > shown.Count)
+		{
+			DestroyImmediate(TheContent.GetChild(TheContent.childCount - 1).gameObject);
+		}
+		while (TheContent.childCount < shown.Count)
+		{
+			GameObject go = Instantiate(NetworkItemPrefab, TheContent);
+			go.name = "Msg_" + (TheContent.childCount - 1);
+			go.SetActive(true);
+		}
+		for (int i = 0; i < shown.Count; i++)
+		{
+			TheContent.GetChild(i).GetComponent<TextMeshProUGUI>().text = Globals.DataStorePirateMessages.GetMsgText(shown[i].MsgID);
+		}
+		NetworkItemCount = shown.Count;
+	}
 
 	/// <summary>
 	/// Selects row idx (none when the list is empty or idx is -1).

@@ -92,6 +92,7 @@ public class ShipCustomize : MonoBehaviour
         }
         UpdatePanelAlphas();
 		AchievementsChkBuiltItems();
+		TutorialChkBuilt();
 	}
 
 	public void DEVCONSOLE_BuildItem(int itemType, int itemID)
@@ -99,5 +100,23 @@ public class ShipCustomize : MonoBehaviour
 		Globals.DataStoreInventory.GetItem(itemType, itemID).ItemInvCount = 1;
 		UpdatePanelAlphas();
 		AchievementsChkBuiltItems();
+		TutorialChkBuilt();
+	}
+
+	/// <summary>
+	/// At tutorial stage 2, the Mining Upgrade built opens every segment: stage 3, with its
+	/// dialogue; the pointers at the build segment and its button go.
+	/// </summary>
+	private void TutorialChkBuilt()
+	{
+		if (Globals.DataStoreGeneral.TutorialStage == 2 && Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.CUSTOMIZE_MINING, Consts.INVENT.ITEM_NAMES.CUSTOMIZE_ITEMS.MINING_LASER.POWER_UPGRADE_1).ItemInvCount > 0)
+		{
+			Globals.DataStoreGeneral.TutorialStage++;
+			Globals.DataStoreGeneral.PanelInventoryLocked = false;
+			Globals.ShipComputer.SetLocks();
+			Globals.ShipComputer.TheWheelController.transform.GetChild((int)Framework.SHIP_PANELS.CUSTOMIZE).GetComponent<WheelButton>().ClearEffect();
+			Globals.GUIController.TheUIHighlighter.StopHighlight();
+			StartCoroutine(Globals.ShipComputer.TutorialDialogue(Consts.UI_INFO.GAME_MSGS.AI_FULL_SCREEN.TYPES.TUTORIAL_03, new[] { Consts.UI_INFO.GAME_MSGS.MSG.TUTORIAL_03_AI }));
+		}
 	}
 }

@@ -65,6 +65,14 @@ public class TeleportButton : MonoBehaviour, IPointerClickHandler
         }
         Globals.DataStoreDB.TableUpdateData(Consts.DB_INFO.Tables.GameWorldData, new DataStoreDB.DataFields.GameWorldData { Visited = true }, gameID, worldID);
 
+		// The tutorial's first two trips down move it on (stage 0 to 1, 1 to 2); at stage 2 the build
+		// segment opens. Its pointer at this button goes.
+		if (Globals.DataStoreGeneral.PanelInventoryLocked && Globals.DataStoreGeneral.TutorialStage < 2)
+		{
+			Globals.DataStoreGeneral.TutorialStage++;
+			Globals.DataStoreGeneral.PanelCustomizationLocked = Globals.DataStoreGeneral.TutorialStage < 2;
+		}
+		Globals.GUIController.TheUIHighlighter.StopHighlight();
 		Globals.ShipComputer.gameObject.SetActive(false);
 		Globals.LevelController.LoadWorld(worldID);
 	}

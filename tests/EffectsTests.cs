@@ -140,7 +140,7 @@ public class EffectsTests : GameTest
     public void MessageFlashAndMapBoxAnimate()
     {
         Start();
-        Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Normal", "click Canvas/GameDifficulty/Start", "wait 0.5",
+        Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Normal", "click Canvas/GameDifficulty/SkipTutorial", "click Canvas/GameDifficulty/Start", "wait 0.5",
             "click Canvas/ShipComputer/ShipTeleporter/TeleportButton", "wait 1");
         Globals.DataStorePirateMessages.IssueMsg(5, false, false);
         Run("frames 1");

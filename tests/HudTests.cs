@@ -7,7 +7,7 @@ public class HudTests : GameTest
     void EnterWorld()
     {
         Start();
-        Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Normal", "click Canvas/GameDifficulty/Start", "wait 0.5",
+        Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Normal", "click Canvas/GameDifficulty/SkipTutorial", "click Canvas/GameDifficulty/Start", "wait 0.5",
             "click Canvas/ShipComputer/ShipTeleporter/TeleportButton", "wait 1");
         Assert.Equal(2, Globals.DataStoreGeneral.CurrWorldID);
     }

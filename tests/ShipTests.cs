@@ -53,9 +53,93 @@ public class ShipTests : GameTest
     public void ALockedSegmentShowsItsHint()
     {
         NewGame(false);
+        Run("key Return");
         Assert.Contains("Canvas/InfoBox/Text: \"Let's teleport to Metis first.\"", Run("key B", "wait 1"));
         Run("key Return");
         Assert.Contains("Canvas/InfoBox/Text: \"Let's teleport down to the planet first.\"", Run("key C", "wait 1"));
         Assert.True(Shown((int)Framework.SHIP_PANELS.TELEPORTER));
+    }
+
+    const string Rows = "Canvas/MainMenuGameSelect/GameSelectList/GameButtonPrefab(Clone)";
+
+    // Loads the save in the given row of the game list
+    string Load(int row)
+    {
+        return Run("click Canvas/MainMenu/LoadGame", $"click {Rows}[{row}]", "click Canvas/MainMenuGameSelect/LoadButton", "wait 1");
+    }
+
+    // Closes the dialogue, teleports down to Metis, saves and exits, and loads the game again
+    string TripDown()
+    {
+        Run("key Return", "click Canvas/ShipComputer/ShipTeleporter/TeleportButton", "wait 1", "key Escape", "click Canvas/EscMenu/SaveExit", "frames 2");
+        return Load(0);
+    }
+
+    static bool Locked(int panel)
+    {
+        return Globals.ShipComputer.TheWheelController.transform.GetChild(panel).GetComponent<WheelButton>().IsLocked();
+    }
+
+    [Fact]
+    public void TheTutorialRunsFromANewGameToTheStatistics()
+    {
+        Start();
+        Globals.GUIController.DevConsoleEnabled = true;
+        Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Start");
+        Assert.Contains("Let's teleport there by pressing the <b>\"Teleport to Metis\"</b> button.", Run("wait 1"));
+        Transform highlighter = Globals.GUIController.TheUIHighlighter.transform;
+        Assert.Equal(Globals.ShipTeleporter.TeleportButton.transform, highlighter.parent);
+        Assert.True(highlighter.gameObject.activeInHierarchy);
+
+        // Back from Metis: stage 1, head to the teleporter again
+        Assert.Contains("Send your Aliens back to the planet", TripDown());
+        Assert.Equal(Globals.ShipTeleporter.TeleportButton.transform, highlighter.parent);
+        Assert.Contains("\"Not yet, let's head to the teleporter for now.\"", Run("key Return", "key B", "wait 1"));
+
+        // Back again: stage 2, the build segment opens and its Build button is pointed at
+        Assert.Contains("so let's build it.", TripDown());
+        Assert.Equal(Globals.ShipCustomize.TheBuildButton.transform, highlighter.parent);
+        Assert.False(Locked((int)Framework.SHIP_PANELS.CUSTOMIZE));
+        Assert.Contains("\"Press the <b>'Build'</b> button on the right to build the Mining Upgrade.\"", Run("key Return", "key M", "wait 1"));
+        Run("key Return", "key C", "wait 1");
+        Assert.True(Shown((int)Framework.SHIP_PANELS.CUSTOMIZE));
+
+        // The Mining Upgrade built: stage 3, every segment open, the log listed on the network panel
+        Assert.Contains("go to the <b>Teleporter</b> screen.", Run("key BackQuote", "type build item 25,0", "key Return", "click Canvas/DevConsole/Close", "wait 0.5"));
+        Assert.False(Locked((int)Framework.SHIP_PANELS.INVENTORY));
+        Assert.False(highlighter.gameObject.activeInHierarchy);
+        string network = Run("key Return", "key M", "wait 1");
+        Assert.DoesNotContain("Exception", network);
+        Assert.Contains("I'll <b>log</b> everything myself", network);
+        NetworkTab messages = Globals.ShipNetwork.TabScrollViews[0];
+        Assert.Equal(Globals.DataStorePirateMessages.Messages.Count, messages.NetworkItemCount);
+        Assert.Equal(messages.NetworkItemCount - 1, messages.SelectedItem);
+        Assert.Contains("ShipNetwork/Messages/Content/Msg_" + messages.SelectedItem + ": \"Great, that should make mining easier.", Run("show Canvas/ShipComputer/ShipNetwork"));
+
+        // Stage 3 to 4 at the teleporter, 4 to 5 on closing the statistics
+        Assert.Contains("logged in the <b>Stat screen</b>", Run("key Return", "key T", "wait 1"));
+        Assert.Contains("stay vigilant of that huge <b>Something</b>", Run("key Return", "key X", "wait 0.5", "key Escape"));
+        Assert.Equal(5, Globals.DataStoreGeneral.TutorialStage);
+    }
+
+    [Fact]
+    public void EachSaveKeepsItsOwnSegmentLocks()
+    {
+        // Game 1 skips the tutorial; game 2, the next New Game, clears the setting and has it
+        NewGame(true);
+        Start();
+        Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/SkipTutorial", "click Canvas/GameDifficulty/Start", "wait 1");
+        Start();
+        Load(0);
+        Assert.False(Locked((int)Framework.SHIP_PANELS.INVENTORY));
+        Assert.False(Locked((int)Framework.SHIP_PANELS.CUSTOMIZE));
+
+        // Game 3 skips it again; game 2 keeps its locks
+        Start();
+        Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/SkipTutorial", "click Canvas/GameDifficulty/Start", "wait 1");
+        Start();
+        Load(1);
+        Assert.True(Locked((int)Framework.SHIP_PANELS.INVENTORY));
+        Assert.Contains("\"Let's teleport to Metis first.\"", Run("key Return", "key B", "wait 1"));
     }
 }

@@ -7,7 +7,7 @@ public class StatisticsTests : GameTest
     {
         Start();
         Globals.GUIController.DevConsoleEnabled = true;
-        Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Start", "wait 0.5");
+        Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Start", "wait 0.5", "key Return");
     }
 
     [Fact]
