@@ -39,7 +39,7 @@ public class AchievementsTests : GameTest
     public void AnUnlockInPlayIsKeptBySaveAndExit()
     {
         Start("");
-        Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Start", "wait 0.5",
+        Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/SkipTutorial", "click Canvas/GameDifficulty/Start", "wait 0.5",
             "key BackQuote", "type build all customize items", "key Return",
             "click Canvas/DevConsole/Close", "wait 0.3", "click Canvas/ShipComputer/ShipTeleporter/TeleportButton", "wait 1",
             "key Escape", "click Canvas/EscMenu/SaveExit", "click Canvas/MainMenu/Quit");

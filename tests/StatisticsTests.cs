@@ -6,7 +6,7 @@ public class StatisticsTests : GameTest
     void StartNewGame()
     {
         Start("");
-        Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Start", "wait 0.5");
+        Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Start", "wait 0.5", "key Return");
     }
 
     [Fact]
