@@ -54,7 +54,7 @@ public class DevConsole : MonoBehaviour
 
     void Update()
     {
-        if (Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Escape) || Globals.GUIController.InputNavUI_GetControllerCancelUpDown())
+        if (Input.GetKeyDown(KeyCode.Escape) || Globals.GUIController.InputNavUI_GetControllerCancelUpDown())
         {
             CloseWindow();
         }

@@ -107,6 +107,7 @@ public class GUIController : MonoBehaviour
 	private int infoBoxOpenedFrame;
 	private Action controllerPlugin;
 	private readonly bool[] controllerHeldLastFrame = new bool[Consts.CONTROLLERS.BUTTON.LAST_BUTTON + 1];
+	private bool fieldFocusedLastFrame;
 
 	private void Awake()
 	{
@@ -166,6 +167,7 @@ public class GUIController : MonoBehaviour
         {
             controllerHeldLastFrame[i] = ControllerHeld(i);
         }
+		fieldFocusedLastFrame = FieldFocused();
     }
 
 	#region Panels
@@ -405,14 +407,21 @@ public class GUIController : MonoBehaviour
 		return InputNavUI_GetKeyDown(KeyCode.Return) || InputNavUI_GetKeyDown(KeyCode.KeypadEnter) || (withSpace && InputNavUI_GetKeyDown(KeyCode.Space));
 	}
 
-	// While a text field has focus the keys belong to it, not to the windows
+	// While a text field has focus the keys belong to it, not to the windows; so does the Return
+	// or Escape that ended its edit this frame
 	private bool Typing()
+	{
+		return fieldFocusedLastFrame || FieldFocused();
+	}
+
+	private bool FieldFocused()
 	{
 		return EventSystem.current.currentSelectedGameObject != null && EventSystem.current.currentSelectedGameObject.GetComponent<TMP_InputField>() != null && EventSystem.current.currentSelectedGameObject.GetComponent<TMP_InputField>().isFocused;
 	}
 
 	/// <summary>
-	/// A key held down; with withController the controller's matching direction counts too.
+	/// A key or the controller's matching direction held down; with withController the direction
+	/// alone, as callers count the key itself apart.
 	/// </summary>
 	public bool InputNavUI_GetKey(KeyCode key, bool withController = false)
 	{
@@ -420,7 +429,7 @@ public class GUIController : MonoBehaviour
         {
             return false;
         }
-        return Input.GetKey(key) || (withController && ControllerHeld(ControllerDirection(key)));
+        return ControllerHeld(ControllerDirection(key)) || (!withController && Input.GetKey(key));
 	}
 
 	/// <summary>
@@ -561,9 +570,11 @@ public class GUIController : MonoBehaviour
 
 	public void ControllerPluginDelegate(Action setup, bool add)
 	{
+		// A window's setup runs once as it subscribes, then on each plug in or out
 		if (add)
         {
             controllerPlugin += setup;
+            setup();
         }
         else
         {

@@ -131,6 +131,8 @@ public class MainMenu : MonoBehaviour
     {
         DisableMenu();
         Globals.GUIController.DisplayPanel(Consts.GUI_PANELS.GAME_DIFFICULTY);
+        // The key that opened the window must not act on it this frame
+        Input.ResetInputAxes();
     }
 
     public void LoadGame()
@@ -138,6 +140,8 @@ public class MainMenu : MonoBehaviour
         DisableMenu();
         Globals.MainMenuGameSelect.LoadGamesIn();
         Globals.MainMenuGameSelect.OpenWindow();
+        // The key that opened the window must not act on it this frame
+        Input.ResetInputAxes();
     }
 
     /// <summary>

@@ -637,9 +637,8 @@ public class WorldMap : MonoBehaviour
         }
 
         // Moves within a list only happen when exactly one navigation key is held; pressing two
-        // arrows together does nothing. The arrows are counted both directly and through the nav
-        // helper, so a real arrow press probably counts twice and will fail this test, while the
-        // controller d-pad counts once.
+        // arrows together does nothing. The arrows are counted directly and the controller's
+        // directions through the nav helper, so an arrow press and the d-pad each count once.
         int numKeysDown = 0;
         if (Input.anyKey)
         {

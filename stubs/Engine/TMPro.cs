@@ -111,7 +111,7 @@ namespace TMPro
 
         public bool isFocused => EngineHost.FocusedInput == this;
 
-        /// <summary>Focuses this field (ending the edit of any other focused field) and remembers the text for Escape.</summary>
+        /// <summary>Focuses this field (ending the edit of any other focused field), makes it the event system's selection and remembers the text for Escape.</summary>
         public void ActivateInputField()
         {
             if (!isActiveAndEnabled || !IsInteractable() || isFocused)
@@ -122,6 +122,10 @@ namespace TMPro
             EngineHost.FocusedInput = this;
             originalText = textField;
             caretPosition = textField.Length;
+            if (EventSystem.current != null && EventSystem.current.currentSelectedGameObject != gameObject)
+            {
+                EventSystem.current.SetSelectedGameObject(gameObject);
+            }
         }
 
         public void DeactivateInputField() => DeactivateInputField(false);
