@@ -5,8 +5,7 @@ public class WindowKeysTests : GameTest
     [Fact]
     public void KeysActOnTheWindowInFrontOnce()
     {
-        Start();
-        Globals.GUIController.DevConsoleEnabled = true;
+        Start("");
         // The Return that opens New Game only opens it; the window's setup shows the description
         Assert.Contains("Canvas/GameDifficulty/DiffText: \"More enemies", Run("key Return"));
 
@@ -25,5 +24,10 @@ public class WindowKeysTests : GameTest
         // The d-pad and an arrow key each move one row in the key list
         Run("key Escape", "wait 0.5", "click Canvas/MainMenu/Settings", "click Canvas/MainMenuSettings/KeyBindings");
         Assert.Contains("for 'Boost'", Run("pad 3", "key DownArrow", "key Return"));
+
+        // With a controller plugged in, the key list is set up for it as it opens
+        Start("--controller");
+        Assert.Contains("\"Controller (XBOX)\"", Run("click Canvas/MainMenu/Settings", "click Canvas/MainMenuSettings/KeyBindings"));
+        Assert.False(Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().ControllerDisablePanel2.activeSelf);
     }
 }
