@@ -58,11 +58,12 @@ public class EffectsTests : GameTest
         Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Normal", "click Canvas/GameDifficulty/Start", "wait 0.5");
         TextMeshProUGUI text = Globals.GUI_Hud.TeleportText.GetComponent<TextMeshProUGUI>();
         float size = text.fontSize;
-        // A world's grid is still being read
-        Globals.DataStoreGeneral.LoadingWorld = true;
-        Assert.Contains("TeleportText: \"..\"", Run("wait 0.5"));
+        // Teleporting reads the world's grid over the click's frame and the next
+        Run("click Canvas/ShipComputer/ShipTeleporter/TeleportButton");
+        Assert.True(text.gameObject.activeInHierarchy);
+        Run("frames 1");
+        Assert.True(text.gameObject.activeInHierarchy);
         Assert.True(text.fontSize > size);
-        Globals.DataStoreGeneral.LoadingWorld = false;
         Assert.Contains("(gone) Canvas/GUI_Hud/TeleportText", Run("frames 1"));
         Assert.Equal(size, text.fontSize);
     }
