@@ -55,7 +55,7 @@ public class EffectsTests : GameTest
     public void TheTeleportTextShowsAndPulsesWhileAWorldLoads()
     {
         Start();
-        Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Normal", "click Canvas/GameDifficulty/Start", "wait 0.5");
+        Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/SkipTutorial", "click Canvas/GameDifficulty/Start", "wait 0.5");
         TextMeshProUGUI text = Globals.GUI_Hud.TeleportText.GetComponent<TextMeshProUGUI>();
         float size = text.fontSize;
         // Teleporting reads the world's grid over the click's frame and the next
