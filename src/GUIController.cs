@@ -102,6 +102,9 @@ public class GUIController : MonoBehaviour
 		{ Consts.CONTROLLERS.BUTTON.STICK_RU, new[] { Consts.CONTROLLERS.UNITY_INPUT_NAMES.AXIS_TYPES.STICK_RV, 1 } }
 	};
 
+	// The arrow keys in Consts.CONTROLLERS.BUTTONS_UI.DIRECTION order
+	private static readonly KeyCode[] ARROW_KEYS = { KeyCode.UpArrow, KeyCode.DownArrow, KeyCode.LeftArrow, KeyCode.RightArrow };
+
 	private readonly List<GameObject> modals = new List<GameObject>();
 	private Action[] infoBoxActions;
 	private int infoBoxSelected;
@@ -441,15 +444,22 @@ public class GUIController : MonoBehaviour
 	}
 
 	/// <summary>
-	/// A key pressed this frame; any flag set lets the controller's matching direction count too.
+	/// A key pressed this frame; with withController the controller's matching button counts too
+	/// (the D-pad's direction, RB for Tab), with withStick the left stick's direction, with
+	/// withBumpers LB and RB for Left and Right, with withAll each of them.
 	/// </summary>
-	public bool InputNavUI_GetKeyDown(KeyCode key, bool a = false, bool b = false, bool c = false, bool d = false)
+	public bool InputNavUI_GetKeyDown(KeyCode key, bool withController = false, bool withStick = false, bool withBumpers = false, bool withAll = false)
 	{
 		if (Typing())
-        {
-            return false;
-        }
-        return Input.GetKeyDown(key) || ((a || b || c || d) && InputNavUI_GetControllerDown(ControllerDirection(key)));
+		{
+			return false;
+		}
+		int dir = Array.IndexOf(ARROW_KEYS, key);
+		int bumper = key == KeyCode.LeftArrow ? Consts.CONTROLLERS.BUTTON.LB : key == KeyCode.RightArrow ? Consts.CONTROLLERS.BUTTON.RB : -1;
+		return Input.GetKeyDown(key)
+			|| ((withController || withAll) && InputNavUI_GetControllerDown(ControllerDirection(key)))
+			|| ((withStick || withAll) && dir != -1 && InputNavUI_GetController(Consts.CONTROLLERS.BUTTONS_UI.STICK, dir))
+			|| ((withBumpers || withAll) && InputNavUI_GetControllerDown(bumper));
 	}
 
 	private int ControllerDirection(KeyCode key)
@@ -568,6 +578,10 @@ public class GUIController : MonoBehaviour
 	public bool InputCheckDown(int inputAction)
 	{
 		KeyBinding bind = SettingsKeyBindings[inputAction];
+		if (Typing())
+		{
+			return false;
+		}
 		if (StandardKeyFlags[inputAction] ? Input.GetKeyDown(bind.KeyCode) : bind.MouseButton >= 0 && Input.GetMouseButtonDown(bind.MouseButton))
         {
             return true;
@@ -641,22 +655,40 @@ public class GUIController : MonoBehaviour
 
 	#region Lists
 	/// <summary>
-	/// Scrolls the list that holds item so that the item is in view: nothing is laid out, so the
-	/// item's place in the list gives the scroll position.
+	/// Scrolls the list that holds item so that the item is among its rowsVisible rows in view:
+	/// moving down (dir 1) a row below them comes in as the last, moving up (dir 0) a row above as
+	/// the first. Nothing is laid out, so the item's place in the list is its row (spacing and
+	/// paddingTop move every row alike).
 	/// </summary>
-	public void GridScrollIntoView(int dir, RectTransform item, RectTransform container, float a, int b, int c)
-	{
-		GridScrollIntoView2(dir, item, container, false, false);
-	}
-
-	public void GridScrollIntoView2(int dir, RectTransform item, RectTransform container, bool a, bool b)
+	public void GridScrollIntoView(int dir, RectTransform item, RectTransform container, float spacing, int paddingTop, int rowsVisible)
 	{
 		ScrollRect scroll = container.GetComponentInParent<ScrollRect>();
-		if (scroll == null || container.childCount < 2)
-        {
-            return;
-        }
-        scroll.verticalNormalizedPosition = 1f - item.GetSiblingIndex() / (float)(container.childCount - 1);
+		int hiddenRows = container.childCount - rowsVisible;
+		if (scroll == null || hiddenRows <= 0)
+		{
+			return;
+		}
+		int top = Mathf.RoundToInt((1f - scroll.verticalNormalizedPosition) * hiddenRows);
+		int row = item.GetSiblingIndex();
+		if (dir == 1 && row >= top + rowsVisible)
+		{
+			top = row - rowsVisible + 1;
+		}
+		else if (dir == 0 && row < top)
+		{
+			top = row;
+		}
+		scroll.verticalNormalizedPosition = 1f - Mathf.Clamp(top, 0, hiddenRows) / (float)hiddenRows;
+	}
+
+	/// <summary>
+	/// The same for a list whose rows in view the layout would tell: with none laid out, one row
+	/// is taken to be in view. newestLast (the HUD's messages) and animate (a smooth scroll) change
+	/// nothing without a layout.
+	/// </summary>
+	public void GridScrollIntoView2(int dir, RectTransform item, RectTransform container, bool newestLast, bool animate)
+	{
+		GridScrollIntoView(dir, item, container, 0f, 0, 1);
 	}
 	#endregion
 
