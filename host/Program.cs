@@ -160,6 +160,12 @@ public class Host
         {
             return;
         }
+        // Only what is on screen can be clicked
+        if (!go.activeInHierarchy)
+        {
+            Output.WriteLine("not shown: " + path);
+            return;
+        }
         EngineHost.PointerEnter(go);
         EngineHost.PointerDown(go);
         EngineHost.PointerUp(go);
