@@ -40,10 +40,10 @@ public class DevConsoleButton : MonoBehaviour, IPointerEnterHandler, IPointerExi
 			Outline.sprite = Globals.GUIController.Outline2px;
 			Text.color = Globals.GUIController.OrangeMediumColor;
 			if (ButtonType != DevConsole.selectedButton)
-            {
-                GradientImage.material = Globals.GUIController.MatGradientUI;
-            }
-        }
+			{
+				GradientImage.material = Globals.GUIController.MatGradientUI;
+			}
+		}
 	}
 
 	public void OnPointerClick(PointerEventData eventData)

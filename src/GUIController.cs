@@ -120,10 +120,10 @@ public class GUIController : MonoBehaviour
 		// Which picture of each pool is lent out
 		int poolSize = 0;
 		foreach (ControllerButtonSet set in ControllerButtons)
-        {
-            poolSize = Math.Max(poolSize, set.TheButton.Length);
-        }
-        ControllerButtonsUsed = new bool[ControllerButtons.Length, poolSize];
+		{
+			poolSize = Math.Max(poolSize, set.TheButton.Length);
+		}
+		ControllerButtonsUsed = new bool[ControllerButtons.Length, poolSize];
 		DevConsoleEnabled = Array.IndexOf(Startup.CommandLineArgs, Consts.COMMAND_LINE_ARG_DEV_CONSOLE) != -1;
 		_ControllerTester.gameObject.SetActive(Array.IndexOf(Startup.CommandLineArgs, Consts.COMMAND_LINE_ARG_CONTROLLER_TESTER) != -1);
 	}
@@ -136,25 +136,25 @@ public class GUIController : MonoBehaviour
 		{
 			Globals.DataStoreGeneral.ControllerPluggedIn = pluggedIn;
 			if (pluggedIn)
-            {
-                Globals.DataStoreGeneral.ControllerType = Array.Exists(Input.GetJoystickNames(), n => n.Contains("Wireless Controller")) ? Consts.CONTROLLERS.TYPES.PS : Consts.CONTROLLERS.TYPES.XBOX;
-            }
-            controllerPlugin?.Invoke();
+			{
+				Globals.DataStoreGeneral.ControllerType = Array.Exists(Input.GetJoystickNames(), n => n.Contains("Wireless Controller")) ? Consts.CONTROLLERS.TYPES.PS : Consts.CONTROLLERS.TYPES.XBOX;
+			}
+			controllerPlugin?.Invoke();
 		}
 
 		// The key that opened the info box does not answer it too
 		if (_InfoBox.activeSelf && modals.Count > 0 && modals[modals.Count - 1] == _InfoBox && Time.frameCount != infoBoxOpenedFrame)
-        {
-            InfoBoxInput();
-        }
+		{
+			InfoBoxInput();
+		}
 
-        // The developer console opens on the back-quote key, once the game was started with its switch
-        if (DevConsoleEnabled && !Typing() && Input.GetKeyDown(KeyCode.BackQuote) && !IsPanelOpen(Consts.GUI_PANELS.DEV_CONSOLE))
-        {
-            DisplayPanel(Consts.GUI_PANELS.DEV_CONSOLE);
-        }
-        // The statistics key opens the statistics on the ship or in a loaded world (pausing it) when no window is open
-        else if (!IsModalOpen() && Globals.DataStoreGeneral.CurrGameID != -1 && !Globals.DataStoreGeneral.LoadingWorld && (Globals.DataStoreGeneral.CurrWorldID != -1 || Globals.ShipComputer.gameObject.activeInHierarchy) && InputCheckDown(Consts.KEY_BINDINGS.KEY_STAT_WINDOW))
+		// The developer console opens on the back-quote key, once the game was started with its switch
+		if (DevConsoleEnabled && !Typing() && Input.GetKeyDown(KeyCode.BackQuote) && !IsPanelOpen(Consts.GUI_PANELS.DEV_CONSOLE))
+		{
+			DisplayPanel(Consts.GUI_PANELS.DEV_CONSOLE);
+		}
+		// The statistics key opens the statistics on the ship or in a loaded world (pausing it) when no window is open
+		else if (!IsModalOpen() && Globals.DataStoreGeneral.CurrGameID != -1 && !Globals.DataStoreGeneral.LoadingWorld && (Globals.DataStoreGeneral.CurrWorldID != -1 || Globals.ShipComputer.gameObject.activeInHierarchy) && InputCheckDown(Consts.KEY_BINDINGS.KEY_STAT_WINDOW))
 		{
 			if (Globals.DataStoreGeneral.CurrWorldID != -1)
 			{
@@ -170,11 +170,11 @@ public class GUIController : MonoBehaviour
 	private void LateUpdate()
 	{
 		for (int i = 0; i < controllerHeldLastFrame.Length; i++)
-        {
-            controllerHeldLastFrame[i] = ControllerHeld(i);
-        }
+		{
+			controllerHeldLastFrame[i] = ControllerHeld(i);
+		}
 		fieldFocusedLastFrame = FieldFocused();
-    }
+	}
 
 	#region Panels
 	public void DisplayPanel(string panel)
@@ -237,14 +237,14 @@ public class GUIController : MonoBehaviour
 	public void DisplayPanelArgs(string panel, int arg1, int arg2 = 0)
 	{
 		if (panel == Consts.GUI_PANELS.MSG_DIALOGUE)
-        {
-            DisplayDialogue(arg1, arg2);
-        }
-        else
-        {
-            DisplayPanel(panel);
-        }
-    }
+		{
+			DisplayDialogue(arg1, arg2);
+		}
+		else
+		{
+			DisplayPanel(panel);
+		}
+	}
 
 	/// <summary>
 	/// The AI's dialogue: the Consts.UI_INFO.GAME_MSGS.AI_FULL_SCREEN.TYPES id names the class that
@@ -258,10 +258,10 @@ public class GUIController : MonoBehaviour
 		string[][] pages = (string[][])dialogues.GetNestedType(type.Name).GetField("TEXT").GetValue(null);
 		string text = string.Join("<br><br>", Array.ConvertAll(pages, page => string.Join("<br>", page)));
 		if (text.Contains("{0}"))
-        {
-            text = string.Format(text, _KeyBindings.GetComponent<KeyBindings>().GetActivityDesc(keyBinding));
-        }
-        DisplayModalInfo(text, new[] { "OK" }, new Action[] { closed });
+		{
+			text = string.Format(text, _KeyBindings.GetComponent<KeyBindings>().GetActivityDesc(keyBinding));
+		}
+		DisplayModalInfo(text, new[] { "OK" }, new Action[] { closed });
 	}
 
 	public bool IsPanelOpen(string panel)
@@ -324,10 +324,10 @@ public class GUIController : MonoBehaviour
 	public void ModalHide()
 	{
 		if (modals.Count > 0)
-        {
-            modals.RemoveAt(modals.Count - 1);
-        }
-    }
+		{
+			modals.RemoveAt(modals.Count - 1);
+		}
+	}
 
 	public bool IsModalOpen()
 	{
@@ -359,10 +359,10 @@ public class GUIController : MonoBehaviour
 		{
 			InfoBoxButtons[i].gameObject.SetActive(i < buttons.Length);
 			if (i < buttons.Length)
-            {
-                InfoBoxButtons[i].SetButton(i, buttons[i]);
-            }
-        }
+			{
+				InfoBoxButtons[i].SetButton(i, buttons[i]);
+			}
+		}
 		_InfoBox.SetActive(true);
 		ModalShow(_InfoBox);
 		infoBoxOpenedFrame = Time.frameCount;
@@ -373,31 +373,31 @@ public class GUIController : MonoBehaviour
 	{
 		infoBoxSelected = idx;
 		for (int i = 0; i < InfoBoxButtons.Length; i++)
-        {
-            InfoBoxButtons[i].Highlight(i == idx);
-        }
-    }
+		{
+			InfoBoxButtons[i].Highlight(i == idx);
+		}
+	}
 
 	private void InfoBoxInput()
 	{
 		int count = infoBoxActions == null ? 1 : Math.Max(1, infoBoxActions.Length);
 		if (InputNavUI_GetKeyDown(KeyCode.RightArrow) || InputNavUI_GetKeyDown(KeyCode.Tab))
-        {
-            SelectInfoBoxButton((infoBoxSelected + 1) % count);
-        }
-        else if (InputNavUI_GetKeyDown(KeyCode.LeftArrow))
-        {
-            SelectInfoBoxButton((infoBoxSelected + count - 1) % count);
-        }
-        else if (KeyBoardMouseClick() || InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.A))
-        {
-            InfoBoxButtonPressed(infoBoxSelected);
-        }
-        else if (infoBoxCancel >= 0 && (InputNavUI_GetKeyDown(KeyCode.Escape) || InputNavUI_GetControllerCancelUpDown()))
-        {
-            InfoBoxButtonPressed(infoBoxCancel);
-        }
-    }
+		{
+			SelectInfoBoxButton((infoBoxSelected + 1) % count);
+		}
+		else if (InputNavUI_GetKeyDown(KeyCode.LeftArrow))
+		{
+			SelectInfoBoxButton((infoBoxSelected + count - 1) % count);
+		}
+		else if (KeyBoardMouseClick() || InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.A))
+		{
+			InfoBoxButtonPressed(infoBoxSelected);
+		}
+		else if (infoBoxCancel >= 0 && (InputNavUI_GetKeyDown(KeyCode.Escape) || InputNavUI_GetControllerCancelUpDown()))
+		{
+			InfoBoxButtonPressed(infoBoxCancel);
+		}
+	}
 
 	public void InfoBoxButtonPressed(int idx)
 	{
@@ -406,10 +406,10 @@ public class GUIController : MonoBehaviour
 		// The key that closed the box must not act again on the window beneath it this frame
 		Input.ResetInputAxes();
 		if (infoBoxActions != null && idx < infoBoxActions.Length && infoBoxActions[idx] != null)
-        {
-            infoBoxActions[idx]();
-        }
-    }
+		{
+			infoBoxActions[idx]();
+		}
+	}
 	#endregion
 
 	#region Input
@@ -437,10 +437,10 @@ public class GUIController : MonoBehaviour
 	public bool InputNavUI_GetKey(KeyCode key, bool withController = false)
 	{
 		if (Typing())
-        {
-            return false;
-        }
-        return ControllerHeld(ControllerDirection(key)) || (!withController && Input.GetKey(key));
+		{
+			return false;
+		}
+		return ControllerHeld(ControllerDirection(key)) || (!withController && Input.GetKey(key));
 	}
 
 	/// <summary>
@@ -488,18 +488,18 @@ public class GUIController : MonoBehaviour
 	private bool ControllerHeld(int button)
 	{
 		if (ControllerButtonKeys.TryGetValue(button, out KeyCode key))
-        {
-            return Input.GetKey(key);
-        }
-        if (ControllerButtonAxes.TryGetValue(button, out int[] axis))
-        {
-            return Input.GetAxis(string.Format(Consts.CONTROLLERS.UNITY_INPUT_NAMES.NAME_XBOX[axis[0]], 1)) * axis[1] > 0.5f;
-        }
-        if (button == Consts.CONTROLLERS.BUTTON.DPAD)
-        {
-            return ControllerHeld(Consts.CONTROLLERS.BUTTON.DPAD_D) || ControllerHeld(Consts.CONTROLLERS.BUTTON.DPAD_L) || ControllerHeld(Consts.CONTROLLERS.BUTTON.DPAD_R) || ControllerHeld(Consts.CONTROLLERS.BUTTON.DPAD_U);
-        }
-        return false;
+		{
+			return Input.GetKey(key);
+		}
+		if (ControllerButtonAxes.TryGetValue(button, out int[] axis))
+		{
+			return Input.GetAxis(string.Format(Consts.CONTROLLERS.UNITY_INPUT_NAMES.NAME_XBOX[axis[0]], 1)) * axis[1] > 0.5f;
+		}
+		if (button == Consts.CONTROLLERS.BUTTON.DPAD)
+		{
+			return ControllerHeld(Consts.CONTROLLERS.BUTTON.DPAD_D) || ControllerHeld(Consts.CONTROLLERS.BUTTON.DPAD_L) || ControllerHeld(Consts.CONTROLLERS.BUTTON.DPAD_R) || ControllerHeld(Consts.CONTROLLERS.BUTTON.DPAD_U);
+		}
+		return false;
 	}
 
 	public bool InputNavUI_GetControllerHeld(int button)
@@ -510,10 +510,10 @@ public class GUIController : MonoBehaviour
 	public bool InputNavUI_GetControllerDown(int button)
 	{
 		if (ControllerButtonKeys.TryGetValue(button, out KeyCode key))
-        {
-            return Input.GetKeyDown(key);
-        }
-        return button >= 0 && button < controllerHeldLastFrame.Length && ControllerHeld(button) && !controllerHeldLastFrame[button];
+		{
+			return Input.GetKeyDown(key);
+		}
+		return button >= 0 && button < controllerHeldLastFrame.Length && ControllerHeld(button) && !controllerHeldLastFrame[button];
 	}
 
 	public bool InputNavUI_GetControllerDown(ControllerKeyCodes button)
@@ -547,14 +547,14 @@ public class GUIController : MonoBehaviour
 		int[] stick = { Consts.CONTROLLERS.BUTTON.STICK_LU, Consts.CONTROLLERS.BUTTON.STICK_LD, Consts.CONTROLLERS.BUTTON.STICK_LL, Consts.CONTROLLERS.BUTTON.STICK_LR };
 		int[] buttons = { Consts.CONTROLLERS.BUTTON.A, Consts.CONTROLLERS.BUTTON.B, Consts.CONTROLLERS.BUTTON.X, Consts.CONTROLLERS.BUTTON.Y, Consts.CONTROLLERS.BUTTON.LB, Consts.CONTROLLERS.BUTTON.RB, -1, -1, Consts.CONTROLLERS.BUTTON.EXTRA, Consts.CONTROLLERS.BUTTON.LT, Consts.CONTROLLERS.BUTTON.RT };
 		if (control == Consts.CONTROLLERS.BUTTONS_UI.DPAD)
-        {
-            return InputNavUI_GetControllerDown(dpad[dir]);
-        }
-        if (control == Consts.CONTROLLERS.BUTTONS_UI.STICK)
-        {
-            return InputNavUI_GetControllerDown(stick[dir]);
-        }
-        return InputNavUI_GetControllerDown(buttons[control]);
+		{
+			return InputNavUI_GetControllerDown(dpad[dir]);
+		}
+		if (control == Consts.CONTROLLERS.BUTTONS_UI.STICK)
+		{
+			return InputNavUI_GetControllerDown(stick[dir]);
+		}
+		return InputNavUI_GetControllerDown(buttons[control]);
 	}
 
 	public bool InputNavUI_GetControllerCancelUpDown()
@@ -566,10 +566,10 @@ public class GUIController : MonoBehaviour
 	public void InputNavUI_CheckBoxToggleChk(GameObject go)
 	{
 		if (go != null && go.GetComponent<Toggle>() != null && (InputNavUI_GetKeyDown(KeyCode.Space) || InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.A)))
-        {
-            go.GetComponent<Toggle>().isOn = !go.GetComponent<Toggle>().isOn;
-        }
-    }
+		{
+			go.GetComponent<Toggle>().isOn = !go.GetComponent<Toggle>().isOn;
+		}
+	}
 
 	/// <summary>
 	/// The key or mouse button, or the controller button with its modifier held (and no modifier
@@ -583,10 +583,10 @@ public class GUIController : MonoBehaviour
 			return false;
 		}
 		if (StandardKeyFlags[inputAction] ? Input.GetKeyDown(bind.KeyCode) : bind.MouseButton >= 0 && Input.GetMouseButtonDown(bind.MouseButton))
-        {
-            return true;
-        }
-        bool modHeld = bind.ControllerButtonMod < 0 ? !ControllerModButtons.Exists(ControllerHeld) : ControllerHeld(bind.ControllerButtonMod);
+		{
+			return true;
+		}
+		bool modHeld = bind.ControllerButtonMod < 0 ? !ControllerModButtons.Exists(ControllerHeld) : ControllerHeld(bind.ControllerButtonMod);
 		return bind.ControllerButton >= 0 && InputNavUI_GetControllerDown(bind.ControllerButton) && modHeld;
 	}
 
@@ -594,15 +594,15 @@ public class GUIController : MonoBehaviour
 	{
 		// A window's setup runs once as it subscribes, then on each plug in or out
 		if (add)
-        {
-            controllerPlugin += setup;
-            setup();
-        }
-        else
-        {
-            controllerPlugin -= setup;
-        }
-    }
+		{
+			controllerPlugin += setup;
+			setup();
+		}
+		else
+		{
+			controllerPlugin -= setup;
+		}
+	}
 
 	// When tabbing, a button that is hidden is passed over
 	public bool ControllerSkipThisObject(KeyBindingsButton b)
@@ -630,22 +630,22 @@ public class GUIController : MonoBehaviour
 	{
 		StandardKeyFlags = new bool[SettingsKeyBindings.Length];
 		for (int i = 0; i < SettingsKeyBindings.Length; i++)
-        {
-            StandardKeyFlags[i] = SettingsKeyBindings[i].KeyCode != KeyCode.None;
-        }
-    }
+		{
+			StandardKeyFlags[i] = SettingsKeyBindings[i].KeyCode != KeyCode.None;
+		}
+	}
 
 	public void FindAllControllerModButtons()
 	{
 		ControllerModButtons.Clear();
 		foreach (KeyBinding bind in SettingsKeyBindings)
-        {
-            if (bind.ControllerButtonMod != -1 && !ControllerModButtons.Contains(bind.ControllerButtonMod))
-            {
-                ControllerModButtons.Add(bind.ControllerButtonMod);
-            }
-        }
-    }
+		{
+			if (bind.ControllerButtonMod != -1 && !ControllerModButtons.Contains(bind.ControllerButtonMod))
+			{
+				ControllerModButtons.Add(bind.ControllerButtonMod);
+			}
+		}
+	}
 
 	public void SetCursorVisible(bool visible)
 	{
@@ -710,10 +710,10 @@ public class GUIController : MonoBehaviour
 		int worldID = Globals.DataStoreGeneral.CurrWorldID != -1 ? Globals.DataStoreGeneral.CurrWorldID : Globals.ShipTeleporter.SelectedPlanetID;
 		int num = Globals.DataStoreStats.NumPuzzles[worldID];
 		if (worldID == Consts.TELEPORTER.PLANETS.AURA)
-        {
-            num = Globals.DataStoreGeneral.IsTerratorLevel ? num - 10 : Mathf.Min(num, 10);
-        }
-        return num;
+		{
+			num = Globals.DataStoreGeneral.IsTerratorLevel ? num - 10 : Mathf.Min(num, 10);
+		}
+		return num;
 	}
 
 	public string GetGameDifficultyText(int difficulty, bool modified)

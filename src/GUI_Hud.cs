@@ -39,10 +39,10 @@ public class GUI_Hud : MonoBehaviour
 		{
 			shown = inWorld;
 			foreach (GameObject part in new[] { Globals.GUI_Messages.gameObject, Globals.GUI_Backpack.gameObject, MiniMap.gameObject, TheZoomLevel.gameObject })
-            {
-                part.SetActive(inWorld);
-            }
-            FocusRectHUD.SetActive(false);
+			{
+				part.SetActive(inWorld);
+			}
+			FocusRectHUD.SetActive(false);
 		}
 		// The teleport text shows and pulses while a world loads
 		if (Globals.DataStoreGeneral.LoadingWorld != loading)
@@ -61,10 +61,10 @@ public class GUI_Hud : MonoBehaviour
 		// Esc with no window open pauses the world with the escape menu; the Esc that closed a
 		// window this frame does not
 		if (inWorld && !Globals.GUIController.IsModalOpen() && !modalLastFrame && Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Escape))
-        {
-            Globals.GUIController.DisplayIngameGUI(Consts.GUI_PANELS.ESC_MENU);
-        }
-    }
+		{
+			Globals.GUIController.DisplayIngameGUI(Consts.GUI_PANELS.ESC_MENU);
+		}
+	}
 
 	private void LateUpdate()
 	{
@@ -95,10 +95,10 @@ public class GUI_Hud : MonoBehaviour
 		// The selected message is orange only while the message list has the focus
 		GUI_Messages messages = Globals.GUI_Messages;
 		if (messages.CurrItem != -1)
-        {
-            messages.MessageContainer.transform.GetChild(messages.CurrItem).GetComponent<HUDMsgItem>().HighLight(group == 2);
-        }
-    }
+		{
+			messages.MessageContainer.transform.GetChild(messages.CurrItem).GetComponent<HUDMsgItem>().HighLight(group == 2);
+		}
+	}
 
 	public void PauseForMiniMap()
 	{

@@ -41,28 +41,28 @@ public class MiniMap : MonoBehaviour
 	private void Flash(GameObject[] boxes, int idx, int x, int y, bool on)
 	{
 		if (idx >= boxes.Length)
-        {
-            return;
-        }
-        boxes[idx].GetComponent<RectTransform>().anchoredPosition = Globals.GUIController._WorldMap.CalcMapPos(x, y);
+		{
+			return;
+		}
+		boxes[idx].GetComponent<RectTransform>().anchoredPosition = Globals.GUIController._WorldMap.CalcMapPos(x, y);
 		boxes[idx].SetActive(on);
 	}
 
 	public void RemoveAllFlashingChests()
 	{
 		foreach (GameObject box in FlashingChests)
-        {
-            box.SetActive(false);
-        }
-    }
+		{
+			box.SetActive(false);
+		}
+	}
 
 	public void RemoveAllFlashingGraves()
 	{
 		foreach (GameObject box in FlashingGraves)
-        {
-            box.SetActive(false);
-        }
-    }
+		{
+			box.SetActive(false);
+		}
+	}
 
 	/// <summary>
 	/// Gives the portal icons the look of world worldID, shown or hidden.

@@ -31,9 +31,9 @@ public class ShipComputer : MonoBehaviour
 	private void OnEnable()
 	{
 		if (Globals.DataStoreGeneral.CurrGameID == -1)
-        {
-            return;
-        }
+		{
+			return;
+		}
 		SetLocks();
 		StartCoroutine(ShowTutorial());
 	}
@@ -50,14 +50,14 @@ public class ShipComputer : MonoBehaviour
 			WheelButton segment = TheWheelController.transform.GetChild(i).GetComponent<WheelButton>();
 			bool locked = i == (int)Framework.SHIP_PANELS.CUSTOMIZE ? Globals.DataStoreGeneral.PanelCustomizationLocked : Globals.DataStoreGeneral.PanelInventoryLocked;
 			if (locked && i != (int)Framework.SHIP_PANELS.TELEPORTER)
-            {
-                segment.LockWheelButton();
-            }
-            else
-            {
-                segment.UnLockWheelButton();
-            }
-        }
+			{
+				segment.LockWheelButton();
+			}
+			else
+			{
+				segment.UnLockWheelButton();
+			}
+		}
 	}
 
 	/// <summary>
@@ -108,8 +108,8 @@ public class ShipComputer : MonoBehaviour
 	private void Start()
 	{
 		if (Globals.DataStoreGeneral.CurrGameID == -1)
-        {
-            gameObject.SetActive(false);
-        }
-    }
+		{
+			gameObject.SetActive(false);
+		}
+	}
 }

@@ -57,40 +57,40 @@ public class ShipCustomize : MonoBehaviour
 	public void AchievementsChkBuiltItems()
 	{
 		if (AllBuilt(Consts.INVENT.ITEM_TYPES.CUSTOMIZE_GUN, Consts.INVENT.ITEM_TYPES.CUSTOMIZE_GUN))
-        {
-            Globals.Achievements.AchievementUnlock(Consts.ACHIEVEMENTS.TYPE.BUILD_ALL_WEAPONS);
-        }
-        if (AllBuilt(Consts.INVENT.ITEM_TYPES.CUSTOMIZE_GUN, Consts.INVENT.ITEM_TYPES.CUSTOMIZE_SUIT))
-        {
-            Globals.Achievements.AchievementUnlock(Consts.ACHIEVEMENTS.TYPE.BUILD_EVERYTHING);
-        }
-    }
+		{
+			Globals.Achievements.AchievementUnlock(Consts.ACHIEVEMENTS.TYPE.BUILD_ALL_WEAPONS);
+		}
+		if (AllBuilt(Consts.INVENT.ITEM_TYPES.CUSTOMIZE_GUN, Consts.INVENT.ITEM_TYPES.CUSTOMIZE_SUIT))
+		{
+			Globals.Achievements.AchievementUnlock(Consts.ACHIEVEMENTS.TYPE.BUILD_EVERYTHING);
+		}
+	}
 
 	private bool AllBuilt(int fromType, int toType)
 	{
 		for (int t = fromType; t <= toType; t++)
-        {
-            for (int i = 0; i < Globals.DataStoreInventory.GetItemsCount(t); i++)
-            {
-                if (Globals.DataStoreInventory.GetItem(t, i).ItemInvCount == 0)
-                {
-                    return false;
-                }
-            }
-        }
-        return true;
+		{
+			for (int i = 0; i < Globals.DataStoreInventory.GetItemsCount(t); i++)
+			{
+				if (Globals.DataStoreInventory.GetItem(t, i).ItemInvCount == 0)
+				{
+					return false;
+				}
+			}
+		}
+		return true;
 	}
 
 	public void DEVCONSOLE_BuildAll()
 	{
 		for (int t = Consts.INVENT.ITEM_TYPES.CUSTOMIZE_GUN; t <= Consts.INVENT.ITEM_TYPES.CUSTOMIZE_SUIT; t++)
-        {
-            for (int i = 0; i < Globals.DataStoreInventory.GetItemsCount(t); i++)
-            {
-                Globals.DataStoreInventory.GetItem(t, i).ItemInvCount = 1;
-            }
-        }
-        UpdatePanelAlphas();
+		{
+			for (int i = 0; i < Globals.DataStoreInventory.GetItemsCount(t); i++)
+			{
+				Globals.DataStoreInventory.GetItem(t, i).ItemInvCount = 1;
+			}
+		}
+		UpdatePanelAlphas();
 		AchievementsChkBuiltItems();
 		TutorialChkBuilt();
 	}

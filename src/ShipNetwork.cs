@@ -19,8 +19,8 @@ public class ShipNetwork : MonoBehaviour
 	public void AchievementsCompleteGameChk()
 	{
 		if (Globals.DataStoreInventory.IsGameComplete())
-        {
-            Globals.Achievements.AchievementUnlock(Consts.ACHIEVEMENTS.TYPE.COMPLETE_GAME);
-        }
-    }
+		{
+			Globals.Achievements.AchievementUnlock(Consts.ACHIEVEMENTS.TYPE.COMPLETE_GAME);
+		}
+	}
 }

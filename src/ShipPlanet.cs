@@ -12,8 +12,8 @@ public class ShipPlanet : MonoBehaviour, IPointerClickHandler
 	public void OnPointerClick(PointerEventData eventData)
 	{
 		if (eventData.button == PointerEventData.InputButton.Left)
-        {
-            Globals.ShipTeleporter.SelectPlanet(transform.GetSiblingIndex());
-        }
-    }
+		{
+			Globals.ShipTeleporter.SelectPlanet(transform.GetSiblingIndex());
+		}
+	}
 }

@@ -28,22 +28,22 @@ public class ShipTeleporter : MonoBehaviour
 	private void OnEnable()
 	{
 		if (Globals.DataStoreGeneral.CurrGameID == -1)
-        {
-            return;
-        }
-        int planetID = Consts.TELEPORTER.DEFAULT_PLANET;
+		{
+			return;
+		}
+		int planetID = Consts.TELEPORTER.DEFAULT_PLANET;
 		foreach (DataStoreDB.DataFields.GameData row in Globals.DataStoreDB.ReadDataFile(Consts.DB_INFO.Tables.GameData, null, Globals.DataStoreGeneral.CurrGameID, -1))
-        {
-            planetID = row.ShipSelectedPlanet ?? planetID;
-        }
-        for (int i = 0; i < PlanetContainer.transform.childCount; i++)
-        {
-            if (PlanetContainer.transform.GetChild(i).GetComponent<ShipPlanet>().PlanetID == planetID)
-            {
-                SelectPlanet(i);
-            }
-        }
-    }
+		{
+			planetID = row.ShipSelectedPlanet ?? planetID;
+		}
+		for (int i = 0; i < PlanetContainer.transform.childCount; i++)
+		{
+			if (PlanetContainer.transform.GetChild(i).GetComponent<ShipPlanet>().PlanetID == planetID)
+			{
+				SelectPlanet(i);
+			}
+		}
+	}
 
 	public void SelectPlanet(int idx)
 	{

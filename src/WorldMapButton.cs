@@ -21,21 +21,21 @@ public class WorldMapButton : MonoBehaviour, IPointerEnterHandler, IPointerClick
 	public void OnPointerClick(PointerEventData eventData)
 	{
 		if (eventData.button == PointerEventData.InputButton.Left)
-        {
-            ClickButton();
-        }
-    }
+		{
+			ClickButton();
+		}
+	}
 
 	public void ClickButton()
 	{
 		for (int i = 0; i < TheMain.TabOrder.Length; i++)
-        {
-            if (TheMain.IsTabObject(gameObject, i))
-            {
-                TheMain.ChangeTabGroup(i);
-            }
-        }
-        TheMain.ButtonAction();
+		{
+			if (TheMain.IsTabObject(gameObject, i))
+			{
+				TheMain.ChangeTabGroup(i);
+			}
+		}
+		TheMain.ButtonAction();
 	}
 
 	public void Highlight(bool on)

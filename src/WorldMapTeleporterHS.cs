@@ -11,8 +11,8 @@ public class WorldMapTeleporterHS : MonoBehaviour, IPointerClickHandler
 	public void OnPointerClick(PointerEventData eventData)
 	{
 		if (eventData.button == PointerEventData.InputButton.Left)
-        {
-            Globals.GUIController._WorldMap.SelectTeleporter(TeleporterID);
-        }
-    }
+		{
+			Globals.GUIController._WorldMap.SelectTeleporter(TeleporterID);
+		}
+	}
 }

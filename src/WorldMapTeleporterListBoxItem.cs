@@ -14,10 +14,10 @@ public class WorldMapTeleporterListBoxItem : MonoBehaviour, IPointerClickHandler
 	public void OnPointerClick(PointerEventData eventData)
 	{
 		if (eventData.button != PointerEventData.InputButton.Left)
-        {
-            return;
-        }
-        Globals.GUIController._WorldMap.SelectTeleporter(TeleporterID);
+		{
+			return;
+		}
+		Globals.GUIController._WorldMap.SelectTeleporter(TeleporterID);
 		if (eventData.clickCount == 2)
 		{
 			Globals.GUIController._WorldMap.ChangeTabGroup(WorldMap.TAB_GROUPS.TELEPORT);
