@@ -101,6 +101,23 @@ public class DataStorePirateMessages : MonoBehaviour
 	}
 
 	/// <summary>
+	/// Gives a message list one row, a copy of rowPrefab named Msg_n, per logged message.
+	/// </summary>
+	public void MakeRows(Transform container, GameObject rowPrefab)
+	{
+		while (container.childCount > Messages.Count)
+		{
+			DestroyImmediate(container.GetChild(container.childCount - 1).gameObject);
+		}
+		while (container.childCount < Messages.Count)
+		{
+			GameObject go = Instantiate(rowPrefab, container);
+			go.name = "Msg_" + (container.childCount - 1);
+			go.SetActive(true);
+		}
+	}
+
+	/// <summary>
 	/// The text of message msgID (a format string where the message takes arguments).
 	/// </summary>
 	public string GetMsgText(int msgID)

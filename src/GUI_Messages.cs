@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>
@@ -32,12 +33,7 @@ public class GUI_Messages : MonoBehaviour
 	private void Update()
 	{
 		List<DataStoreDB.DataFields.GamePirateMessageData> messages = Globals.DataStorePirateMessages.Messages;
-		bool same = messages.Count == shown.Count;
-		for (int i = 0; same && i < messages.Count; i++)
-		{
-			same = messages[i] == shown[i];
-		}
-		if (same)
+		if (shown.SequenceEqual(messages))
 		{
 			return;
 		}
@@ -65,16 +61,7 @@ public class GUI_Messages : MonoBehaviour
 			SelectedItemOverlay.SetActive(false);
 			CurrItem = -1;
 		}
-		while (container.childCount > shown.Count)
-		{
-			DestroyImmediate(container.GetChild(container.childCount - 1).gameObject);
-		}
-		while (container.childCount < shown.Count)
-		{
-			GameObject go = Instantiate(MsgItemPrefab, container);
-			go.name = "Msg_" + (container.childCount - 1);
-			go.SetActive(true);
-		}
+		Globals.DataStorePirateMessages.MakeRows(container, MsgItemPrefab);
 		for (int i = 0; i < shown.Count; i++)
 		{
 			HUDMsgItem item = container.GetChild(i).GetComponent<HUDMsgItem>();

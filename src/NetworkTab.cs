@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using TMPro;
 using UnityEngine;
 
@@ -20,28 +21,13 @@ public class NetworkTab : MonoBehaviour
 	// Rebuilds the rows when the log has changed
 	private void Update()
 	{
-		List<DataStoreDB.DataFields.GamePirateMessageData> messages = Globals.DataStorePirateMessages.Messages;
-		bool same = messages.Count == shown.Count;
-		for (int i = 0; same && i < messages.Count; i++)
-		{
-			same = messages[i] == shown[i];
-		}
-		if (same)
+		if (shown.SequenceEqual(Globals.DataStorePirateMessages.Messages))
 		{
 			return;
 		}
 		shown.Clear();
-		shown.AddRange(messages);
-		while (TheContent.childCount > shown.Count)
-		{
-			DestroyImmediate(TheContent.GetChild(TheContent.childCount - 1).gameObject);
-		}
-		while (TheContent.childCount < shown.Count)
-		{
-			GameObject go = Instantiate(NetworkItemPrefab, TheContent);
-			go.name = "Msg_" + (TheContent.childCount - 1);
-			go.SetActive(true);
-		}
+		shown.AddRange(Globals.DataStorePirateMessages.Messages);
+		Globals.DataStorePirateMessages.MakeRows(TheContent, NetworkItemPrefab);
 		for (int i = 0; i < shown.Count; i++)
 		{
 			TheContent.GetChild(i).GetComponent<TextMeshProUGUI>().text = Globals.DataStorePirateMessages.GetMsgText(shown[i].MsgID);
