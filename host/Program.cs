@@ -162,7 +162,6 @@ public class Host
         }
         EngineHost.PointerEnter(go);
         EngineHost.PointerDown(go);
-        EngineHost.PointerUp(go);
         EngineHost.PointerClick(go, clickCount);
     }
 

@@ -46,9 +46,9 @@ public class DevConsoleTests : GameTest
         Assert.Contains("Item_0/Text: \"Grittium x3\"", Run("type backpack add 2,1 3", "key Return"));
 
         Run("type spawn enemy 1 0 5,5", "key Return");
-        Assert.Single(Globals.EnemyController.LiveEnemies);
+        Assert.Equal(1, Globals.EnemyController.LiveEnemies);
         Run("type kill enemies", "key Return");
-        Assert.Empty(Globals.EnemyController.LiveEnemies);
+        Assert.Equal(0, Globals.EnemyController.LiveEnemies);
     }
 
     [Fact]

@@ -3,27 +3,25 @@ using System;
 
 namespace UnityEngine
 {
-    public enum RuntimePlatform { WindowsPlayer = 2, OSXPlayer = 1, LinuxPlayer = 13, WindowsEditor = 7, OSXEditor = 0, LinuxEditor = 16 }
+    public enum RuntimePlatform { WindowsPlayer = 2, OSXPlayer = 1, LinuxPlayer = 13, WindowsEditor = 7, OSXEditor = 0 }
 
     public static class Application
     {
         /// <summary>True once the game has called Quit (the host then ends).</summary>
         public static bool QuitRequested { get; set; }
         public static string productName { get; set; } = "Game";
-        public static string version { get; set; } = "1.0";
         public static int targetFrameRate { get; set; } = -1;
-        public static string[] buildTags { get; private set; } = new string[0];
         public static RuntimePlatform platform =>
             OperatingSystem.IsWindows() ? RuntimePlatform.WindowsPlayer : OperatingSystem.IsMacOS() ? RuntimePlatform.OSXPlayer : RuntimePlatform.LinuxPlayer;
 
         public static void Quit() => QuitRequested = true;
         public static void OpenURL(string url) => Console.WriteLine("OpenURL: " + url);
-        public static void SetBuildTags(string[] buildTags) => Application.buildTags = buildTags ?? new string[0];
+        /// <summary>Nothing here reads the tags back.</summary>
+        public static void SetBuildTags(string[] buildTags) { }
     }
 
     public static class Debug
     {
-        public static void Log(object message) => Console.WriteLine(OneLine(message?.ToString() ?? "Null"));
         public static void LogWarning(object message) => Console.WriteLine("Warning: " + OneLine(message?.ToString() ?? "Null"));
         public static void LogError(object message) => Console.WriteLine("Error: " + OneLine(message?.ToString() ?? "Null"));
         /// <summary>The exception's type, message and innermost frame.</summary>

@@ -1,15 +1,13 @@
-// Stand-in for Unity's coroutine machinery: Coroutine, YieldInstruction, WaitForSeconds, WaitForSecondsRealtime, WaitForEndOfFrame, CustomYieldInstruction, and the scheduler that resumes them each frame (plus Invoke).
+// Stand-in for Unity's coroutine machinery: Coroutine, WaitForSeconds, WaitForSecondsRealtime, WaitForEndOfFrame, CustomYieldInstruction, and the scheduler that resumes them each frame (plus Invoke).
 using System;
 using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class YieldInstruction { }
+    public sealed class WaitForEndOfFrame { }
 
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
-
-    public sealed class WaitForSeconds : YieldInstruction
+    public sealed class WaitForSeconds
     {
         internal readonly float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
@@ -49,10 +47,9 @@ namespace UnityEngine
         public override void Reset() { waitUntil = -1; }
     }
 
-    public sealed class Coroutine : YieldInstruction
+    public sealed class Coroutine
     {
         internal readonly MonoBehaviour owner;
-        internal readonly IEnumerator routine;
         readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
         internal bool done;
         int resumeFrame;
@@ -61,7 +58,7 @@ namespace UnityEngine
         Coroutine waitFor;
         List<Coroutine> waiters;
 
-        internal Coroutine(MonoBehaviour owner, IEnumerator routine) { this.owner = owner; this.routine = routine; stack.Push(routine); }
+        internal Coroutine(MonoBehaviour owner, IEnumerator routine) { this.owner = owner; stack.Push(routine); }
 
         internal bool Ready(bool endOfFramePhase) =>
             !done && endOfFrame == endOfFramePhase && Time.frameCount >= resumeFrame
@@ -159,16 +156,6 @@ namespace UnityEngine
                 c.done = true;
             }
         }
-        internal static void Stop(MonoBehaviour owner, IEnumerator routine)
-        {
-            foreach (var c in all)
-            {
-                if (c.owner == owner && c.routine == routine)
-                {
-                    c.done = true;
-                }
-            }
-        }
         internal static void StopAll(MonoBehaviour owner)
         {
             foreach (var c in all)
@@ -207,18 +194,17 @@ namespace UnityEngine
 
         internal static void Add(MonoBehaviour owner, string method, float delay) =>
             calls.Add(new Call { owner = owner, method = method, due = Time.timeD + Math.Max(0f, delay) });
-        internal static void Cancel(MonoBehaviour owner, string method)
+        internal static void Cancel(MonoBehaviour owner)
         {
             foreach (var c in calls)
             {
-                if (c.owner == owner && (method == null || c.method == method))
+                if (c.owner == owner)
                 {
                     c.cancelled = true;
                 }
             }
             calls.RemoveAll(c => c.cancelled);
         }
-        internal static bool Pending(MonoBehaviour owner, string method) => calls.Exists(c => !c.cancelled && c.owner == owner && (method == null || c.method == method));
         internal static void Clear() => calls.Clear();
 
         internal static void Run()
@@ -237,7 +223,7 @@ namespace UnityEngine
                 }
                 var m = Messages.Find(c.owner.GetType(), c.method);
                 if (m == null) { Debug.LogError($"Trying to Invoke method: {c.owner.GetType().Name}.{c.method} couldn't be called."); continue; }
-                Messages.Call(c.owner, m, null);
+                Messages.Call(c.owner, m);
             }
         }
     }

@@ -18,10 +18,7 @@ namespace UnityEngine
         static readonly HashSet<Object> dying = new HashSet<Object>();
 
         /// <summary>The folder Resources.Load reads from.</summary>
-        public static string ResourcesRoot { get; set; } = Path.Combine(AppContext.BaseDirectory, "Resources");
-
-        /// <summary>Exceptions thrown by game code inside messages, coroutines, invokes and event handlers (each is also logged, as Unity does).</summary>
-        public static List<Exception> Errors { get; } = new List<Exception>();
+        public static string ResourcesRoot { get; } = Path.Combine(AppContext.BaseDirectory, "Resources");
 
         /// <summary>The root GameObjects, in creation order (destroyed ones removed).</summary>
         public static IReadOnlyList<GameObject> Roots => roots.ToArray();
@@ -116,18 +113,16 @@ namespace UnityEngine
 
         // ---- input ----
 
-        /// <summary>Presses the key for the next frame (GetKeyDown and GetKey then; GetKeyUp the frame after).</summary>
+        /// <summary>Presses the key for the next frame (GetKeyDown and GetKey then).</summary>
         public static void KeyDown(KeyCode key) => Input.Press(key);
         /// <summary>Keeps the key down until Release (GetKeyDown in the next frame).</summary>
         public static void Hold(KeyCode key) => Input.Hold(key);
-        /// <summary>Lets a held key go (GetKeyUp in the next frame).</summary>
+        /// <summary>Lets a held key go.</summary>
         public static void Release(KeyCode key) => Input.Release(key);
         /// <summary>Sets the joystick axis that this named axis reads, until changed.</summary>
         public static void SetAxis(string axisName, float value) => Input.axes[Input.axisSettings[axisName]] = value;
         /// <summary>Sets what Input.GetJoystickNames answers (an empty name is an unplugged slot).</summary>
         public static void SetJoysticks(params string[] names) => Input.joysticks = names ?? new string[0];
-        /// <summary>Sets Input.mousePosition.</summary>
-        public static void SetMousePosition(Vector3 position) => Input.mousePosition = position;
         /// <summary>Types text into the focused TMP_InputField (nothing when none is focused).</summary>
         public static void Type(string text) { if (FocusedInput != null && FocusedInput)
             {
@@ -141,8 +136,6 @@ namespace UnityEngine
         public static void PointerEnter(GameObject target) => Pointer.Enter(target);
         /// <summary>Presses the left button on the object: the selection clears if it is elsewhere, IPointerDownHandler goes to the nearest handler, and Mouse0 is down for the next frame.</summary>
         public static void PointerDown(GameObject target) { Input.Press(KeyCode.Mouse0); Pointer.Down(target); }
-        /// <summary>Releases the left button on the object (IPointerUpHandler on the nearest handler).</summary>
-        public static void PointerUp(GameObject target) => Pointer.Up(target);
         /// <summary>IPointerClickHandler on the nearest handler, with this click count (2 for a double click).</summary>
         public static void PointerClick(GameObject target, int clickCount = 1) => Pointer.Click(target, clickCount);
 
@@ -160,8 +153,6 @@ namespace UnityEngine
             Time.Reset(); Input.Reset(); Pointer.Reset(); EventSystem.ResetCurrent();
             FocusedInput = null;
             Application.QuitRequested = false;
-            GUIUtility.systemCopyBuffer = "";
-            Errors.Clear();
             SteamAPI.Reset();
             Random.InitState(0);
         }
@@ -181,11 +172,8 @@ namespace UnityEngine
 
         // ---- engine internals ----
 
-        internal static void ReportException(Exception e)
-        {
-            Errors.Add(e);
-            Debug.LogException(e);
-        }
+        /// <summary>An exception thrown by game code inside a message, coroutine, invoke or event handler is logged, as Unity does.</summary>
+        internal static void ReportException(Exception e) => Debug.LogException(e);
 
         internal static void RegisterRoot(GameObject g) => roots.Add(g);
 
@@ -344,7 +332,7 @@ namespace UnityEngine
                 Messages.Send(mb, "OnDestroy");
             }
             Coroutines.StopAll(mb);
-            Invokes.Cancel(mb, null);
+            Invokes.Cancel(mb);
         }
 
         static void Preorder(GameObject g, List<GameObject> into)

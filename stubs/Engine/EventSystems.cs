@@ -8,62 +8,27 @@ namespace UnityEngine.EventSystems
     public interface IPointerEnterHandler : IEventSystemHandler { void OnPointerEnter(PointerEventData eventData); }
     public interface IPointerExitHandler : IEventSystemHandler { void OnPointerExit(PointerEventData eventData); }
     public interface IPointerDownHandler : IEventSystemHandler { void OnPointerDown(PointerEventData eventData); }
-    public interface IPointerUpHandler : IEventSystemHandler { void OnPointerUp(PointerEventData eventData); }
     public interface IPointerClickHandler : IEventSystemHandler { void OnPointerClick(PointerEventData eventData); }
     public interface ISelectHandler : IEventSystemHandler { void OnSelect(BaseEventData eventData); }
     public interface IDeselectHandler : IEventSystemHandler { void OnDeselect(BaseEventData eventData); }
-    public interface ISubmitHandler : IEventSystemHandler { void OnSubmit(BaseEventData eventData); }
 
     public class UIBehaviour : MonoBehaviour
     {
         public virtual bool IsActive() => isActiveAndEnabled;
     }
 
-    public class BaseEventData
-    {
-        readonly EventSystem system;
-        public BaseEventData(EventSystem eventSystem) { system = eventSystem; }
-        public bool used { get; private set; }
-        public void Use() => used = true;
-        public void Reset() => used = false;
-        public GameObject selectedObject
-        {
-            get => system != null ? system.currentSelectedGameObject : null;
-            set { if (system != null)
-                {
-                    system.SetSelectedGameObject(value, this);
-                }
-            }
-        }
-    }
+    public class BaseEventData { }
 
     public struct RaycastResult
     {
         public GameObject gameObject { get; set; }
-        public float distance;
-        public int index;
-        public Vector2 screenPosition;
-        public bool isValid => gameObject != null;
-        public void Clear() => this = default;
     }
 
     public class PointerEventData : BaseEventData
     {
-        public enum InputButton { Left = 0, Right = 1, Middle = 2 }
-        public PointerEventData(EventSystem eventSystem) : base(eventSystem) { }
+        public enum InputButton { Left = 0 }
         public InputButton button { get; set; }
         public int clickCount { get; set; }
-        public float clickTime { get; set; }
-        public Vector2 position { get; set; }
-        public Vector2 pressPosition { get; set; }
-        public int pointerId { get; set; } = -1;
-        public GameObject pointerEnter { get; set; }
-        public GameObject pointerPress { get; set; }
-        public GameObject rawPointerPress { get; set; }
-        public RaycastResult pointerCurrentRaycast { get; set; }
-        public RaycastResult pointerPressRaycast { get; set; }
-        public List<GameObject> hovered = new List<GameObject>();
-        public bool eligibleForClick { get; set; }
     }
 
     public class EventSystem : UIBehaviour
@@ -79,8 +44,6 @@ namespace UnityEngine.EventSystems
             set => currentField = value;
         }
         public GameObject currentSelectedGameObject => selected != null ? selected : null;
-        public GameObject firstSelectedGameObject { get; set; }
-        public bool sendNavigationEvents { get; set; } = true;
 
         protected virtual void OnEnable() { if (currentField == null)
             {
@@ -93,7 +56,7 @@ namespace UnityEngine.EventSystems
             }
         }
 
-        public void SetSelectedGameObject(GameObject selected) => SetSelectedGameObject(selected, new BaseEventData(this));
+        public void SetSelectedGameObject(GameObject selected) => SetSelectedGameObject(selected, new BaseEventData());
 
         /// <summary>Sends IDeselectHandler to the old selection and ISelectHandler to the new one.</summary>
         public void SetSelectedGameObject(GameObject selected, BaseEventData pointer)
@@ -123,18 +86,13 @@ namespace UnityEngine.EventSystems
             {
                 return;
             }
-            int i = 0;
             for (var t = target.transform; t != null; t = t.parent)
             {
-                raycastResults.Add(new RaycastResult { gameObject = t.gameObject, index = i++, screenPosition = eventData?.position ?? default });
+                raycastResults.Add(new RaycastResult { gameObject = t.gameObject });
             }
         }
 
-        public bool IsPointerOverGameObject() => Pointer.over != null && Pointer.over.activeInHierarchy;
-        public bool IsPointerOverGameObject(int pointerId) => IsPointerOverGameObject();
-
         internal static void ResetCurrent() => currentField = null;
-        internal void ClearSelection() => selected = null;
     }
 
     /// <summary>ExecuteEvents' dispatch: handlers are the active-and-enabled components of an object implementing the interface.</summary>
@@ -142,25 +100,22 @@ namespace UnityEngine.EventSystems
     {
         static bool Valid(Component c) => c is Behaviour b ? b.isActiveAndEnabled : c.gameObject.activeInHierarchy;
 
-        /// <summary>Calls every handler of type T on the object; true if there was one.</summary>
-        internal static bool Execute<T>(GameObject target, Action<T> call) where T : class, IEventSystemHandler
+        /// <summary>Calls every handler of type T on the object.</summary>
+        internal static void Execute<T>(GameObject target, Action<T> call) where T : class, IEventSystemHandler
         {
             if (target == null || !target.activeInHierarchy)
             {
-                return false;
+                return;
             }
-            bool any = false;
             foreach (var c in target.components.ToArray())
             {
                 if (!(c is T h) || c.destroyed || !Valid(c))
                 {
                     continue;
                 }
-                any = true;
                 try { call(h); }
                 catch (Exception e) { EngineHost.ReportException(e); }
             }
-            return any;
         }
 
         /// <summary>The nearest object (self, then ancestors) that has a handler of type T.</summary>
@@ -179,14 +134,13 @@ namespace UnityEngine.EventSystems
             return null;
         }
 
-        internal static GameObject ExecuteHierarchy<T>(GameObject target, Action<T> call) where T : class, IEventSystemHandler
+        internal static void ExecuteHierarchy<T>(GameObject target, Action<T> call) where T : class, IEventSystemHandler
         {
             var h = GetHandler<T>(target);
             if (h != null)
             {
                 Execute(h, call);
             }
-            return h;
         }
     }
 
@@ -194,9 +148,8 @@ namespace UnityEngine.EventSystems
     static class Pointer
     {
         internal static GameObject over;        // what RaycastAll reports
-        internal static GameObject enterTarget; // eventData.pointerEnter
+        internal static GameObject enterTarget; // the last target entered
         internal static readonly List<GameObject> hovered = new List<GameObject>();
-        internal static GameObject pressed;
 
         /// <summary>As Unity's raycaster: nothing under an enabled CanvasGroup with blocksRaycasts off can be hit.</summary>
         internal static GameObject Hit(GameObject target)
@@ -223,22 +176,7 @@ namespace UnityEngine.EventSystems
             return target;
         }
 
-        static PointerEventData Data(GameObject target, int clicks = 0)
-        {
-            var d = new PointerEventData(EventSystem.current)
-            {
-                button = PointerEventData.InputButton.Left,
-                clickCount = clicks,
-                clickTime = Time.unscaledTime,
-                position = Input.mousePosition,
-                pointerEnter = enterTarget,
-                pointerPress = pressed,
-                rawPointerPress = pressed,
-                pointerCurrentRaycast = new RaycastResult { gameObject = target },
-            };
-            d.hovered.AddRange(hovered);
-            return d;
-        }
+        static PointerEventData Data(int clicks = 0) => new PointerEventData { button = PointerEventData.InputButton.Left, clickCount = clicks };
 
         /// <summary>Exit on the previous chain's objects that are not shared with the new one, then enter on the new chain's others (nearest first).</summary>
         internal static void Enter(GameObject target)
@@ -253,7 +191,7 @@ namespace UnityEngine.EventSystems
             {
                 newChain.Add(t.gameObject);
             }
-            var data = Data(target);
+            var data = Data();
             foreach (var g in hovered.ToArray())
             {
                 if (newChain.Contains(g))
@@ -264,7 +202,6 @@ namespace UnityEngine.EventSystems
                 Dispatch.Execute<IPointerExitHandler>(g, h => h.OnPointerExit(data));
             }
             enterTarget = target;
-            data.pointerEnter = target;
             foreach (var g in newChain)
             {
                 if (hovered.Contains(g))
@@ -279,34 +216,23 @@ namespace UnityEngine.EventSystems
         internal static void Down(GameObject target)
         {
             over = target = Hit(target);
-            var data = Data(target);
-            data.pressPosition = data.position;
-            data.pointerPressRaycast = data.pointerCurrentRaycast;
+            var data = Data();
             // As Unity: pressing outside the selection's own handler object clears the selection.
             var es = EventSystem.current;
             if (es != null && Dispatch.GetHandler<ISelectHandler>(target) != es.currentSelectedGameObject)
             {
                 es.SetSelectedGameObject(null, data);
             }
-            pressed = Dispatch.ExecuteHierarchy<IPointerDownHandler>(target, h => h.OnPointerDown(data)) ?? Dispatch.GetHandler<IPointerClickHandler>(target);
-        }
-
-        internal static void Up(GameObject target)
-        {
-            over = target = Hit(target);
-            var data = Data(target);
-            Dispatch.ExecuteHierarchy<IPointerUpHandler>(target, h => h.OnPointerUp(data));
-            pressed = null;
+            Dispatch.ExecuteHierarchy<IPointerDownHandler>(target, h => h.OnPointerDown(data));
         }
 
         internal static void Click(GameObject target, int clickCount)
         {
             over = target = Hit(target);
-            var data = Data(target, clickCount);
-            data.pointerPress = Dispatch.GetHandler<IPointerClickHandler>(target);
+            var data = Data(clickCount);
             Dispatch.ExecuteHierarchy<IPointerClickHandler>(target, h => h.OnPointerClick(data));
         }
 
-        internal static void Reset() { over = enterTarget = pressed = null; hovered.Clear(); }
+        internal static void Reset() { over = enterTarget = null; hovered.Clear(); }
     }
 }

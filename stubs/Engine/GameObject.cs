@@ -1,4 +1,4 @@
-// Stand-in for Unity's UnityEngine.GameObject: a named node holding components (always a Transform first), active state, tag and layer.
+// Stand-in for Unity's UnityEngine.GameObject: a named node holding components (always a Transform first) and its active state.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -10,10 +10,7 @@ namespace UnityEngine
         [NonSerialized] internal readonly List<Component> components = new List<Component>();
         [NonSerialized] internal Transform transformField;
         [NonSerialized] internal bool activeSelfField = true;
-        [NonSerialized] string tagField = "Untagged";
-        [NonSerialized] public int layer;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, false) { }
 
         /// <summary>Creates the object with these components; a RectTransform among them becomes its transform.</summary>
@@ -40,8 +37,6 @@ namespace UnityEngine
 
         public Transform transform => transformField;
         public GameObject gameObject => this;
-        public string tag { get => tagField; set => tagField = value ?? "Untagged"; }
-        public bool CompareTag(string tag) => tagField == tag;
 
         public bool activeSelf => activeSelfField;
         public bool activeInHierarchy
@@ -88,12 +83,9 @@ namespace UnityEngine
             }
             foreach (RequireComponent rc in componentType.GetCustomAttributes(typeof(RequireComponent), true))
             {
-                foreach (var req in new[] { rc.m_Type0, rc.m_Type1, rc.m_Type2 })
+                if (GetComponent(rc.m_Type0) == null)
                 {
-                    if (req != null && GetComponent(req) == null)
-                    {
-                        AddComponent(req);
-                    }
+                    AddComponent(rc.m_Type0);
                 }
             }
             var c = (Component)Activator.CreateInstance(componentType, true);
@@ -125,7 +117,6 @@ namespace UnityEngine
             return null;
         }
         public T[] GetComponents<T>() => Collect<T>(new List<T>()).ToArray();
-        public Component[] GetComponents(Type type) => components.FindAll(c => !c.destroyed && type.IsInstanceOfType(c)).ToArray();
         List<T> Collect<T>(List<T> into)
         {
             foreach (var c in components)
@@ -138,24 +129,11 @@ namespace UnityEngine
             return into;
         }
 
-        public T GetComponentInChildren<T>() => GetComponentInChildren<T>(false);
         public T GetComponentInChildren<T>(bool includeInactive)
         {
             var all = GetComponentsInChildren<T>(includeInactive);
             return all.Length > 0 ? all[0] : default;
         }
-        public Component GetComponentInChildren(Type type, bool includeInactive = false)
-        {
-            foreach (var c in GetComponentsInChildren<Component>(includeInactive))
-            {
-                if (type.IsInstanceOfType(c))
-                {
-                    return c;
-                }
-            }
-            return null;
-        }
-        public T[] GetComponentsInChildren<T>() => GetComponentsInChildren<T>(false);
         public T[] GetComponentsInChildren<T>(bool includeInactive)
         {
             var list = new List<T>();
@@ -175,7 +153,6 @@ namespace UnityEngine
             }
         }
 
-        public T GetComponentInParent<T>() => GetComponentInParent<T>(false);
         public T GetComponentInParent<T>(bool includeInactive)
         {
             for (var t = transformField; t != null; t = t.parentField)
@@ -191,32 +168,6 @@ namespace UnityEngine
                 }
             }
             return default;
-        }
-
-        /// <summary>Calls the named method (any access, inherited) on every component that has it, like Unity's SendMessage.</summary>
-        public void SendMessage(string methodName) => SendMessage(methodName, null);
-        public void SendMessage(string methodName, object value)
-        {
-            bool found = false;
-            foreach (var c in components.ToArray())
-            {
-                if (!(c is MonoBehaviour mb) || c.destroyed)
-                {
-                    continue;
-                }
-                var m = Messages.FindWithArg(c.GetType(), methodName, value);
-                if (m == null)
-                {
-                    continue;
-                }
-                found = true;
-                var ps = m.GetParameters();
-                Messages.Call(mb, m, ps.Length == 0 ? null : new[] { value });
-            }
-            if (!found)
-            {
-                Debug.LogError($"SendMessage {methodName} has no receiver!");
-            }
         }
     }
 }

@@ -9,7 +9,6 @@ namespace UnityEngine
         internal static readonly HashSet<KeyCode> held = new HashSet<KeyCode>();   // Hold()
         internal static readonly HashSet<KeyCode> pulse = new HashSet<KeyCode>();  // KeyDown(): down for this frame only
         internal static readonly HashSet<KeyCode> down = new HashSet<KeyCode>();
-        internal static readonly HashSet<KeyCode> up = new HashSet<KeyCode>();
         internal static readonly Dictionary<int, float> axes = new Dictionary<int, float>();       // joystick axis (1 = X, 2 = Y, 3 = 3rd, ...): value
         // The input settings: the joystick axis each named axis reads, an Xbox pad's on Windows (the controller tester's read axis NN)
         internal static readonly Dictionary<string, int> axisSettings = new Dictionary<string, int>
@@ -24,53 +23,37 @@ namespace UnityEngine
 
         public static bool GetKey(KeyCode key) => held.Contains(key) || pulse.Contains(key);
         public static bool GetKeyDown(KeyCode key) => down.Contains(key);
-        public static bool GetKeyUp(KeyCode key) => up.Contains(key);
-        public static bool GetMouseButton(int button) => GetKey(KeyCode.Mouse0 + button);
         public static bool GetMouseButtonDown(int button) => GetKeyDown(KeyCode.Mouse0 + button);
-        public static bool GetMouseButtonUp(int button) => GetKeyUp(KeyCode.Mouse0 + button);
         public static bool anyKey => held.Count > 0 || pulse.Count > 0;
         public static bool anyKeyDown => down.Count > 0;
-        public static Vector3 mousePosition { get; internal set; }
 
         /// <summary>The host's value for the named axis's joystick axis (0 when never set, or after ResetInputAxes in this frame).</summary>
         public static float GetAxis(string axisName) => !axesReset && axes.TryGetValue(axisSettings[axisName], out float v) ? v : 0f;
-        public static float GetAxisRaw(string axisName) => GetAxis(axisName);
         public static string[] GetJoystickNames() => (string[])joysticks.Clone();
 
-        /// <summary>Clears this frame's presses and releases; axes read 0 for the rest of the frame.</summary>
+        /// <summary>Clears this frame's presses; axes read 0 for the rest of the frame.</summary>
         public static void ResetInputAxes()
         {
-            down.Clear(); up.Clear(); pulse.Clear();
+            down.Clear(); pulse.Clear();
             axesReset = true;
         }
 
         // ---- driven by EngineHost ----
         internal static void Press(KeyCode k) { if (!GetKey(k)) { down.Add(k); } pulse.Add(k); }
         internal static void Hold(KeyCode k) { if (!GetKey(k)) { down.Add(k); } held.Add(k); }
-        internal static void Release(KeyCode k) { if (held.Remove(k))
-            {
-                up.Add(k);
-            }
-        }
+        internal static void Release(KeyCode k) => held.Remove(k);
 
         internal static void EndFrame()
         {
-            down.Clear(); up.Clear();
-            foreach (var k in pulse)
-            {
-                if (!held.Contains(k))
-                {
-                    up.Add(k);
-                }
-            }
+            down.Clear();
             pulse.Clear();
             axesReset = false;
         }
 
         internal static void Reset()
         {
-            held.Clear(); pulse.Clear(); down.Clear(); up.Clear(); axes.Clear();
-            joysticks = new string[0]; axesReset = false; mousePosition = Vector3.zero;
+            held.Clear(); pulse.Clear(); down.Clear(); axes.Clear();
+            joysticks = new string[0]; axesReset = false;
         }
     }
 

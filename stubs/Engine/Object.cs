@@ -17,8 +17,6 @@ namespace UnityEngine
         internal virtual string GetName() => objectName;
         internal virtual void SetName(string value) => objectName = value ?? "";
 
-        public int GetInstanceID() => instanceId;
-
         static bool IsNull(Object o) => o is null || o.destroyed;
         public static implicit operator bool(Object exists) => !IsNull(exists);
         public static bool operator ==(Object x, Object y)
@@ -36,11 +34,7 @@ namespace UnityEngine
         public override string ToString() => IsNull(this) ? "null" : $"{name} ({GetType().FullName})";
 
         // ---- Instantiate ----
-        public static T Instantiate<T>(T original) where T : Object => (T)Instantiate((Object)original);
         public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Instantiate((Object)original, parent, false);
-        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object => (T)Instantiate((Object)original, parent, worldPositionStays);
-        public static Object Instantiate(Object original) => Instantiate(original, null, false);
-        public static Object Instantiate(Object original, Transform parent) => Instantiate(original, parent, false);
 
         public static Object Instantiate(Object original, Transform parent, bool worldPositionStays)
         {
@@ -91,8 +85,6 @@ namespace UnityEngine
             EngineHost.QueueDestroy(obj, t);
         }
         public static void DestroyImmediate(Object obj) => EngineHost.DestroyNow(obj);
-        public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) => EngineHost.DestroyNow(obj);
-        public static void DontDestroyOnLoad(Object target) { }
     }
 
     /// <summary>Instantiate's copying: Unity's serialization rules (public or [SerializeField] fields of serializable types), with references into the cloned hierarchy pointed at the clones.</summary>
@@ -106,8 +98,6 @@ namespace UnityEngine
         {
             var go = new GameObject(src.name, src.transform.GetType() == typeof(RectTransform));
             go.activeSelfField = src.activeSelfField;
-            go.tag = src.tag;
-            go.layer = src.layer;
             map[src] = go;
             map[src.transform] = go.transform;
             foreach (var c in src.components)

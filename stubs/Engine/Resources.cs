@@ -1,20 +1,14 @@
 // Stand-in for Unity's Resources.Load and TextAsset: files are read from EngineHost.ResourcesRoot (the Resources folder beside the build output) and returned as TextAssets.
 using System;
 using System.IO;
-using System.Text;
 
 namespace UnityEngine
 {
     public class TextAsset : Object
     {
         readonly byte[] data;
-        public TextAsset() : this("") { }
-        public TextAsset(string text) { data = Encoding.UTF8.GetBytes(text ?? ""); }
         internal TextAsset(byte[] bytes) { data = bytes; }
         public byte[] bytes => (byte[])data.Clone();
-        public string text => Encoding.UTF8.GetString(data);
-        public long dataSize => data.Length;
-        public override string ToString() => text;
     }
 
     public static class Resources
@@ -43,7 +37,5 @@ namespace UnityEngine
             }
             return new TextAsset(File.ReadAllBytes(found)) { name = parts[^1] };
         }
-
-        public static T Load<T>(string path) where T : Object => Load(path) as T;
     }
 }

@@ -5,39 +5,27 @@ using UnityEngine;
 
 namespace Steamworks
 {
-    public enum EResult { k_EResultNone = 0, k_EResultOK = 1, k_EResultFail = 2, k_EResultNoConnection = 3 }
+    public enum EResult { k_EResultOK = 1 }
 
     [Serializable]
-    public struct AppId_t : IEquatable<AppId_t>
+    public struct AppId_t
     {
         public uint m_AppId;
         public AppId_t(uint value) { m_AppId = value; }
-        public static explicit operator AppId_t(uint value) => new AppId_t(value);
-        public static explicit operator uint(AppId_t that) => that.m_AppId;
-        public bool Equals(AppId_t other) => m_AppId == other.m_AppId;
-        public override bool Equals(object other) => other is AppId_t a && Equals(a);
-        public override int GetHashCode() => m_AppId.GetHashCode();
-        public override string ToString() => m_AppId.ToString();
     }
 
     [Serializable]
-    public struct CGameID : IEquatable<CGameID>
+    public struct CGameID
     {
         public ulong m_GameID;
-        public CGameID(ulong GameID) { m_GameID = GameID; }
         /// <summary>An application's game id: its app id in the low 24 bits.</summary>
         public CGameID(AppId_t nAppID) { m_GameID = nAppID.m_AppId & 0xFFFFFFu; }
         public static explicit operator ulong(CGameID that) => that.m_GameID;
-        public static explicit operator CGameID(ulong value) => new CGameID(value);
-        public bool Equals(CGameID other) => m_GameID == other.m_GameID;
-        public override bool Equals(object other) => other is CGameID g && Equals(g);
-        public override int GetHashCode() => m_GameID.GetHashCode();
-        public override string ToString() => m_GameID.ToString();
     }
 
     public struct GameOverlayActivated_t { public byte m_bActive; }
     public struct UserStatsReceived_t { public ulong m_nGameID; public EResult m_eResult; }
-    public struct UserAchievementStored_t { public ulong m_nGameID; public bool m_bGroupAchievement; public string m_rgchAchievementName; public uint m_nCurProgress; public uint m_nMaxProgress; }
+    public struct UserAchievementStored_t { public ulong m_nGameID; public string m_rgchAchievementName; }
 
     /// <summary>A registered handler for callbacks of type T, called from SteamAPI.RunCallbacks.</summary>
     interface ICallback { Type Type { get; } void Dispatch(object param); }
@@ -53,8 +41,6 @@ namespace Steamworks
             SteamAPI.handlers.Add(c);
             return c;
         }
-        public void Unregister() => SteamAPI.handlers.Remove(this);
-        public void Dispose() => Unregister();
         Type ICallback.Type => typeof(T);
         void ICallback.Dispatch(object param) => func?.Invoke((T)param);
     }
@@ -69,13 +55,6 @@ namespace Steamworks
 
         /// <summary>Test hook: from now on Init answers true (Steam "running" with this app id), until EngineHost.Reset.</summary>
         public static void TestSetUp(uint appId = 0) { available = true; SteamAPI.appId = appId; }
-
-        /// <summary>Test hook: queues a callback (e.g. a GameOverlayActivated_t) for the next RunCallbacks.</summary>
-        public static void TestPost<T>(T callback) where T : struct { if (initialized)
-            {
-                queue.Enqueue(callback);
-            }
-        }
 
         public static bool Init()
         {

@@ -7,71 +7,46 @@ using UnityEngine.UI;
 
 namespace TMPro
 {
-    public enum TextAlignmentOptions
-    {
-        TopLeft = 257, Top = 258, TopRight = 260, Left = 513, Center = 514, Right = 516,
-        BottomLeft = 1025, Bottom = 1026, BottomRight = 1028, Midline = 4610, MidlineLeft = 4609, MidlineRight = 4612,
-    }
-
     public static class ShaderUtilities
     {
         public static int ID_OutlineColor = Shader.PropertyToID("_OutlineColor");
-        public static int ID_OutlineWidth = Shader.PropertyToID("_OutlineWidth");
     }
 
-    public abstract class TMP_Text : MaskableGraphic
+    public abstract class TMP_Text : Graphic
     {
         string textField = "";
         [NonSerialized] Material fontMaterialField; // an instance of its own, as Unity makes one per text
-        float outlineWidthField;
 
         public virtual string text { get => textField; set => textField = value ?? ""; }
-        public void SetText(string sourceText) => text = sourceText;
         public float fontSize { get; set; } = 36f;
-        public TextAlignmentOptions alignment { get; set; } = TextAlignmentOptions.TopLeft;
         public Vector4 margin { get; set; }
-        /// <summary>The text's own material instance (created on first use); outline values are kept on it.</summary>
+        /// <summary>The text's own material instance (created on first use).</summary>
         public virtual Material fontMaterial
         {
             get => fontMaterialField ??= new Material((Shader)null) { name = "TMP Font Material (Instance)" };
             set => fontMaterialField = value;
         }
-        public float outlineWidth
-        {
-            get => outlineWidthField;
-            set { outlineWidthField = value; fontMaterial.SetFloat(ShaderUtilities.ID_OutlineWidth, value); }
-        }
-        public Color32 outlineColor
-        {
-            get => fontMaterial.HasProperty(ShaderUtilities.ID_OutlineColor) ? (Color32)fontMaterial.GetColor(ShaderUtilities.ID_OutlineColor) : new Color32(0, 0, 0, 255);
-            set => fontMaterial.SetColor(ShaderUtilities.ID_OutlineColor, value);
-        }
+        public float outlineWidth { get; set; }
     }
 
     public class TextMeshProUGUI : TMP_Text { }
 
-    /// <summary>The world-space text component.</summary>
-    public class TextMeshPro : TMP_Text { }
+    public sealed class TMP_SelectionCaret : Graphic { }
 
-    public sealed class TMP_SelectionCaret : MaskableGraphic { }
-
-    public class TMP_InputField : Selectable, ISelectHandler, IDeselectHandler, IPointerClickHandler, ISubmitHandler
+    public class TMP_InputField : Selectable, ISelectHandler, IDeselectHandler, IPointerClickHandler
     {
         [Serializable] public class SubmitEvent : UnityEvent<string> { }
         [Serializable] public class OnChangeEvent : UnityEvent<string> { }
 
         [NonSerialized] SubmitEvent onEndEditField = new SubmitEvent();
-        [NonSerialized] SubmitEvent onSubmitField = new SubmitEvent();
         [NonSerialized] OnChangeEvent onValueChangedField = new OnChangeEvent();
         string textField = "";
         [NonSerialized] string originalText = "";
 
         public SubmitEvent onEndEdit { get => onEndEditField; set => onEndEditField = value; }
-        public SubmitEvent onSubmit { get => onSubmitField; set => onSubmitField = value; }
         public OnChangeEvent onValueChanged { get => onValueChangedField; set => onValueChangedField = value; }
         public RectTransform textViewport { get; set; }
         public TMP_Text textComponent { get; set; }
-        public Graphic placeholder { get; set; }
         public int characterLimit { get; set; }
         public bool restoreOriginalTextOnEscape { get; set; } = true;
         public int caretPosition { get; set; }
@@ -80,10 +55,9 @@ namespace TMPro
         public string text
         {
             get => textField;
-            set => SetText(value, true);
+            set => SetText(value);
         }
-        public void SetTextWithoutNotify(string input) => SetText(input, false);
-        void SetText(string value, bool notify)
+        void SetText(string value)
         {
             value ??= "";
             if (characterLimit > 0 && value.Length > characterLimit)
@@ -103,10 +77,7 @@ namespace TMPro
             {
                 textComponent.text = value;
             }
-            if (notify)
-            {
-                onValueChangedField.Invoke(value);
-            }
+            onValueChangedField.Invoke(value);
         }
 
         public bool isFocused => EngineHost.FocusedInput == this;
@@ -151,7 +122,6 @@ namespace TMPro
                 ActivateInputField();
             }
         }
-        public virtual void OnSubmit(BaseEventData eventData) => ActivateInputField();
 
         protected virtual void OnDisable() => DeactivateInputField();
 
@@ -173,12 +143,11 @@ namespace TMPro
             caretPosition = textField.Length;
         }
 
-        /// <summary>Return/Enter submits (onSubmit then onEndEdit); Escape restores the text from when it was focused and ends the edit; Backspace deletes the last character.</summary>
+        /// <summary>Return/Enter ends the edit (onEndEdit); Escape restores the text from when it was focused and ends the edit; Backspace deletes the last character.</summary>
         internal void ProcessKeys()
         {
             if (Input.GetKeyDown(KeyCode.Return) || Input.GetKeyDown(KeyCode.KeypadEnter))
             {
-                onSubmitField.Invoke(textField);
                 DeactivateInputField();
             }
             else if (Input.GetKeyDown(KeyCode.Escape))

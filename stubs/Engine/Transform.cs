@@ -16,7 +16,6 @@ namespace UnityEngine
         protected internal Transform() { }
 
         public Transform parent { get => parentField; set => SetParent(value, true); }
-        public Transform root { get { var t = this; while (t.parentField != null) { t = t.parentField; } return t; } }
         public int childCount => children.Count;
         public Transform GetChild(int index)
         {
@@ -72,7 +71,6 @@ namespace UnityEngine
             list.Insert(Math.Clamp(index, 0, list.Count), this);
         }
         public void SetAsFirstSibling() => SetSiblingIndex(0);
-        public void SetAsLastSibling() => SetSiblingIndex(int.MaxValue);
 
         /// <summary>The child with this name, or a path of names separated by '/'.</summary>
         public Transform Find(string n)
@@ -93,7 +91,6 @@ namespace UnityEngine
             }
             return cur;
         }
-        public bool IsChildOf(Transform p) { for (var t = this; t != null; t = t.parentField) { if (t == p) { return true; } } return false; }
 
         /// <summary>Walks the children by index, so the list may change while it is walked (as Unity's enumerator).</summary>
         public IEnumerator GetEnumerator() { for (int i = 0; i < children.Count; i++)
@@ -108,7 +105,6 @@ namespace UnityEngine
             get => parentField == null ? localPositionField : parentField.position + localPositionField;
             set => localPositionField = parentField == null ? value : value - parentField.position;
         }
-        public Quaternion localRotation { get => localRotationField; set => localRotationField = value; }
         public Quaternion rotation
         {
             get => parentField == null ? localRotationField : parentField.rotation * localRotationField;
@@ -145,12 +141,11 @@ namespace UnityEngine
         public Vector2 anchorMax { get; set; } = new Vector2(0.5f, 0.5f);
         public Vector2 anchoredPosition { get; set; }
         public Vector2 sizeDelta { get; set; } = new Vector2(100, 100);
-        public Vector2 pivot { get; set; } = new Vector2(0.5f, 0.5f);
         public Vector2 offsetMin { get; set; } = new Vector2(-50, -50);
         public Vector2 offsetMax { get; set; } = new Vector2(50, 50);
 
-        /// <summary>The stored size, placed around the pivot.</summary>
-        public Rect rect => new Rect(-pivot.x * sizeDelta.x, -pivot.y * sizeDelta.y, sizeDelta.x, sizeDelta.y);
+        /// <summary>The stored size.</summary>
+        public Rect rect => new Rect(0, 0, sizeDelta.x, sizeDelta.y);
     }
 
     public static class RectTransformUtility
@@ -165,7 +160,6 @@ namespace UnityEngine
 
     public class UnityException : Exception
     {
-        public UnityException() { }
         public UnityException(string message) : base(message) { }
     }
 }

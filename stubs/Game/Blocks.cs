@@ -1,4 +1,4 @@
-// Stand-in for the level's block grid: keeps per cell what the grid loaders and scripts set, and answers the reads from it; nothing is drawn or simulated.
+// Stand-in for the level's block grid: keeps per cell the block, seen and minable flags and puzzle group that the scripts and the map picture read back; sprites, cracks, items, paths, decals and puzzle resets are not kept, as nothing is drawn or simulated.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -10,36 +10,13 @@ public class Blocks : MonoBehaviour
     public class Cell
     {
         public int BlockID = 255;
-        public int PhysBlockType = 255;
-        public int PhysBlockID = 255;
-        public int PhysBlockEmColorID = 255;
-        public int[] EnemiesSpawnIDs = { 255, 255, 255, 255, 255 };
-        public int EnemiesSpawnMultiplier = 255;
-        public int EnemiesSpawnJail = 255;
-        public int JaxerData = 255;
-        // Face, edges, corners, crack and item, in the order ReadGridData passes them.
-        public int[] Sprites = { 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255, 255 };
-        public int CrackStage = 255;
-        public int ItemType = 255;
-        public int ItemID = 255;
         public bool Seen;
         public bool Minable = true;
-        public int MagPath = 255;
-        public int DoorDecalFaceID = 255;
-        public int DoorDecalRot = 255;
-        // The puzzle's reset state, from ReadGridPuzzleResetData.
-        public int OrigBlockID = 255;
-        public int OrigPhysBlockType = 255;
-        public int OrigPhysBlockID = 255;
-        public byte[] OrigSprites;
         public int PuzzleGroupID = 255;
-        public int AreaGroup = -1;
     }
 
     public bool DEVCONSOLE_DEBUG_PHYS_BLOCKS;
     [System.NonSerialized] public Cell[,] Grid = new Cell[0, 0];
-    /// <summary>Number of puzzle areas opened by SetNewAreaGroup since the grid was sized.</summary>
-    public int AreaGroups;
     readonly List<Cell> pendingSeen = new List<Cell>();
 
     void Awake()
@@ -61,7 +38,6 @@ public class Blocks : MonoBehaviour
                 Grid[x, y] = new Cell();
             }
         }
-        AreaGroups = 0;
         pendingSeen.Clear();
     }
 
@@ -86,60 +62,22 @@ public class Blocks : MonoBehaviour
             return;
         }
         c.BlockID = blockID;
-        c.PhysBlockType = physBlockType;
-        c.PhysBlockID = physBlockID;
-        c.PhysBlockEmColorID = physBlockEmColorID;
-        c.EnemiesSpawnIDs = new[] { e1, e2, e3, e4, e5 };
-        c.EnemiesSpawnMultiplier = eMul;
-        c.EnemiesSpawnJail = eJail;
-        c.JaxerData = jaxer;
     }
 
-    /// <summary>
-    /// Copies the sprite ids: ReadGridData reuses its array for every record.
-    /// </summary>
     public void SetSprites(int x, int y, int[] sprites)
     {
-        Cell c = GetCell(x, y);
-        if (c == null)
-        {
-            return;
-        }
-        c.Sprites = (int[])sprites.Clone();
     }
 
-    /// <summary>
-    /// Sets one sprite slot (same order as SetSprites) of the cell.
-    /// </summary>
     public void SetSpritesSingle(int x, int y, int slot, int spriteID)
     {
-        Cell c = GetCell(x, y);
-        if (c == null)
-        {
-            return;
-        }
-        c.Sprites[slot] = spriteID;
     }
 
     public void SetCrackStage(int x, int y, int stage)
     {
-        Cell c = GetCell(x, y);
-        if (c == null)
-        {
-            return;
-        }
-        c.CrackStage = stage;
     }
 
     public void SetItem(int x, int y, int itemType, int itemID)
     {
-        Cell c = GetCell(x, y);
-        if (c == null)
-        {
-            return;
-        }
-        c.ItemType = itemType;
-        c.ItemID = itemID;
     }
 
     /// <summary>
@@ -189,35 +127,18 @@ public class Blocks : MonoBehaviour
 
     public void SetMagPath(int x, int y, int magPath)
     {
-        Cell c = GetCell(x, y);
-        if (c == null)
-        {
-            return;
-        }
-        c.MagPath = magPath;
     }
 
     public void SetDoorPathDecal(int x, int y, int faceID, int rot)
     {
-        Cell c = GetCell(x, y);
-        if (c == null)
-        {
-            return;
-        }
-        c.DoorDecalFaceID = faceID;
-        c.DoorDecalRot = rot;
     }
 
-    /// <summary>
-    /// Opens a new puzzle area; the cells SetOrig fills next belong to it.
-    /// </summary>
     public void SetNewAreaGroup()
     {
-        AreaGroups++;
     }
 
     /// <summary>
-    /// Keeps the puzzle cell's reset state and puzzle group, in the current area.
+    /// Keeps the puzzle cell's puzzle group.
     /// </summary>
     public void SetOrig(int x, int y, int blockID, int physBlockType, int physBlockID, int puzzleGroupID, byte[] sprites)
     {
@@ -226,12 +147,7 @@ public class Blocks : MonoBehaviour
         {
             return;
         }
-        c.OrigBlockID = blockID;
-        c.OrigPhysBlockType = physBlockType;
-        c.OrigPhysBlockID = physBlockID;
         c.PuzzleGroupID = puzzleGroupID;
-        c.OrigSprites = sprites;
-        c.AreaGroup = AreaGroups - 1;
     }
 
     /// <summary>

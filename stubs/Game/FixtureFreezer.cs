@@ -1,12 +1,9 @@
-// Stand-in for the freezer fixture: records that it was activated; no effect runs.
+// Stand-in for the freezer fixture: activating it has no effect here.
 using UnityEngine;
 
 public class FixtureFreezer : MonoBehaviour
 {
-    public bool Activated;
-
     public void ActivateObject()
     {
-        Activated = true;
     }
 }

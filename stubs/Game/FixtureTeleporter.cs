@@ -1,13 +1,11 @@
-// Stand-in for the teleporter fixture: holds its status and records that it was activated; nothing teleports.
+// Stand-in for the teleporter fixture: holds its status; activating it teleports nothing.
 using UnityEngine;
 
 public class FixtureTeleporter : MonoBehaviour
 {
     public int TeleporterStatus;
-    public bool Activated;
 
     public void ActivateObject()
     {
-        Activated = true;
     }
 }

@@ -173,10 +173,9 @@ public class LevelController : MonoBehaviour
     }
 
     /// <summary>
-    /// Applies the HUD zoom slider's value to the camera.
+    /// The live game zooms the camera to the HUD zoom slider's value; nothing is drawn here.
     /// </summary>
     public void ZoomLevelChange()
     {
-        _playerCameraFollow.Zoom = Globals.GUI_Hud.TheZoomLevel.value;
     }
 }

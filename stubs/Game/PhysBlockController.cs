@@ -1,11 +1,10 @@
-// Stand-in for the physics blocks / puzzle manager: keeps the completed puzzle groups and the final chests spawned; no physics.
+// Stand-in for the physics blocks / puzzle manager: keeps the completed puzzle groups; no physics, and no chest appears.
 using System.Collections.Generic;
 using UnityEngine;
 
 public class PhysBlockController : MonoBehaviour
 {
     public List<int> CompletedPuzzles = new List<int>();
-    public List<int> FinalChestsSpawned = new List<int>();
 
     void Awake()
     {
@@ -27,6 +26,5 @@ public class PhysBlockController : MonoBehaviour
 
     public void SpawnFinalChest(int chestID)
     {
-        FinalChestsSpawned.Add(chestID);
     }
 }

@@ -6,10 +6,6 @@ public class PlayerController : MonoBehaviour
     public PlayerInfo PlayerInfo = new PlayerInfo();
     public bool reCalibWeaponPos;
     public int DEVCONSOLE_CPU_EATS;
-    /// <summary>Set by SetWaitOneFramePos: the live game holds the new position for a frame.</summary>
-    public bool WaitOneFramePos;
-    /// <summary>The cause passed to the last InstaKill, -1 if none.</summary>
-    public int KilledBy = -1;
 
     void Awake()
     {
@@ -33,14 +29,15 @@ public class PlayerController : MonoBehaviour
         PlayerInfo.CurrBlockY = (int)pos.y;
     }
 
+    /// <summary>
+    /// The live game holds the new position for a frame; nothing moves here.
+    /// </summary>
     public void SetWaitOneFramePos()
     {
-        WaitOneFramePos = true;
     }
 
     public void InstaKill(int cause)
     {
-        KilledBy = cause;
         PlayerInfo.SetHealth(0);
     }
 }

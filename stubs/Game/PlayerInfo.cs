@@ -15,8 +15,6 @@ public class PlayerInfo
     public bool DEVCONSOLE_Invincible;
     public bool DEVCONSOLE_StopOxygenLoss;
     public List<int> ActiveScannerModules = new List<int>();
-    /// <summary>The boosts started, in order.</summary>
-    public List<int> BoostsStarted = new List<int>();
 
     public void SetHealth(int h)
     {
@@ -28,8 +26,10 @@ public class PlayerInfo
         Health += amt;
     }
 
+    /// <summary>
+    /// The live game runs the boost on the player; no boost runs here.
+    /// </summary>
     public void StartBoost(int boostType)
     {
-        BoostsStarted.Add(boostType);
     }
 }

@@ -1,7 +1,6 @@
-// Stand-in for sound playback: nothing is heard; records the sounds played and the volume, and calls back when a sound's length has passed.
+// Stand-in for sound playback: nothing is heard; calls back when a sound's length has passed.
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using UnityEngine;
 
 public class SoundController : MonoBehaviour
@@ -19,11 +18,6 @@ public class SoundController : MonoBehaviour
 
     /// <summary>Length in seconds of each clip, indexed by sound id (the host fills it).</summary>
     public float[] ClipLengths;
-    public int LastPlayed = -1;
-    public List<int> Played = new List<int>();
-    /// <summary>The volume and fade time of the last ChangeVol.</summary>
-    public int Volume = -1;
-    public float VolumeFadeTime;
 
     void Awake()
     {
@@ -37,8 +31,6 @@ public class SoundController : MonoBehaviour
 
     public void PlaySound(int id)
     {
-        LastPlayed = id;
-        Played.Add(id);
     }
 
     /// <summary>
@@ -65,11 +57,10 @@ public class SoundController : MonoBehaviour
     }
 
     /// <summary>
-    /// Sets the music volume (DevConsole restores 30 in the menu) over fadeTime seconds.
+    /// The live game fades the music volume (DevConsole restores 30 in the menu) over fadeTime
+    /// seconds.
     /// </summary>
     public void ChangeVol(int volume, float fadeTime)
     {
-        Volume = volume;
-        VolumeFadeTime = fadeTime;
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the worm ("something"/boss) spawner: keeps the worms summoned, frozen and killed and answers from them; worms do not move.
+// Stand-in for the worm ("something"/boss) spawner: keeps the worms summoned and killed and answers from them; worms do not move, so freezing them, their logs and flames have no effect.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -7,23 +7,15 @@ public class TerratorSpawner
     public class Terrator
     {
         public int Type;
-        public int SpawnPoint;
         /// <summary>Where the player stood when it was summoned.</summary>
         public Vector2 Position;
-        public bool Frozen;
         public bool Killed;
-        /// <summary>Every segment but one has been killed.</summary>
-        public bool OneSegmentLeft;
     }
 
     /// <summary>The worms in summoning order; the index is the one IsSpecificTerratorActive takes.</summary>
     public List<Terrator> Terrators = new List<Terrator>();
     public bool DEVCONSOLE_TerratorNoEat;
     public int DEVCONSOLE_TerratorSpeed;
-    public bool Frozen;
-    public bool LogPath;
-    public bool LogMovement;
-    public bool ConstantFlames;
 
     /// <summary>
     /// terratorType is a Consts.TERRATOR.TYPE value.
@@ -33,9 +25,7 @@ public class TerratorSpawner
         Terrators.Add(new Terrator
         {
             Type = terratorType,
-            SpawnPoint = spawnPoint,
-            Position = Globals.PlayerController.PlayerInfo.CachePlayerTransform.position,
-            Frozen = Frozen
+            Position = Globals.PlayerController.PlayerInfo.CachePlayerTransform.position
         });
     }
 
@@ -59,17 +49,12 @@ public class TerratorSpawner
 
     public void DEBUG_Freeze(bool on)
     {
-        Frozen = on;
-        foreach (Terrator t in Terrators)
-        {
-            t.Frozen = on;
-        }
     }
 
     /// <summary>
     /// part 0 kills every segment and 1 the whole worm (both count in
-    /// DataStoreGeneral.TerratorsKilled); part 2 kills all segments but one. onlyOne stops after
-    /// the first living worm.
+    /// DataStoreGeneral.TerratorsKilled); part 2 kills all segments but one, which leaves the worm
+    /// living. onlyOne stops after the first living worm.
     /// </summary>
     public void DEBUG_Kill(int part, bool onlyOne)
     {
@@ -79,11 +64,7 @@ public class TerratorSpawner
             {
                 continue;
             }
-            if (part == 2)
-            {
-                t.OneSegmentLeft = true;
-            }
-            else
+            if (part != 2)
             {
                 t.Killed = true;
                 Globals.DataStoreGeneral.TerratorsKilled++;
@@ -105,16 +86,13 @@ public class TerratorSpawner
 
     public void DEVCONSOLE_SetLogPath(bool on)
     {
-        LogPath = on;
     }
 
     public void DEVCONSOLE_SetLogMovement(bool on)
     {
-        LogMovement = on;
     }
 
     public void TestConstantFlames()
     {
-        ConstantFlames = true;
     }
 }
