@@ -430,8 +430,9 @@ public static class Scene
             }
             Fill(tele);
             ShipCustomize custom = wheel.panels[3].GetComponent<ShipCustomize>();
-            // The Build button is a part of its own, not the panel's group
-            custom.TheBuildButton = Add(custom.gameObject, nameof(ShipCustomize.TheBuildButton), typeof(CanvasGroup)).GetComponent<CanvasGroup>();
+            // The Build button is a part of its own, not the panel's group; the scene wires its click
+            custom.TheBuildButton = Add(custom.gameObject, nameof(ShipCustomize.TheBuildButton), typeof(CanvasGroup), typeof(Button)).GetComponent<CanvasGroup>();
+            custom.TheBuildButton.GetComponent<Button>().onClick.AddListener(custom.BuildButtonClicked);
             Fill(custom);
             BuildItem build = Add(custom.gameObject, "BuildItem", typeof(BuildItem)).GetComponent<BuildItem>();
             build.upgradeType = Consts.INVENT.ITEM_TYPES.CUSTOMIZE_MINING;

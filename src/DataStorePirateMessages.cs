@@ -66,9 +66,9 @@ public class DataStorePirateMessages : MonoBehaviour
 
 	/// <summary>
 	/// Adds message msgID at the end of the log, unread unless setRead. With once, a message already
-	/// in the log is left where it is; otherwise it moves to the end.
+	/// in the log is left where it is; otherwise it moves to the end. arg1 fills the text's {0}.
 	/// </summary>
-	public void IssueMsg(int msgID, bool setRead, bool once)
+	public void IssueMsg(int msgID, bool setRead, bool once, string arg1 = "")
 	{
 		int idx = Messages.FindIndex(m => m.MsgID == msgID);
 		if (idx >= 0)
@@ -88,7 +88,7 @@ public class DataStorePirateMessages : MonoBehaviour
 			Read = setRead ? 1 : 0,
 			Pirate = type == MSG_TYPE.PIRATE,
 			Order = Messages.Count == 0 ? 0 : Messages[Messages.Count - 1].Order + 1,
-			Arg1 = "",
+			Arg1 = arg1,
 			Arg2 = "",
 			Arg3 = ""
 		});
@@ -124,6 +124,15 @@ public class DataStorePirateMessages : MonoBehaviour
 	{
 		int type;
 		return Resolve(MsgName(msgID), out type);
+	}
+
+	/// <summary>
+	/// The text of a logged message, its {0} filled with the argument it was issued with.
+	/// </summary>
+	public string GetMsgText(DataStoreDB.DataFields.GamePirateMessageData msg)
+	{
+		string text = GetMsgText(msg.MsgID);
+		return text.Contains("{0}") ? string.Format(text, msg.Arg1) : text;
 	}
 
 	/// <summary>

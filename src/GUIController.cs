@@ -741,6 +741,8 @@ public class GUIController : MonoBehaviour
 
 		modals.Clear();
 		_MainMenu.SetActive(false);
+		// The game list that loaded it closes too
+		Globals.MainMenuGameSelect.gameObject.SetActive(false);
 		Globals.ShipComputer.gameObject.SetActive(true);
 	}
 	#endregion

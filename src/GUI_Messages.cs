@@ -65,7 +65,7 @@ public class GUI_Messages : MonoBehaviour
 		for (int i = 0; i < shown.Count; i++)
 		{
 			HUDMsgItem item = container.GetChild(i).GetComponent<HUDMsgItem>();
-			item.Text.text = Globals.DataStorePirateMessages.GetMsgText(shown[i].MsgID);
+			item.Text.text = Globals.DataStorePirateMessages.GetMsgText(shown[i]);
 			// ItemID: 2 System Log, 3 Pirate Comms
 			item.ItemID = shown[i].Pirate ? 3 : 2;
 			item.UnSelectItem();

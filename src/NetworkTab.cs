@@ -30,7 +30,7 @@ public class NetworkTab : MonoBehaviour
 		Globals.DataStorePirateMessages.MakeRows(TheContent, NetworkItemPrefab);
 		for (int i = 0; i < shown.Count; i++)
 		{
-			TheContent.GetChild(i).GetComponent<TextMeshProUGUI>().text = Globals.DataStorePirateMessages.GetMsgText(shown[i].MsgID);
+			TheContent.GetChild(i).GetComponent<TextMeshProUGUI>().text = Globals.DataStorePirateMessages.GetMsgText(shown[i]);
 		}
 		NetworkItemCount = shown.Count;
 	}

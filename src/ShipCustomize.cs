@@ -97,6 +97,20 @@ public class ShipCustomize : MonoBehaviour
 
 	public void DEVCONSOLE_BuildItem(int itemType, int itemID)
 	{
+		Build(itemType, itemID);
+	}
+
+	/// <summary>
+	/// The Build button, while it is interactable: asks to confirm, then builds the selected
+	/// upgrade; Cancel leaves it.
+	/// </summary>
+	public void BuildButtonClicked()
+	{
+		Globals.GUIController.DisplayModalInfo(Consts.UI_INFO.MSG_TEXT.CUSTOMIZE_ITEMBUILD_CONFIRM, new[] { Consts.UI_INFO.BUTTON_TEXT.CUSTOMIZE_ITEMBUILD, Consts.UI_INFO.BUTTON_TEXT.CANCEL }, new System.Action[] { () => Build(currentItem.ItemType, currentItem.ItemID), null }, 0, 1);
+	}
+
+	private void Build(int itemType, int itemID)
+	{
 		Globals.DataStoreInventory.GetItem(itemType, itemID).ItemInvCount = 1;
 		UpdatePanelAlphas();
 		AchievementsChkBuiltItems();

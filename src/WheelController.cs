@@ -149,12 +149,12 @@ public class WheelController : MonoBehaviour {
 			// Stage 3 moves on once, on the first arrival at the teleporter panel.
 			Globals.DataStoreGeneral.TutorialStage++;
 
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().GetActivityDesc(10);
+			string statKey = Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().GetActivityDesc(10);
 
 			Globals.GUIController.DisplayPanelArgs("MSG_DIALOGUE", 26, Globals.DataStoreStats.GetStatKey());
 
 			// Turn on Map replies
-			Globals.DataStorePirateMessages.IssueMsg(107, false, true);
+			Globals.DataStorePirateMessages.IssueMsg(107, false, true, statKey);
 		}
 
 

@@ -122,6 +122,35 @@ public class ShipTests : GameTest
     }
 
     [Fact]
+    public void TheBuildButtonAsksThenBuildsTheUpgradeAndTheTutorialMovesOn()
+    {
+        // Tutorial stage 2, as the second trip down leaves it: the build segment open
+        NewGame(false);
+        Globals.DataStoreGeneral.TutorialStage = 2;
+        Globals.DataStoreGeneral.PanelCustomizationLocked = false;
+        Globals.ShipComputer.SetLocks();
+        Run("key Return", "key C", "wait 1");
+        Assert.True(Shown((int)Framework.SHIP_PANELS.CUSTOMIZE));
+        InventoryItem upgrade = Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.CUSTOMIZE_MINING, Consts.INVENT.ITEM_NAMES.CUSTOMIZE_ITEMS.MINING_LASER.POWER_UPGRADE_1);
+
+        // Cancel leaves it unbuilt
+        string confirm = Run("click Canvas/ShipComputer/ShipCustomize/TheBuildButton");
+        Assert.Contains("Canvas/InfoBox/Text: \"Are you sure you wish to build this?\"", confirm);
+        Assert.Contains("Canvas/InfoBox/Button0/TheText: \"Build\"", confirm);
+        Run("click Canvas/InfoBox/Button1", "wait 0.5");
+        Assert.Equal(0, upgrade.ItemInvCount);
+        Assert.Equal(2, Globals.DataStoreGeneral.TutorialStage);
+
+        // Build builds it: stage 3 and its dialogue, and the button is done
+        Run("click Canvas/ShipComputer/ShipCustomize/TheBuildButton");
+        Assert.Contains("Great, that should make mining easier.", Run("click Canvas/InfoBox/Button0", "wait 0.5"));
+        Assert.Equal(1, upgrade.ItemInvCount);
+        Assert.Equal(3, Globals.DataStoreGeneral.TutorialStage);
+        Assert.False(Locked((int)Framework.SHIP_PANELS.INVENTORY));
+        Assert.DoesNotContain("Canvas/InfoBox/Text", Run("key Return", "click Canvas/ShipComputer/ShipCustomize/TheBuildButton"));
+    }
+
+    [Fact]
     public void EachSaveKeepsItsOwnSegmentLocks()
     {
         // Game 1 skips the tutorial; game 2, the next New Game, clears the setting and has it
