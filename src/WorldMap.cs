@@ -111,6 +111,11 @@ public class WorldMap : MonoBehaviour
 
     WaitForSecondsRealtime WFSR;
 
+    /// <summary>
+    /// The size of the HUD minimap's picture under the HUD, which it gets back when the map closes.
+    /// </summary>
+    Vector2 hudMapSize;
+
     bool hasTabbed;
 
     /// <summary>
@@ -122,13 +127,15 @@ public class WorldMap : MonoBehaviour
     /// <summary>
     /// Both arrays get their size once from the scene: one slot per teleporter list child, indexed
     /// by TeleporterID, and one per minimap item icon. The wait is as long as sound 9, so the
-    /// button action runs once its click sound has finished.
+    /// button action runs once its click sound has finished. The HUD minimap's picture is still
+    /// under the HUD here, before the first OpenWindow borrows it.
     /// </summary>
     void Awake()
     {
         WFSR = new WaitForSecondsRealtime(Globals.SoundController.GetLength(9));
         TeleporterInGamePos = new Vector2[theTeleportersListBox.content.childCount];
         itemIconData = new ItemData[Globals.GUI_Hud.MiniMap.ItemIcons.Length];
+        hudMapSize = Globals.GUI_Hud.MiniMap.spr.GetComponent<RectTransform>().sizeDelta;
     }
 
     void OnEnable()
@@ -235,7 +242,10 @@ public class WorldMap : MonoBehaviour
         // be at least 5 times the level size in each direction. Point filtering keeps the
         // single-pixel tiles sharp when they are scaled up by 2.5. Without a saved PNG a blank
         // texture of that size stands in (the image is tinted black above).
-        if (!tex2D) tex2D = new Texture2D((int)Consts.LEVELS.LEVEL_SIZE[planetID].x * 5, (int)Consts.LEVELS.LEVEL_SIZE[planetID].y * 5);
+        if (!tex2D)
+        {
+            tex2D = new Texture2D((int)Consts.LEVELS.LEVEL_SIZE[planetID].x * 5, (int)Consts.LEVELS.LEVEL_SIZE[planetID].y * 5);
+        }
         Sprite spr = Sprite.Create(tex2D, new Rect(0.0f, 0.0f, (int)Consts.LEVELS.LEVEL_SIZE[(int)planetID].x * 5, (int)Consts.LEVELS.LEVEL_SIZE[(int)planetID].y * 5), new Vector2(0.5f, 0.5f), 128f);
         spr.texture.filterMode = FilterMode.Point;
         spr.texture.wrapMode = TextureWrapMode.Clamp;
@@ -904,11 +914,20 @@ public class WorldMap : MonoBehaviour
 
     /// <summary>
     /// Saves the chosen item slots before hiding the window, so they are written even when the
-    /// window is closed by teleporting.
+    /// window is closed by teleporting. The minimap picture that OpenWindow borrowed goes back
+    /// under the HUD's minimap with its own size, and shows its icon layers (which this map's
+    /// checkboxes hide only here) and the player icon again.
     /// </summary>
     public void CloseWindow()
     {
         WorldMapSaveData();
+        Globals.GUI_Hud.MiniMap.spr.transform.SetParent(Globals.GUI_Hud.MiniMap.transform, false);
+        Globals.GUI_Hud.MiniMap.spr.GetComponent<RectTransform>().sizeDelta = hudMapSize;
+        Globals.GUI_Hud.MiniMap.PuzzleNumbersGroup.SetActive(true);
+        Globals.GUI_Hud.MiniMap.PortalNumbersGroup.SetActive(true);
+        Globals.GUI_Hud.MiniMap.ItemsNumbersGroup.SetActive(true);
+        Globals.GUI_Hud.MiniMap.MiscIconsGroup.SetActive(true);
+        Globals.GUI_Hud.MiniMap.playerIcon.SetActive(true);
         this.gameObject.SetActive(false);
         Globals.GUIController.ModalHide();
         Globals.GUIController.PanelClosed();

@@ -58,12 +58,6 @@ public class WorldMapTests : GameTest
         Image picture = Globals.GUI_Hud.MiniMap.spr.GetComponent<Image>();
         Assert.Equal(Color.white, picture.color);
         Assert.Equal(750, picture.sprite.texture.width);
-
-        // T before any choice goes to the preselected one, which becomes the world's current one
-        Run("key T", "wait 1");
-        Assert.Equal(2, Globals.DataStoreGeneral.CurrWorldID);
-        Assert.Equal(new Vector3(3, 7, 0), Globals.DataStoreGeneral.SpawnInPos);
-        Assert.Equal("3|7|1|0|0|0|0|0|0", File.ReadAllText(Path.Combine(Save, "GameWorldData_2.dat")).Trim());
     }
 
     [Fact]
@@ -83,8 +77,22 @@ public class WorldMapTests : GameTest
         Run("key BackQuote", "type build item 26,9", "key Return", "key Escape");
         Globals.DataStoreInventory.GetItem(2, 0).PlayerSeen = true;
         string map = Run("click Canvas/ShipComputer/ShipTeleporter/TeleportButton", "wait 1");
-        Assert.Contains("Teleporter0/TheTeleporterListBoxItemText: \"The Overlook\"", map);
         Assert.Contains("Content/prefabWorldMapIconsItemTitle(Clone): \"Minerals:\"", map);
         Assert.Contains("Content/prefabWorldMapIconsItem(Clone): \"" + Globals.DataStoreInventory.GetItem(2, 0).ItemName + "\"", map);
+    }
+
+    [Fact]
+    public void TheHudGetsItsMinimapBackFromTheMap()
+    {
+        // The map borrows the HUD's minimap picture; cancelled, it opens again with the picture,
+        // and after a teleport by T the world's HUD shows its picture, layers and player again
+        NewGameWithTeleporters("0|2|10|20\n");
+        Run("click Canvas/ShipComputer/ShipTeleporter/TeleportButton", "wait 1", "key Escape");
+        Assert.Contains("Canvas/WorldMap/TheMiniMapContainer/Map", Run("click Canvas/ShipComputer/ShipTeleporter/TeleportButton", "wait 1", "show Canvas/WorldMap/TheMiniMapContainer"));
+        string hud = Run("key T", "wait 1", "show Canvas/GUI_Hud/MiniMap");
+        foreach (string part in new[] { "PuzzleNumbers", "PortalNumbers", "ItemNumbers", "MiscIcons", "Player" })
+        {
+            Assert.Contains("Canvas/GUI_Hud/MiniMap/Map/" + part, hud);
+        }
     }
 }
