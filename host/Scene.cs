@@ -546,7 +546,7 @@ public static class Scene
                 arrows[i].AddComponent<UIHighlighterBounce>().dir = dirs[i];
             }
 
-            // The wheel's labels pulse while selected (WheelButton.SetEffect); the effects that start on a call start disabled
+            // A wheel label pulses from WheelButton.SetEffect until its segment is selected; the effects that start on a call start disabled
             foreach (WheelButton wheelButton in Canvas.GetComponentsInChildren<WheelButton>(true))
             {
                 (wheelButton.TheText.GetComponent<ImagePulse>() ?? wheelButton.TheText.gameObject.AddComponent<ImagePulse>()).enabled = false;

@@ -188,7 +188,7 @@ public class DataStoreGeneral : MonoBehaviour
     }
 
     /// <summary>
-    /// Writes back into the save's GameData what LoadGameData read, and the worlds' play time.
+    /// Writes back into the save's GameData what LoadGameData read, the worlds' play time and the time on the ship (StatsShipTime).
     /// </summary>
     public void SaveGameData()
     {

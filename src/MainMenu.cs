@@ -58,8 +58,7 @@ public class MainMenu : MonoBehaviour
         do
         {
             idx = (idx + dir + MainMenuButtons.Length) % MainMenuButtons.Length;
-        }
-        while (MainMenuButtons[idx].Disabled);
+        } while (MainMenuButtons[idx].Disabled);
         SelectButton(idx);
     }
 

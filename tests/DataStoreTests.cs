@@ -41,6 +41,6 @@ public class DataStoreTests : GameTest
         Globals.DataStoreGeneral.CurrGameID = 7;
         Globals.LevelController.StartCoroutine(Globals.DataStoreDB.ReadGridData());
         Run("frames 2");
-        Assert.Contains("ReadGridData: ", File.ReadAllText(Path.Combine(GameFolder, "SAMA_LogFile.txt")));
+        Assert.Contains("ReadGridData: ", File.ReadAllText(Path.Combine(GameFolder, Consts.Log.Filename + ".txt")));
     }
 }

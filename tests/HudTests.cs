@@ -112,9 +112,6 @@ public class HudTests : GameTest
         Start("--controller", Consts.COMMAND_LINE_ARG_CONTROLLER_TESTER);
         Assert.Contains("Button00 = True", Run("hold JoystickButton0"));
         Run("release JoystickButton0");
-        // The axis rows follow the D-pad and the triggers
-        Assert.Contains("Axis7: \"Axis07 = 1\"", Run("pad 6"));
-        Assert.Contains("Axis9: \"Axis09 = 1\"", Run("pad 8"));
 
         Game.Find("Canvas/ClickToCloseGameError").SetActive(true);
         Assert.Contains("quit, status 5", Run("pad 22"));

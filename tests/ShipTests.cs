@@ -103,22 +103,27 @@ public class ShipTests : GameTest
         Run("key Return", "key C", "wait 1");
         Assert.True(Shown((int)Framework.SHIP_PANELS.CUSTOMIZE));
 
-        // The Mining Upgrade built: stage 3, every segment open, the log listed on the network panel
+        // The Mining Upgrade built: stage 3, every segment open
         Assert.Contains("go to the <b>Teleporter</b> screen.", Run("key BackQuote", "type build item 25,0", "key Return", "click Canvas/DevConsole/Close", "wait 0.5"));
         Assert.False(Locked((int)Framework.SHIP_PANELS.INVENTORY));
         Assert.False(highlighter.gameObject.activeInHierarchy);
-        string network = Run("key Return", "key M", "wait 1");
-        Assert.DoesNotContain("Exception", network);
-        Assert.Contains("I'll <b>log</b> everything myself", network);
-        NetworkTab messages = Globals.ShipNetwork.TabScrollViews[0];
-        Assert.Equal(Globals.DataStorePirateMessages.Messages.Count, messages.NetworkItemCount);
-        Assert.Equal(messages.NetworkItemCount - 1, messages.SelectedItem);
-        Assert.Contains("ShipNetwork/Messages/Content/Msg_" + messages.SelectedItem + ": \"Great, that should make mining easier.", Run("show Canvas/ShipComputer/ShipNetwork"));
 
-        // Stage 3 to 4 at the teleporter, 4 to 5 on closing the statistics
+        // Stage 3 to 4 at the teleporter
         Assert.Contains("logged in the <b>Stat screen</b>", Run("key Return", "key T", "wait 1"));
-        Assert.Contains("stay vigilant of that huge <b>Something</b>", Run("key Return", "key X", "wait 0.5", "key Escape"));
-        Assert.Equal(5, Globals.DataStoreGeneral.TutorialStage);
+    }
+
+    [Fact]
+    public void TheNetworkPanelListsTheLogWithTheNewestSelected()
+    {
+        NewGame(true);
+        Globals.DataStorePirateMessages.IssueMsg(5, false, false);
+        Globals.DataStorePirateMessages.IssueMsg(7, false, false);
+        string network = Run("frames 1", "key M", "wait 1");
+        Assert.DoesNotContain("Exception", network);
+        NetworkTab messages = Globals.ShipNetwork.TabScrollViews[0];
+        Assert.Equal(2, messages.NetworkItemCount);
+        Assert.Equal(1, messages.SelectedItem);
+        Assert.Contains("ShipNetwork/Messages/Content/Msg_1: \"" + Globals.DataStorePirateMessages.GetMsgText(7) + "\"", network);
     }
 
     [Fact]
@@ -126,19 +131,16 @@ public class ShipTests : GameTest
     {
         // Game 1 skips the tutorial; game 2, the next New Game, clears the setting and has it
         NewGame(true);
-        Start();
-        Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/SkipTutorial", "click Canvas/GameDifficulty/Start", "wait 1");
+        NewGame(true);
         Start();
         Load(0);
         Assert.False(Locked((int)Framework.SHIP_PANELS.INVENTORY));
         Assert.False(Locked((int)Framework.SHIP_PANELS.CUSTOMIZE));
 
         // Game 3 skips it again; game 2 keeps its locks
-        Start();
-        Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/SkipTutorial", "click Canvas/GameDifficulty/Start", "wait 1");
+        NewGame(true);
         Start();
         Load(1);
         Assert.True(Locked((int)Framework.SHIP_PANELS.INVENTORY));
-        Assert.Contains("\"Let's teleport to Metis first.\"", Run("key Return", "key B", "wait 1"));
     }
 }

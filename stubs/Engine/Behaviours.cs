@@ -13,7 +13,9 @@ namespace UnityEngine
         public GameObject gameObject => go;
         public Transform transform => go?.transformField;
         internal override string GetName() => go != null ? go.name : base.GetName();
-        internal override void SetName(string value) { if (go != null)
+        internal override void SetName(string value)
+        {
+            if (go != null)
             {
                 go.name = value;
             }

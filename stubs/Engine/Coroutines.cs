@@ -1,4 +1,4 @@
-// Stand-in for Unity's coroutine machinery: Coroutine, WaitForSeconds, WaitForSecondsRealtime, WaitForEndOfFrame, CustomYieldInstruction, and the scheduler that resumes them each frame (plus Invoke).
+// Stand-in for Unity's coroutine machinery: Coroutine, WaitForSeconds, WaitForSecondsRealtime, WaitForEndOfFrame, and the scheduler that resumes them each frame (plus Invoke).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -13,38 +13,27 @@ namespace UnityEngine
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
 
-    /// <summary>Yielded as a nested routine: the scheduler calls MoveNext each frame while keepWaiting is true.</summary>
-    public abstract class CustomYieldInstruction : IEnumerator
-    {
-        public abstract bool keepWaiting { get; }
-        public object Current => null;
-        public bool MoveNext() => keepWaiting;
-        public virtual void Reset() { }
-    }
-
-    /// <summary>Waits in unscaled time. Re-usable: the wait starts when it is first asked after being yielded, and it resets itself when done.</summary>
-    public class WaitForSecondsRealtime : CustomYieldInstruction
+    /// <summary>Waits in unscaled time, yielded as a nested routine: the scheduler calls MoveNext each frame while it answers true. Re-usable: the wait starts when it is first asked after being yielded, and it resets itself when done.</summary>
+    public class WaitForSecondsRealtime : IEnumerator
     {
         double waitUntil = -1;
         public float waitTime { get; set; }
         public WaitForSecondsRealtime(float time) { waitTime = time; }
-        public override bool keepWaiting
+        public object Current => null;
+        public bool MoveNext()
         {
-            get
+            if (waitUntil < 0)
             {
-                if (waitUntil < 0)
-                {
-                    waitUntil = Time.unscaledTimeD + waitTime;
-                }
-                if (Time.unscaledTimeD + 1e-6 < waitUntil)
-                {
-                    return true;
-                }
-                Reset();
-                return false;
+                waitUntil = Time.unscaledTimeD + waitTime;
             }
+            if (Time.unscaledTimeD + 1e-6 < waitUntil)
+            {
+                return true;
+            }
+            Reset();
+            return false;
         }
-        public override void Reset() { waitUntil = -1; }
+        public void Reset() { waitUntil = -1; }
     }
 
     public sealed class Coroutine
@@ -125,7 +114,7 @@ namespace UnityEngine
                         {
                             return;
                         }
-                        if (e is CustomYieldInstruction)
+                        if (e is WaitForSecondsRealtime)
                         {
                             e.Reset(); // a re-used instruction starts its wait afresh
                         }
@@ -151,7 +140,9 @@ namespace UnityEngine
             return c;
         }
 
-        internal static void Stop(MonoBehaviour owner, Coroutine c) { if (c != null && c.owner == owner)
+        internal static void Stop(MonoBehaviour owner, Coroutine c)
+        {
+            if (c != null && c.owner == owner)
             {
                 c.done = true;
             }

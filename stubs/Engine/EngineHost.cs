@@ -124,7 +124,9 @@ namespace UnityEngine
         /// <summary>Sets what Input.GetJoystickNames answers (an empty name is an unplugged slot).</summary>
         public static void SetJoysticks(params string[] names) => Input.joysticks = names ?? new string[0];
         /// <summary>Types text into the focused TMP_InputField (nothing when none is focused).</summary>
-        public static void Type(string text) { if (FocusedInput != null && FocusedInput)
+        public static void Type(string text)
+        {
+            if (FocusedInput != null && FocusedInput)
             {
                 FocusedInput.TypeText(text ?? "");
             }
@@ -312,7 +314,10 @@ namespace UnityEngine
             }
             finally
             {
-                foreach (var x in all) { dying.Remove(x); foreach (var c in x.components)
+                foreach (var x in all)
+                {
+                    dying.Remove(x);
+                    foreach (var c in x.components)
                     {
                         dying.Remove(c);
                     }

@@ -37,20 +37,20 @@ namespace UnityEngine.EventSystems
         GameObject selected;
         bool selecting;
 
-        /// <summary>The active EventSystem: set when one is enabled (or by the host).</summary>
-        public static EventSystem current
-        {
-            get => currentField != null ? currentField : null;
-            set => currentField = value;
-        }
+        /// <summary>The active EventSystem: set when one is enabled.</summary>
+        public static EventSystem current => currentField != null ? currentField : null;
         public GameObject currentSelectedGameObject => selected != null ? selected : null;
 
-        protected virtual void OnEnable() { if (currentField == null)
+        protected virtual void OnEnable()
+        {
+            if (currentField == null)
             {
                 currentField = this;
             }
         }
-        protected virtual void OnDisable() { if (currentField == this)
+        protected virtual void OnDisable()
+        {
+            if (currentField == this)
             {
                 currentField = null;
             }
@@ -152,29 +152,7 @@ namespace UnityEngine.EventSystems
         internal static readonly List<GameObject> hovered = new List<GameObject>();
 
         /// <summary>As Unity's raycaster: nothing under an enabled CanvasGroup with blocksRaycasts off can be hit.</summary>
-        internal static GameObject Hit(GameObject target)
-        {
-            for (var t = target != null ? target.transform : null; t != null; t = t.parent)
-            {
-                bool stop = false;
-                foreach (var c in t.gameObject.components)
-                {
-                    if (c is CanvasGroup g && g.isActiveAndEnabled)
-                    {
-                        if (!g.blocksRaycasts)
-                        {
-                            return null;
-                        }
-                        stop |= g.ignoreParentGroups;
-                    }
-                }
-                if (stop)
-                {
-                    break;
-                }
-            }
-            return target;
-        }
+        internal static GameObject Hit(GameObject target) => target != null && CanvasGroup.AnyOff(target.transform, g => g.blocksRaycasts) ? null : target;
 
         static PointerEventData Data(int clicks = 0) => new PointerEventData { button = PointerEventData.InputButton.Left, clickCount = clicks };
 

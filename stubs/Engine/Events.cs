@@ -9,12 +9,16 @@ namespace UnityEngine.Events
     public class UnityEvent
     {
         readonly List<UnityAction> calls = new List<UnityAction>();
-        public void AddListener(UnityAction call) { if (call != null)
+        public void AddListener(UnityAction call)
+        {
+            if (call != null)
             {
                 calls.Add(call);
             }
         }
-        public void Invoke() { foreach (var c in calls.ToArray())
+        public void Invoke()
+        {
+            foreach (var c in calls.ToArray())
             {
                 c();
             }
@@ -24,12 +28,16 @@ namespace UnityEngine.Events
     public class UnityEvent<T0>
     {
         readonly List<UnityAction<T0>> calls = new List<UnityAction<T0>>();
-        public void AddListener(UnityAction<T0> call) { if (call != null)
+        public void AddListener(UnityAction<T0> call)
+        {
+            if (call != null)
             {
                 calls.Add(call);
             }
         }
-        public void Invoke(T0 arg0) { foreach (var c in calls.ToArray())
+        public void Invoke(T0 arg0)
+        {
+            foreach (var c in calls.ToArray())
             {
                 c(arg0);
             }

@@ -257,7 +257,10 @@ namespace UnityEngine
         public static int GetMask(params string[] layerNames)
         {
             int mask = 0;
-            foreach (var n in layerNames) { int l = NameToLayer(n); if (l >= 0)
+            foreach (var n in layerNames)
+            {
+                int l = NameToLayer(n);
+                if (l >= 0)
                 {
                     mask |= 1 << l;
                 }

@@ -47,11 +47,8 @@ namespace TMPro
         public OnChangeEvent onValueChanged { get => onValueChangedField; set => onValueChangedField = value; }
         public RectTransform textViewport { get; set; }
         public TMP_Text textComponent { get; set; }
-        public int characterLimit { get; set; }
-        public bool restoreOriginalTextOnEscape { get; set; } = true;
-        public int caretPosition { get; set; }
 
-        /// <summary>Setting a different text fires onValueChanged (cut to characterLimit when one is set).</summary>
+        /// <summary>Setting a different text fires onValueChanged.</summary>
         public string text
         {
             get => textField;
@@ -60,19 +57,11 @@ namespace TMPro
         void SetText(string value)
         {
             value ??= "";
-            if (characterLimit > 0 && value.Length > characterLimit)
-            {
-                value = value.Substring(0, characterLimit);
-            }
             if (value == textField)
             {
                 return;
             }
             textField = value;
-            if (caretPosition > value.Length)
-            {
-                caretPosition = value.Length;
-            }
             if (textComponent != null)
             {
                 textComponent.text = value;
@@ -92,7 +81,6 @@ namespace TMPro
             EngineHost.FocusedInput?.DeactivateInputField();
             EngineHost.FocusedInput = this;
             originalText = textField;
-            caretPosition = textField.Length;
             if (EventSystem.current != null && EventSystem.current.currentSelectedGameObject != gameObject)
             {
                 EventSystem.current.SetSelectedGameObject(gameObject);
@@ -111,7 +99,7 @@ namespace TMPro
             onEndEditField.Invoke(textField);
         }
 
-        public void MoveToEndOfLine(bool shift, bool ctrl) => caretPosition = textField.Length;
+        public void MoveToEndOfLine(bool shift, bool ctrl) { }
 
         public virtual void OnSelect(BaseEventData eventData) => ActivateInputField();
         public virtual void OnDeselect(BaseEventData eventData) => DeactivateInputField();
@@ -130,17 +118,12 @@ namespace TMPro
         {
             foreach (char ch in s)
             {
-                if (characterLimit > 0 && textField.Length >= characterLimit)
-                {
-                    break;
-                }
                 if (ch == '\n' || ch == '\r')
                 {
                     continue;
                 }
                 text = textField + ch;
             }
-            caretPosition = textField.Length;
         }
 
         /// <summary>Return/Enter ends the edit (onEndEdit); Escape restores the text from when it was focused and ends the edit; Backspace deletes the last character.</summary>
@@ -152,10 +135,7 @@ namespace TMPro
             }
             else if (Input.GetKeyDown(KeyCode.Escape))
             {
-                if (restoreOriginalTextOnEscape)
-                {
-                    text = originalText;
-                }
+                text = originalText;
                 DeactivateInputField();
             }
             else if (Input.GetKeyDown(KeyCode.Backspace) && textField.Length > 0)

@@ -93,7 +93,9 @@ namespace UnityEngine
         }
 
         /// <summary>Walks the children by index, so the list may change while it is walked (as Unity's enumerator).</summary>
-        public IEnumerator GetEnumerator() { for (int i = 0; i < children.Count; i++)
+        public IEnumerator GetEnumerator()
+        {
+            for (int i = 0; i < children.Count; i++)
             {
                 yield return children[i];
             }

@@ -12,7 +12,22 @@ namespace UnityEngine
         public float alpha { get; set; } = 1f;
         public bool interactable { get; set; } = true;
         public bool blocksRaycasts { get; set; } = true;
-        public bool ignoreParentGroups { get; set; }
+
+        /// <summary>Whether an enabled CanvasGroup on t or above it has the flag off.</summary>
+        internal static bool AnyOff(Transform t, Func<CanvasGroup, bool> flag)
+        {
+            for (; t != null; t = t.parent)
+            {
+                foreach (var g in t.GetComponents<CanvasGroup>())
+                {
+                    if (g.isActiveAndEnabled && !flag(g))
+                    {
+                        return true;
+                    }
+                }
+            }
+            return false;
+        }
     }
 }
 
@@ -59,34 +74,8 @@ namespace UnityEngine.UI
                 EventSystem.current.SetSelectedGameObject(gameObject);
             }
         }
-        /// <summary>Its own flag and every enabled CanvasGroup above it (up to one that ignores parent groups).</summary>
-        public bool IsInteractable()
-        {
-            if (!interactableField)
-            {
-                return false;
-            }
-            for (var t = transform; t != null; t = t.parent)
-            {
-                bool stop = false;
-                foreach (var g in t.GetComponents<CanvasGroup>())
-                {
-                    if (g.isActiveAndEnabled)
-                    {
-                        if (!g.interactable)
-                        {
-                            return false;
-                        }
-                        stop |= g.ignoreParentGroups;
-                    }
-                }
-                if (stop)
-                {
-                    break;
-                }
-            }
-            return true;
-        }
+        /// <summary>Its own flag and every enabled CanvasGroup above it.</summary>
+        public bool IsInteractable() => interactableField && !CanvasGroup.AnyOff(transform, g => g.interactable);
         public virtual void OnPointerDown(PointerEventData eventData)
         {
             if (eventData.button == PointerEventData.InputButton.Left && IsInteractable())
