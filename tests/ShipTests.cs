@@ -83,7 +83,7 @@ public class ShipTests : GameTest
     [Fact]
     public void TheTutorialRunsFromANewGameToTheStatistics()
     {
-        Start("");
+        Start();
         Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Start");
         Assert.Contains("Let's teleport there by pressing the <b>\"Teleport to Metis\"</b> button.", Run("wait 1"));
         Transform highlighter = Globals.GUIController.TheUIHighlighter.transform;
@@ -103,13 +103,24 @@ public class ShipTests : GameTest
         Run("key Return", "key C", "wait 1");
         Assert.True(Shown((int)Framework.SHIP_PANELS.CUSTOMIZE));
 
-        // The Mining Upgrade built: stage 3, every segment open
-        Assert.Contains("go to the <b>Teleporter</b> screen.", Run("key BackQuote", "type build item 25,0", "key Return", "click Canvas/DevConsole/Close", "wait 0.5"));
+        // Its Build button asks first: Cancel leaves the Mining Upgrade, Build builds it
+        InventoryItem upgrade = Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.CUSTOMIZE_MINING, Consts.INVENT.ITEM_NAMES.CUSTOMIZE_ITEMS.MINING_LASER.POWER_UPGRADE_1);
+        Assert.Contains("Canvas/InfoBox/Text: \"Are you sure you wish to build this?\"", Run("click Canvas/ShipComputer/ShipCustomize/TheBuildButton"));
+        Run("click Canvas/InfoBox/Button1", "wait 0.5");
+        Assert.Equal(0, upgrade.ItemInvCount);
+        Assert.Equal(2, Globals.DataStoreGeneral.TutorialStage);
+
+        // Built: stage 3, every segment open, and the faded button asks nothing more
+        Run("click Canvas/ShipComputer/ShipCustomize/TheBuildButton");
+        Assert.Contains("go to the <b>Teleporter</b> screen.", Run("click Canvas/InfoBox/Button0", "wait 0.5"));
+        Assert.Equal(1, upgrade.ItemInvCount);
         Assert.False(Locked((int)Framework.SHIP_PANELS.INVENTORY));
         Assert.False(highlighter.gameObject.activeInHierarchy);
+        Assert.DoesNotContain("Canvas/InfoBox/Text", Run("key Return", "click Canvas/ShipComputer/ShipCustomize/TheBuildButton"));
 
-        // Stage 3 to 4 at the teleporter
+        // Stage 3 to 4 at the teleporter, and the logged message names the statistics key
         Assert.Contains("logged in the <b>Stat screen</b>", Run("key Return", "key T", "wait 1"));
+        Assert.Contains("toggle by pressing the <b><nobr>'X' key</nobr>.</b>", Run("key Return", "key M", "wait 1", "show Canvas/ShipComputer/ShipNetwork"));
     }
 
     [Fact]
@@ -124,35 +135,6 @@ public class ShipTests : GameTest
         Assert.Equal(2, messages.NetworkItemCount);
         Assert.Equal(1, messages.SelectedItem);
         Assert.Contains("ShipNetwork/Messages/Content/Msg_1: \"" + Globals.DataStorePirateMessages.GetMsgText(7) + "\"", network);
-    }
-
-    [Fact]
-    public void TheBuildButtonAsksThenBuildsTheUpgradeAndTheTutorialMovesOn()
-    {
-        // Tutorial stage 2, as the second trip down leaves it: the build segment open
-        NewGame(false);
-        Globals.DataStoreGeneral.TutorialStage = 2;
-        Globals.DataStoreGeneral.PanelCustomizationLocked = false;
-        Globals.ShipComputer.SetLocks();
-        Run("key Return", "key C", "wait 1");
-        Assert.True(Shown((int)Framework.SHIP_PANELS.CUSTOMIZE));
-        InventoryItem upgrade = Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.CUSTOMIZE_MINING, Consts.INVENT.ITEM_NAMES.CUSTOMIZE_ITEMS.MINING_LASER.POWER_UPGRADE_1);
-
-        // Cancel leaves it unbuilt
-        string confirm = Run("click Canvas/ShipComputer/ShipCustomize/TheBuildButton");
-        Assert.Contains("Canvas/InfoBox/Text: \"Are you sure you wish to build this?\"", confirm);
-        Assert.Contains("Canvas/InfoBox/Button0/TheText: \"Build\"", confirm);
-        Run("click Canvas/InfoBox/Button1", "wait 0.5");
-        Assert.Equal(0, upgrade.ItemInvCount);
-        Assert.Equal(2, Globals.DataStoreGeneral.TutorialStage);
-
-        // Build builds it: stage 3 and its dialogue, and the button is done
-        Run("click Canvas/ShipComputer/ShipCustomize/TheBuildButton");
-        Assert.Contains("Great, that should make mining easier.", Run("click Canvas/InfoBox/Button0", "wait 0.5"));
-        Assert.Equal(1, upgrade.ItemInvCount);
-        Assert.Equal(3, Globals.DataStoreGeneral.TutorialStage);
-        Assert.False(Locked((int)Framework.SHIP_PANELS.INVENTORY));
-        Assert.DoesNotContain("Canvas/InfoBox/Text", Run("key Return", "click Canvas/ShipComputer/ShipCustomize/TheBuildButton"));
     }
 
     [Fact]
