@@ -6,6 +6,8 @@ using UnityEngine.SceneManagement;
 using UnityEngine.EventSystems;
 using TMPro;
 
+// The console reads the keys and the controller before everything else
+[DefaultExecutionOrder(-2)]
 public class DevConsole : MonoBehaviour
 {
     // BUTTONS
@@ -54,7 +56,7 @@ public class DevConsole : MonoBehaviour
 
     void Update()
     {
-        if (Input.GetKeyDown(KeyCode.Escape) || Globals.GUIController.InputNavUI_GetControllerCancelUpDown())
+        if (Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Escape) || Globals.GUIController.InputNavUI_GetControllerCancelUpDown())
         {
             CloseWindow();
         }

@@ -9,8 +9,10 @@ using XboxCtrlrInput;
 
 /// <summary>
 /// The UI hub: opens panels by name, keeps the stack of modal windows, shows the info box and
-/// reads keyboard and controller input for the windows.
+/// reads keyboard and controller input for the windows. Its Update runs right after the console's
+/// and before every window's.
 /// </summary>
+[DefaultExecutionOrder(-1)]
 public class GUIController : MonoBehaviour
 {
 	public Color AchievementTextGrey;
@@ -113,6 +115,7 @@ public class GUIController : MonoBehaviour
 	private Action controllerPlugin;
 	private readonly bool[] controllerHeldLastFrame = new bool[Consts.CONTROLLERS.BUTTON.LAST_BUTTON + 1];
 	private bool fieldFocusedLastFrame;
+	private bool devConsoleOpenLastFrame;
 
 	private void Awake()
 	{
@@ -130,6 +133,13 @@ public class GUIController : MonoBehaviour
 
 	private void Update()
 	{
+		// The console, open at the start of the frame, has read the keys and the controller before
+		// every window: they are its alone
+		if (devConsoleOpenLastFrame)
+		{
+			Input.ResetInputAxes();
+		}
+
 		// A controller plugged in or out tells every window that asked for it
 		bool pluggedIn = Array.Exists(Input.GetJoystickNames(), n => !string.IsNullOrEmpty(n));
 		if (pluggedIn != Globals.DataStoreGeneral.ControllerPluggedIn)
@@ -174,6 +184,7 @@ public class GUIController : MonoBehaviour
 			controllerHeldLastFrame[i] = ControllerHeld(i);
 		}
 		fieldFocusedLastFrame = FieldFocused();
+		devConsoleOpenLastFrame = _DevConsole.activeInHierarchy;
 	}
 
 	#region Panels
@@ -419,10 +430,10 @@ public class GUIController : MonoBehaviour
 	}
 
 	// While a text field has focus the keys belong to it, not to the windows; so does the Return
-	// or Escape that ended its edit this frame
+	// or Escape that ended its edit this frame. The open console reads its own field's keys
 	private bool Typing()
 	{
-		return fieldFocusedLastFrame || FieldFocused();
+		return !_DevConsole.activeInHierarchy && (fieldFocusedLastFrame || FieldFocused());
 	}
 
 	private bool FieldFocused()
@@ -431,16 +442,16 @@ public class GUIController : MonoBehaviour
 	}
 
 	/// <summary>
-	/// A key or the controller's matching direction held down; with withController the direction
+	/// A key or the controller's matching direction held down; with directionOnly the direction
 	/// alone, as callers count the key itself apart.
 	/// </summary>
-	public bool InputNavUI_GetKey(KeyCode key, bool withController = false)
+	public bool InputNavUI_GetKey(KeyCode key, bool directionOnly = false)
 	{
 		if (Typing())
 		{
 			return false;
 		}
-		return ControllerHeld(ControllerDirection(key)) || (!withController && Input.GetKey(key));
+		return ControllerHeld(ControllerDirection(key)) || (!directionOnly && Input.GetKey(key));
 	}
 
 	/// <summary>
@@ -562,10 +573,11 @@ public class GUIController : MonoBehaviour
 		return InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.B);
 	}
 
-	// Space or the controller's A flips the focused checkbox
+	// Space or the controller's A flips the focused checkbox, as the engine's submit does: only the
+	// event system's selected one
 	public void InputNavUI_CheckBoxToggleChk(GameObject go)
 	{
-		if (go != null && go.GetComponent<Toggle>() != null && (InputNavUI_GetKeyDown(KeyCode.Space) || InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.A)))
+		if (go != null && go == EventSystem.current.currentSelectedGameObject && go.GetComponent<Toggle>() != null && (InputNavUI_GetKeyDown(KeyCode.Space) || InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.A)))
 		{
 			go.GetComponent<Toggle>().isOn = !go.GetComponent<Toggle>().isOn;
 		}

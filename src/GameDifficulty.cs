@@ -57,9 +57,9 @@ public class GameDifficulty : MonoBehaviour
     {
         Globals.GUIController.InputNavUI_CheckBoxToggleChk(TabOrder[TabOrderIdx]);     // for normal controller, ref https://forum.unity.com/threads/clear-selected-game-object-after-clicking-ui-button.484122/#post-4221566
         if (Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Tab) || Globals.GUIController.InputNavUI_GetControllerDown(ControllerKeyCodes.DPAD_UP) ||               // Tab or DPad-Up
-            Globals.GUIController.InputNavUI_GetControllerDown(ControllerKeyCodes.DPAD_DOWN) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.DownArrow) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow))           // DPad-Down, Down Arrow, Up Arrow
+            Globals.GUIController.InputNavUI_GetControllerDown(ControllerKeyCodes.DPAD_DOWN) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.DownArrow, withStick: true) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow, withStick: true))           // DPad-Down, Down Arrow, Up Arrow
         {
-            if (Input.GetKey(KeyCode.LeftShift) || Input.GetKey(KeyCode.RightShift) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow) ||                                  // L Shift or R Shift or Up Arrow
+            if (Input.GetKey(KeyCode.LeftShift) || Input.GetKey(KeyCode.RightShift) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow, withStick: true) ||                                  // L Shift or R Shift or Up Arrow
                 Globals.GUIController.InputNavUI_GetControllerDown(ControllerKeyCodes.DPAD_UP))                // DPad-Up
                  ChangeTabIndex(-1);
             else ChangeTabIndex(1);
@@ -183,8 +183,8 @@ public class GameDifficulty : MonoBehaviour
                     }
                 }
             }
-            if (Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow) ||                                // Up Arrow
-                Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.DownArrow))                                      // Down Arrow
+            if (Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow, withStick: true) ||                                // Up Arrow
+                Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.DownArrow, withStick: true))                                      // Down Arrow
             {
                 if (TabOrderIdx <= TAB_GROUPS.INSANE)
                 {

@@ -89,11 +89,11 @@ public class GameEdit : MonoBehaviour
 		Globals.GUIController.InputNavUI_CheckBoxToggleChk(TabOrder[TabOrderIdx]);
 
 		// Up Down Tab Group Arrows
-		if (Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Tab) || Globals.GUIController.InputNavUI_GetControllerDown(8) || Globals.GUIController.InputNavUI_GetControllerDown(10) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.DownArrow) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow))
+		if (Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Tab) || Globals.GUIController.InputNavUI_GetControllerDown(8) || Globals.GUIController.InputNavUI_GetControllerDown(10) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.DownArrow, withStick: true) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow, withStick: true))
 		{
 			// Shift+Tab, Up arrow and controller button 8 move backwards; everything else moves
 			// forwards.
-			if (Input.GetKey(KeyCode.LeftShift) || Input.GetKey(KeyCode.RightShift) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow) || Globals.GUIController.InputNavUI_GetControllerDown(8))
+			if (Input.GetKey(KeyCode.LeftShift) || Input.GetKey(KeyCode.RightShift) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow, withStick: true) || Globals.GUIController.InputNavUI_GetControllerDown(8))
 			{
 				ChangeTabIndex(-1);
 			}
@@ -202,7 +202,7 @@ public class GameEdit : MonoBehaviour
 		{
             // In controller mode only the difficulty tabs 0-4 are walked, and movement stops at
             // the ends instead of wrapping.
-            if (Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.DownArrow))
+            if (Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow, withStick: true) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.DownArrow, withStick: true))
             {
 				if (TabOrderIdx <= TAB_GROUPS.INSANE)
 				{

@@ -80,11 +80,12 @@ public class KeyBindingsButton : MonoBehaviour, IPointerEnterHandler, IPointerEx
 
     private void SetTabGRoup()
     {
-        // Maps button types to tab groups. Types 1 and 5 fall through with no tab change, and type
-        // 6 toggles twin-stick.
+        // Maps button types to tab groups. Type 5 falls through with no tab change, and type 6
+        // toggles twin-stick.
         switch (ButtonType)
         {
             case 0: KeyBindings.ChangeTabGroup(2); break;
+            case 1: KeyBindings.ChangeTabGroup(3); break;
             case 2: KeyBindings.ChangeTabGroup(4); break;
             case 3: KeyBindings.ChangeTabGroup(5); break;
             case 4: KeyBindings.ChangeTabGroup(6); break;

@@ -107,4 +107,13 @@ public class GamesTests : GameTest
         GameDifficulty window = Globals.GUIController._GameDifficulty.GetComponent<GameDifficulty>();
         Assert.Equal(GameDifficulty.BUTTONS.HARD, window.selectedButton);
     }
+
+    [Fact]
+    public void ThePadAlonePicksTheDifficultyWithTheLeftStick()
+    {
+        Start("--controller");
+        // Down to Insane and up to Hard; A starts it and answers its question
+        Run("frames 2", "pad 0", "pad 12", "frames 1", "pad 12", "pad 15", "pad 0", "wait 0.5", "pad 0", "wait 0.5");
+        Assert.Equal(2, Globals.DataStoreGeneral.DifficultyLevel);
+    }
 }

@@ -30,4 +30,15 @@ public class WindowKeysTests : GameTest
         Assert.Contains("\"Controller (XBOX)\"", Run("click Canvas/MainMenu/Settings", "click Canvas/MainMenuSettings/KeyBindings"));
         Assert.False(Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().ControllerDisablePanel2.activeSelf);
     }
+
+    [Fact]
+    public void TheConsoleOverAWindowTakesThePadAlone()
+    {
+        Start("", "--controller");
+        // Over New Game, A starts no game and B closes the console only
+        Run("frames 2", "pad 0", "key BackQuote", "pad 0", "wait 0.5", "pad 1", "wait 0.5");
+        Assert.False(Globals.GUIController.IsPanelOpen(Consts.GUI_PANELS.DEV_CONSOLE));
+        Assert.True(Globals.GUIController.IsPanelOpen(Consts.GUI_PANELS.GAME_DIFFICULTY));
+        Assert.Equal(-1, Globals.DataStoreGeneral.CurrGameID);
+    }
 }

@@ -107,4 +107,27 @@ namespace UnityEngine
             catch (Exception e) { EngineHost.ReportException(e); return null; }
         }
     }
+
+    /// <summary>A script's place in the project's execution order: lower runs its messages first, 0 by default.</summary>
+    [AttributeUsage(AttributeTargets.Class)]
+    public class DefaultExecutionOrder : Attribute
+    {
+        readonly int order;
+
+        public DefaultExecutionOrder(int order)
+        {
+            this.order = order;
+        }
+
+        static readonly Dictionary<Type, int> orders = new Dictionary<Type, int>();
+
+        internal static int Of(MonoBehaviour mb)
+        {
+            if (!orders.TryGetValue(mb.GetType(), out int order))
+            {
+                order = orders[mb.GetType()] = mb.GetType().GetCustomAttribute<DefaultExecutionOrder>()?.order ?? 0;
+            }
+            return order;
+        }
+    }
 }

@@ -100,7 +100,10 @@ namespace UnityEngine
             components.Add(c);
             if (c is MonoBehaviour mb)
             {
-                EngineHost.behaviours.Add(mb);
+                // In the project's script execution order: a lower DefaultExecutionOrder runs first
+                int order = DefaultExecutionOrder.Of(mb);
+                int at = EngineHost.behaviours.FindLastIndex(b => DefaultExecutionOrder.Of(b) <= order);
+                EngineHost.behaviours.Insert(at + 1, mb);
             }
         }
 
