@@ -28,7 +28,6 @@ public static class Scene
         { "ControllerButtonSet.TheButton", 8 },
     };
 
-    // Texts the scene's labels carry
     static readonly string[] MainMenuTexts = { "New Game", "Load Game", "Settings", "Achievements", "Quit" };
 
     public static void Build()
@@ -48,7 +47,8 @@ public static class Scene
         {
             Fill(Add(game, t.Name, t).GetComponent(t));
         }
-        game.transform.Find(nameof(SoundController)).GetComponent<SoundController>().ClipLengths = ClipLengths();
+        // Every clip lasts a tenth of a second
+        game.transform.Find(nameof(SoundController)).GetComponent<SoundController>().ClipLengths = Enumerable.Repeat(0.1f, 100).ToArray();
         GameObject eventSystem = new GameObject("EventSystem");
         eventSystem.AddComponent<EventSystem>();
 
@@ -259,7 +259,6 @@ public static class Scene
         achievements.TheAchievementItemPrefab = Add(game, "AchievementItem");
         achievements.TheAchievementItemPrefab.SetActive(false);
         AchievementItem achievementItem = achievements.TheAchievementItemPrefab.AddComponent<AchievementItem>();
-        achievementItem.TheAchievementWindow = achievementsWindow;
         Fill(achievementItem);
         ArrayLengths["GUIController.AchievementIcons"] = Consts.ACHIEVEMENTS.ACHIEVE_API_NAME.Length;
         // [demo]
@@ -382,8 +381,6 @@ public static class Scene
                 wm.MiscIconsCB.gameObject, wm.theItemScannerListBox.gameObject };
             ArrayLengths["WorldMap.ItemNumbers"] = 3;
             ArrayLengths["WorldMap.ItemScannerNums"] = 3;
-            wm.ItemNumbers = null;
-            wm.ItemScannerNums = null;
             Fill(wm);
 
             // The scanner list's rows
@@ -418,7 +415,6 @@ public static class Scene
             }
             wheel.fader = Add(ship.gameObject, "Fader", typeof(Image));
             wheel.fader.SetActive(false);
-            Fill(wheel);
 
             ShipTeleporter tele = wheel.panels[0].GetComponent<ShipTeleporter>();
             tele.PlanetContainer = Add(tele.gameObject, "Planets");
@@ -532,7 +528,6 @@ public static class Scene
             // The tutorial highlighter, kept in its container while unused: a pulsing background and four bouncing arrows
             gui.UIHighlighterContainer = Add(Canvas, "UIHighlighterContainer");
             UIHighlighter highlighter = Add(gui.UIHighlighterContainer, "UIHighlighter", typeof(UIHighlighter)).GetComponent<UIHighlighter>();
-            highlighter.rt = highlighter.GetComponent<RectTransform>();
             gui.TheUIHighlighter = highlighter;
             highlighter.gameObject.SetActive(false);
             Fill(highlighter);
@@ -550,7 +545,7 @@ public static class Scene
             // A wheel label pulses from WheelButton.SetEffect until its segment is selected; the effects that start on a call start disabled
             foreach (WheelButton wheelButton in Canvas.GetComponentsInChildren<WheelButton>(true))
             {
-                (wheelButton.TheText.GetComponent<ImagePulse>() ?? wheelButton.TheText.gameObject.AddComponent<ImagePulse>()).enabled = false;
+                wheelButton.TheText.GetComponent<ImagePulse>().enabled = false;
             }
 
             // The HUD's teleport text (the map's boxes flash by their own), shown while a world loads
@@ -603,10 +598,7 @@ public static class Scene
             Component b = buttons[i];
             b.name = labels[i];
             b.GetType().GetField("ButtonType")?.SetValue(b, i);
-            if (b.GetComponent<Image>() == null)
-            {
-                b.gameObject.AddComponent<Image>();
-            }
+            b.gameObject.AddComponent<Image>();
             Fill(b.gameObject.AddComponent<ControllerButtonController>());
             foreach (FieldInfo f in b.GetType().GetFields())
             {
@@ -662,17 +654,6 @@ public static class Scene
                 ((TextMeshProUGUI)buttonType.GetField("Text").GetValue(c)).text = names[i];
             }
         }
-    }
-
-    // Every clip lasts a tenth of a second
-    static float[] ClipLengths()
-    {
-        float[] lengths = new float[100];
-        for (int i = 0; i < lengths.Length; i++)
-        {
-            lengths[i] = 0.1f;
-        }
-        return lengths;
     }
 
     /// <summary>

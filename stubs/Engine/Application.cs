@@ -9,8 +9,8 @@ namespace UnityEngine
     {
         /// <summary>True once the game has called Quit (the host then ends).</summary>
         public static bool QuitRequested { get; set; }
-        public static string productName { get; set; } = "Game";
-        public static int targetFrameRate { get; set; } = -1;
+        public static string productName { get; } = "Game";
+        public static int targetFrameRate { get; set; }
         public static RuntimePlatform platform =>
             OperatingSystem.IsWindows() ? RuntimePlatform.WindowsPlayer : OperatingSystem.IsMacOS() ? RuntimePlatform.OSXPlayer : RuntimePlatform.LinuxPlayer;
 
@@ -32,19 +32,19 @@ namespace UnityEngine
 
     public static class Screen
     {
-        public static int width { get; set; } = 1920;
-        public static int height { get; set; } = 1080;
+        public static int width { get; } = 1920;
+        public static int height { get; } = 1080;
     }
 
     public static class QualitySettings
     {
-        public static int vSyncCount { get; set; } = 1;
-        public static int maxQueuedFrames { get; set; } = 2;
+        public static int vSyncCount { get; set; }
+        public static int maxQueuedFrames { get; set; }
     }
 
     public class GUIUtility
     {
         /// <summary>The clipboard.</summary>
-        public static string systemCopyBuffer { get; set; } = "";
+        public static string systemCopyBuffer { get; set; }
     }
 }

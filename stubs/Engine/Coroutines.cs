@@ -17,7 +17,7 @@ namespace UnityEngine
     public class WaitForSecondsRealtime : IEnumerator
     {
         double waitUntil = -1;
-        public float waitTime { get; set; }
+        public float waitTime { get; }
         public WaitForSecondsRealtime(float time) { waitTime = time; }
         public object Current => null;
         public bool MoveNext()

@@ -14,7 +14,7 @@ namespace UnityEngine
         internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
         internal static int suspendWake;
         static bool sceneLoading;
-        static readonly List<(Object obj, double due)> pendingDestroy = new List<(Object, double)>();
+        static readonly List<Object> pendingDestroy = new List<Object>();
         static readonly HashSet<Object> dying = new HashSet<Object>();
 
         /// <summary>The folder Resources.Load reads from.</summary>
@@ -23,7 +23,6 @@ namespace UnityEngine
         /// <summary>The root GameObjects, in creation order (destroyed ones removed).</summary>
         public static IReadOnlyList<GameObject> Roots => roots.ToArray();
 
-        /// <summary>The focused TMP_InputField, or null.</summary>
         public static TMP_InputField FocusedInput { get; internal set; }
 
         // ---- scene ----
@@ -117,18 +116,17 @@ namespace UnityEngine
         public static void KeyDown(KeyCode key) => Input.Press(key);
         /// <summary>Keeps the key down until Release (GetKeyDown in the next frame).</summary>
         public static void Hold(KeyCode key) => Input.Hold(key);
-        /// <summary>Lets a held key go.</summary>
         public static void Release(KeyCode key) => Input.Release(key);
         /// <summary>Sets the joystick axis that this named axis reads, until changed.</summary>
         public static void SetAxis(string axisName, float value) => Input.axes[Input.axisSettings[axisName]] = value;
         /// <summary>Sets what Input.GetJoystickNames answers (an empty name is an unplugged slot).</summary>
-        public static void SetJoysticks(params string[] names) => Input.joysticks = names ?? new string[0];
+        public static void SetJoysticks(string[] names) => Input.joysticks = names;
         /// <summary>Types text into the focused TMP_InputField (nothing when none is focused).</summary>
         public static void Type(string text)
         {
             if (FocusedInput != null && FocusedInput)
             {
-                FocusedInput.TypeText(text ?? "");
+                FocusedInput.TypeText(text);
             }
         }
 
@@ -139,7 +137,7 @@ namespace UnityEngine
         /// <summary>Presses the left button on the object: the selection clears if it is elsewhere, IPointerDownHandler goes to the nearest handler, and Mouse0 is down for the next frame.</summary>
         public static void PointerDown(GameObject target) { Input.Press(KeyCode.Mouse0); Pointer.Down(target); }
         /// <summary>IPointerClickHandler on the nearest handler, with this click count (2 for a double click).</summary>
-        public static void PointerClick(GameObject target, int clickCount = 1) => Pointer.Click(target, clickCount);
+        public static void PointerClick(GameObject target, int clickCount) => Pointer.Click(target, clickCount);
 
         // ---- reset ----
 
@@ -226,21 +224,21 @@ namespace UnityEngine
             }
         }
 
-        internal static void QueueDestroy(Object obj, float delay) => pendingDestroy.Add((obj, Time.timeD + Math.Max(0f, delay)));
+        internal static void QueueDestroy(Object obj) => pendingDestroy.Add(obj);
 
         static void ProcessDestroys()
         {
             for (int pass = 0; pass < 8; pass++)
             {
-                var due = pendingDestroy.FindAll(p => Time.timeD + 1e-6 >= p.due);
-                if (due.Count == 0)
+                var due = pendingDestroy.ToArray();
+                if (due.Length == 0)
                 {
                     break;
                 }
-                pendingDestroy.RemoveAll(p => Time.timeD + 1e-6 >= p.due);
+                pendingDestroy.Clear();
                 foreach (var p in due)
                 {
-                    DestroyNow(p.obj);
+                    DestroyNow(p);
                 }
             }
             behaviours.RemoveAll(b => b.destroyed);
@@ -253,27 +251,7 @@ namespace UnityEngine
             {
                 return;
             }
-            switch (obj)
-            {
-                case GameObject g:
-                    DestroyGameObject(g);
-                    break;
-                case Transform _:
-                    Debug.LogError("Destroying the transform component is not permitted. Destroy the GameObject instead.");
-                    break;
-                case Component c:
-                    dying.Add(c);
-                    try { Retire(c); c.go.components.Remove(c); c.destroyed = true; }
-                    finally { dying.Remove(c); }
-                    break;
-                default:
-                    obj.destroyed = true;
-                    break;
-            }
-        }
-
-        static void DestroyGameObject(GameObject g)
-        {
+            var g = (GameObject)obj;
             var all = new List<GameObject>();
             Preorder(g, all);
             foreach (var x in all)

@@ -100,7 +100,6 @@ namespace UnityEngine.EventSystems
     {
         static bool Valid(Component c) => c is Behaviour b ? b.isActiveAndEnabled : c.gameObject.activeInHierarchy;
 
-        /// <summary>Calls every handler of type T on the object.</summary>
         internal static void Execute<T>(GameObject target, Action<T> call) where T : class, IEventSystemHandler
         {
             if (target == null || !target.activeInHierarchy)

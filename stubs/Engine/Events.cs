@@ -11,10 +11,7 @@ namespace UnityEngine.Events
         readonly List<UnityAction> calls = new List<UnityAction>();
         public void AddListener(UnityAction call)
         {
-            if (call != null)
-            {
-                calls.Add(call);
-            }
+            calls.Add(call);
         }
         public void Invoke()
         {
@@ -30,10 +27,7 @@ namespace UnityEngine.Events
         readonly List<UnityAction<T0>> calls = new List<UnityAction<T0>>();
         public void AddListener(UnityAction<T0> call)
         {
-            if (call != null)
-            {
-                calls.Add(call);
-            }
+            calls.Add(call);
         }
         public void Invoke(T0 arg0)
         {

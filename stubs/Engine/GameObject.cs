@@ -64,7 +64,6 @@ namespace UnityEngine
             EngineHost.SyncTree(this);
         }
 
-        // ---- components ----
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
 
         public Component AddComponent(Type componentType)
@@ -72,14 +71,6 @@ namespace UnityEngine
             if (componentType == null || !typeof(Component).IsAssignableFrom(componentType) || componentType.IsAbstract)
             {
                 throw new ArgumentException("AddComponent: not a concrete component type: " + componentType);
-            }
-            if (componentType == typeof(RectTransform) || componentType == typeof(Transform))
-            {
-                if (componentType == typeof(RectTransform) && !(transformField is RectTransform))
-                {
-                    transformField.ReplaceWithRect();
-                }
-                return transformField;
             }
             foreach (RequireComponent rc in componentType.GetCustomAttributes(typeof(RequireComponent), true))
             {

@@ -33,20 +33,15 @@ namespace UnityEngine
         public override int GetHashCode() => instanceId;
         public override string ToString() => IsNull(this) ? "null" : $"{name} ({GetType().FullName})";
 
-        // ---- Instantiate ----
-        public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Instantiate((Object)original, parent, false);
+        public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Instantiate((Object)original, parent);
 
-        public static Object Instantiate(Object original, Transform parent, bool worldPositionStays)
+        public static Object Instantiate(Object original, Transform parent)
         {
             if (IsNull(original))
             {
                 throw new ArgumentException("The Object you want to instantiate is null.");
             }
-            GameObject srcGo = original as GameObject ?? (original as Component)?.gameObject;
-            if (srcGo is null)
-            {
-                return original.CloneAsset();
-            }
+            GameObject srcGo = (GameObject)original;
             var map = new Dictionary<Object, Object>();
             GameObject clone;
             EngineHost.suspendWake++;
@@ -55,34 +50,20 @@ namespace UnityEngine
                 clone = Cloner.CloneTree(srcGo, map);
                 clone.name = srcGo.name + "(Clone)";
                 Cloner.CopyAllFields(map);
-                if (parent != null)
-                {
-                    clone.transform.SetParent(parent, worldPositionStays);
-                }
+                clone.transform.SetParent(parent, false);
             }
             finally { EngineHost.suspendWake--; }
             EngineHost.SyncTree(clone);
-            return original is GameObject ? clone : map[original];
+            return clone;
         }
 
-        /// <summary>Clone of a non-scene object (material, texture...): a shallow copy with a new identity.</summary>
-        internal virtual Object CloneAsset()
-        {
-            var o = (Object)MemberwiseClone();
-            o.instanceId = System.Threading.Interlocked.Increment(ref lastId);
-            o.destroyed = false;
-            return o;
-        }
-
-        // ---- Destroy ----
-        public static void Destroy(Object obj) => Destroy(obj, 0f);
-        public static void Destroy(Object obj, float t)
+        public static void Destroy(Object obj)
         {
             if (IsNull(obj))
             {
                 return;
             }
-            EngineHost.QueueDestroy(obj, t);
+            EngineHost.QueueDestroy(obj);
         }
         public static void DestroyImmediate(Object obj) => EngineHost.DestroyNow(obj);
     }

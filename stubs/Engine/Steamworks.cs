@@ -54,7 +54,7 @@ namespace Steamworks
         internal static uint appId;
 
         /// <summary>Test hook: from now on Init answers true (Steam "running" with this app id), until EngineHost.Reset.</summary>
-        public static void TestSetUp(uint appId = 0) { available = true; SteamAPI.appId = appId; }
+        public static void TestSetUp(uint appId) { available = true; SteamAPI.appId = appId; }
 
         public static bool Init()
         {
@@ -73,7 +73,6 @@ namespace Steamworks
             queue.Clear();
         }
 
-        /// <summary>Calls the registered handlers for every queued callback.</summary>
         public static void RunCallbacks()
         {
             if (!initialized)
@@ -131,7 +130,7 @@ namespace Steamworks
         public static bool GetAchievementAndUnlockTime(string pchName, out bool pbAchieved, out uint punUnlockTime)
         {
             pbAchieved = false; punUnlockTime = 0;
-            if (!SteamAPI.initialized || string.IsNullOrEmpty(pchName))
+            if (!SteamAPI.initialized)
             {
                 return false;
             }
@@ -142,7 +141,7 @@ namespace Steamworks
         /// <summary>Unlocks it, stamped with a fixed clock (2023-11-14 plus the game's unscaled seconds) so runs stay deterministic.</summary>
         public static bool SetAchievement(string pchName)
         {
-            if (!SteamAPI.initialized || string.IsNullOrEmpty(pchName))
+            if (!SteamAPI.initialized)
             {
                 return false;
             }
@@ -160,7 +159,7 @@ namespace Steamworks
 
         public static bool ClearAchievement(string pchName)
         {
-            if (!SteamAPI.initialized || string.IsNullOrEmpty(pchName))
+            if (!SteamAPI.initialized)
             {
                 return false;
             }

@@ -21,11 +21,7 @@ namespace TMPro
         public float fontSize { get; set; } = 36f;
         public Vector4 margin { get; set; }
         /// <summary>The text's own material instance (created on first use).</summary>
-        public virtual Material fontMaterial
-        {
-            get => fontMaterialField ??= new Material((Shader)null) { name = "TMP Font Material (Instance)" };
-            set => fontMaterialField = value;
-        }
+        public virtual Material fontMaterial => fontMaterialField ??= new Material((Shader)null) { name = "TMP Font Material (Instance)" };
         public float outlineWidth { get; set; }
     }
 
@@ -43,12 +39,11 @@ namespace TMPro
         string textField = "";
         [NonSerialized] string originalText = "";
 
-        public SubmitEvent onEndEdit { get => onEndEditField; set => onEndEditField = value; }
-        public OnChangeEvent onValueChanged { get => onValueChangedField; set => onValueChangedField = value; }
+        public SubmitEvent onEndEdit => onEndEditField;
+        public OnChangeEvent onValueChanged => onValueChangedField;
         public RectTransform textViewport { get; set; }
         public TMP_Text textComponent { get; set; }
 
-        /// <summary>Setting a different text fires onValueChanged.</summary>
         public string text
         {
             get => textField;

@@ -6,12 +6,12 @@ using BigGustave;
 namespace UnityEngine
 {
     public enum TextureFormat { RGBA32 = 4 }
-    public enum FilterMode { Point = 0, Bilinear = 1 }
+    public enum FilterMode { Point = 0 }
     public enum TextureWrapMode { Clamp = 1 }
 
     public class Texture : Object
     {
-        public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
+        public FilterMode filterMode { get; set; }
         public TextureWrapMode wrapMode { get; set; }
     }
 
@@ -41,13 +41,6 @@ namespace UnityEngine
             Array.Copy(colors, pixels, pixels.Length);
         }
         public void Apply() { }
-
-        internal override Object CloneAsset()
-        {
-            var t = (Texture2D)base.CloneAsset();
-            t.pixels = (Color32[])pixels.Clone();
-            return t;
-        }
 
         internal byte[] ToPng()
         {
@@ -107,7 +100,6 @@ namespace UnityEngine
     {
         static readonly Dictionary<string, int> ids = new Dictionary<string, int>();
         Shader() { }
-        /// <summary>A stable id per property name.</summary>
         public static int PropertyToID(string name)
         {
             lock (ids)

@@ -113,40 +113,20 @@ namespace UnityEngine
             set => localRotationField = parentField == null ? value : Quaternion.Inverse(parentField.rotation) * value;
         }
         public Vector3 localEulerAngles { get => localRotationField.eulerAngles; set => localRotationField = Quaternion.Euler(value); }
-        public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
+        public Vector3 eulerAngles => rotation.eulerAngles;
         public Vector3 localScale { get => localScaleField; set => localScaleField = value; }
-
-        /// <summary>Turns this Transform into a RectTransform in place of it (same place in the hierarchy and values).</summary>
-        internal RectTransform ReplaceWithRect()
-        {
-            var r = new RectTransform { go = go, parentField = parentField, localPositionField = localPositionField, localRotationField = localRotationField, localScaleField = localScaleField };
-            r.children.AddRange(children);
-            foreach (var c in children)
-            {
-                c.parentField = r;
-            }
-            if (parentField != null)
-            {
-                parentField.children[parentField.children.IndexOf(this)] = r;
-            }
-            go.components[go.components.IndexOf(this)] = r;
-            go.transformField = r;
-            destroyed = true;
-            return r;
-        }
     }
 
     public sealed class RectTransform : Transform
     {
         internal RectTransform() { }
-        public Vector2 anchorMin { get; set; } = new Vector2(0.5f, 0.5f);
-        public Vector2 anchorMax { get; set; } = new Vector2(0.5f, 0.5f);
+        public Vector2 anchorMin { get; set; }
+        public Vector2 anchorMax { get; set; }
         public Vector2 anchoredPosition { get; set; }
         public Vector2 sizeDelta { get; set; } = new Vector2(100, 100);
-        public Vector2 offsetMin { get; set; } = new Vector2(-50, -50);
-        public Vector2 offsetMax { get; set; } = new Vector2(50, 50);
+        public Vector2 offsetMin { get; set; }
+        public Vector2 offsetMax { get; set; }
 
-        /// <summary>The stored size.</summary>
         public Rect rect => new Rect(0, 0, sizeDelta.x, sizeDelta.y);
     }
 

@@ -13,7 +13,6 @@ namespace UnityEngine
         public bool interactable { get; set; } = true;
         public bool blocksRaycasts { get; set; } = true;
 
-        /// <summary>Whether an enabled CanvasGroup on t or above it has the flag off.</summary>
         internal static bool AnyOff(Transform t, Func<CanvasGroup, bool> flag)
         {
             for (; t != null; t = t.parent)
@@ -33,7 +32,6 @@ namespace UnityEngine
 
 namespace UnityEngine.UI
 {
-    [RequireComponent(typeof(RectTransform))]
     public class Graphic : UIBehaviour
     {
         static Material defaultMaterial;
@@ -74,7 +72,6 @@ namespace UnityEngine.UI
                 EventSystem.current.SetSelectedGameObject(gameObject);
             }
         }
-        /// <summary>Its own flag and every enabled CanvasGroup above it.</summary>
         public bool IsInteractable() => interactableField && !CanvasGroup.AnyOff(transform, g => g.interactable);
         public virtual void OnPointerDown(PointerEventData eventData)
         {
@@ -89,7 +86,7 @@ namespace UnityEngine.UI
     {
         [Serializable] public class ButtonClickedEvent : UnityEvent { }
         [NonSerialized] ButtonClickedEvent onClickField = new ButtonClickedEvent();
-        public ButtonClickedEvent onClick { get => onClickField; set => onClickField = value; }
+        public ButtonClickedEvent onClick => onClickField;
         public virtual void OnPointerClick(PointerEventData eventData)
         {
             if (eventData.button == PointerEventData.InputButton.Left && IsActive() && IsInteractable())
@@ -104,8 +101,7 @@ namespace UnityEngine.UI
         [Serializable] public class ToggleEvent : UnityEvent<bool> { }
         [NonSerialized] ToggleEvent onValueChangedField = new ToggleEvent();
         bool isOnField;
-        public ToggleEvent onValueChanged { get => onValueChangedField; set => onValueChangedField = value; }
-        /// <summary>Setting a new value fires onValueChanged.</summary>
+        public ToggleEvent onValueChanged => onValueChangedField;
         public bool isOn
         {
             get => isOnField;
@@ -125,9 +121,8 @@ namespace UnityEngine.UI
         [Serializable] public class SliderEvent : UnityEvent<float> { }
         [NonSerialized] SliderEvent onValueChangedField = new SliderEvent();
         float maxField = 1f, valueField;
-        public SliderEvent onValueChanged { get => onValueChangedField; set => onValueChangedField = value; }
+        public SliderEvent onValueChanged => onValueChangedField;
         public float maxValue { get => maxField; set { maxField = value; Set(valueField); } }
-        /// <summary>Clamped to 0..maxValue; a change fires onValueChanged.</summary>
         public float value { get => valueField; set => Set(value); }
         void Set(float v)
         {
@@ -144,25 +139,21 @@ namespace UnityEngine.UI
     public class Scrollbar : Selectable
     {
         float valueField;
-        /// <summary>Clamped to 0..1.</summary>
         public float value { get => valueField; set => valueField = Mathf.Clamp01(value); }
     }
 
-    [RequireComponent(typeof(RectTransform))]
     public class ScrollRect : UIBehaviour
     {
         float vertical = 1f;
         public RectTransform content { get; set; }
         public RectTransform viewport { get; set; }
-        /// <summary>Clamped to 0..1.</summary>
         public float verticalNormalizedPosition { get => vertical; set => vertical = Mathf.Clamp01(value); }
     }
 
-    [RequireComponent(typeof(RectTransform))]
     public class VerticalLayoutGroup : UIBehaviour
     {
-        public RectOffset padding { get; set; } = new RectOffset();
-        public float spacing { get; set; }
+        public RectOffset padding { get; } = new RectOffset();
+        public float spacing { get; }
     }
 
     public class ContentSizeFitter : UIBehaviour { }
