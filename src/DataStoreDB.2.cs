@@ -47,14 +47,14 @@ public partial class DataStoreDB : MonoBehaviour
                 {
                     // Only the low 16 bits of HResult are compared. For example, 0x80070020 &
                     // 0xFFFF = 0x20 = 32, which is retried at once, with no pause and no retry
-                    // count. Any other code is logged and ends the loop.
+                    // count. Any other code is logged and ends the sequence with no records.
                     if ((e.HResult & 0xFFFF) != 32)
                     {
                         // Sets the exception-logging build tag with the error code, message, IDs,
                         // table, path and free drive space before the plain log line below.
                         Utils.SetBuildTagForExceptionLogging("ReadDataFile: " + e.HResult + "|" + e.Message + "|" + gameID + "|" + worldID + "|" + table + "|" + fn + "|" + GetDriveSpace());
                         Utils.Log.Write("ReadDataFile: " + gameID + "|" + worldID + "|" + table + "|" + fn + "|" + GetDriveSpace() + "|" + e.Message + "|" + e.HResult);
-                        break;
+                        yield break;
                     }
 
                     continue;
@@ -373,11 +373,11 @@ public partial class DataStoreDB : MonoBehaviour
                                     splitText[35] = 1.ToString();
                                 }
 
-                                // If a line is short of 132 elements after the first padding, it
-                                // gets 100 more separators and is split again from readLine.
-                                // Example: a line of 70 fields gives 90 elements, then 190 after
-                                // the re-split.
-                                if (splitText.Length < 132)
+                                // If a line is short of 183 elements after the first padding
+                                // (index 182 is the last one read), it gets 100 more separators
+                                // and is split again from readLine. Example: a line of 70 fields
+                                // gives 90 elements, then 190 after the re-split.
+                                if (splitText.Length < 183)
                                 {
                                     readLine += new string('|', 100);
                                     splitText = readLine.Split('|');

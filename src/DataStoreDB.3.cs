@@ -171,9 +171,8 @@ public partial class DataStoreDB : MonoBehaviour
                     Utils.SetBuildTagForExceptionLogging("ReadGridPuzzleResetData: " + e.HResult + "|" + e.Message + "|" + Globals.DataStoreGeneral.CurrGameID + "|" + Globals.DataStoreGeneral.CurrWorldID + "|" + GetFilePath(DB_INFO.Tables.GameGridPuzzleResetData, Globals.DataStoreGeneral.CurrGameID, Globals.DataStoreGeneral.CurrWorldID) + "|" + GetDriveSpace());
                     Utils.Log.Write("ReadGridPuzzleResetData: " + Globals.DataStoreGeneral.CurrGameID + "|" + Globals.DataStoreGeneral.CurrWorldID + "|" + GetFilePath(DB_INFO.Tables.GameGridPuzzleResetData, Globals.DataStoreGeneral.CurrGameID, Globals.DataStoreGeneral.CurrWorldID) + "|" + GetDriveSpace() + "|" + e.Message + "|" + e.HResult);
 
-                    // On this path fs is still null, so the using block and the reads that follow
-                    // run with no open stream.
-                    break;
+                    // With no open stream there is nothing to read, so no block is reset.
+                    return;
                 }
             }
         }
@@ -195,10 +194,9 @@ public partial class DataStoreDB : MonoBehaviour
             {
                 for (int i = 0; i < count; i++)
                 {
-                    // A record ends at a 254 byte or at the last byte of each chunk read, so a
-                    // record that straddles a BUFFER_SIZE boundary is split and both halves are
-                    // applied as separate blocks; field bytes therefore never hold 254 or 255.
-                    if ((buffer[i] == 254) || (i == count - 1))
+                    // A record ends at a 254 byte, so field bytes never hold 254 or 255. The
+                    // record and its field index carry over from one chunk read to the next.
+                    if (buffer[i] == 254)
                     {
                         // A new area group is opened whenever PuzzleGroupID differs from the
                         // previous record, so records of one group must be stored together; a
@@ -296,7 +294,7 @@ public partial class DataStoreDB : MonoBehaviour
                 {
                     Utils.SetBuildTagForExceptionLogging("UpgradeFindSeenTeleporters: " + e.HResult + "|" + e.Message + "|" + gameID + "|" + worldID + "|" + GetFilePath(DB_INFO.Tables.GameGridData, gameID, worldID) + "|" + GetDriveSpace());
                     Utils.Log.Write("UpgradeFindSeenTeleporters: " + gameID + "|" + worldID + "|" + GetFilePath(DB_INFO.Tables.GameGridData, gameID, worldID) + "|" + GetDriveSpace() + "|" + e.Message + "|" + e.HResult);
-                    break;
+                    return;
                 }
             }
         }
@@ -320,7 +318,7 @@ public partial class DataStoreDB : MonoBehaviour
             {
                 for (int i = 0; i < count; i++)
                 {
-                    if ((buffer[i] == 254) || (i == count - 1))
+                    if (buffer[i] == 254)
                     {
                         // Unreachable cells are skipped, so only teleporters the player could have
                         // reached are marked.
@@ -423,7 +421,7 @@ public partial class DataStoreDB : MonoBehaviour
                     Utils.SetBuildTagForExceptionLogging("ReadGridDataWorldMap1: " + e.HResult + "|" + e.Message + "|" + Globals.DataStoreGeneral.CurrGameID + worldID + "|" + GetFilePath(DB_INFO.Tables.GameGridData, Globals.DataStoreGeneral.CurrGameID, worldID) + "|" + GetDriveSpace());
                     Utils.Log.Write("ReadGridDataWorldMap1: " + Globals.DataStoreGeneral.CurrGameID + worldID+ "|" + GetFilePath(DB_INFO.Tables.GameGridData, Globals.DataStoreGeneral.CurrGameID, worldID) + "|" + GetDriveSpace() + "|" + e.Message + "|" + e.HResult);
 
-                    break;
+                    return tmpVecArray;
                 }
             }
         }
@@ -447,7 +445,7 @@ public partial class DataStoreDB : MonoBehaviour
             {
                 for (int i = 0; i < count; i++)
                 {
-                    if ((buffer[i] == 254) || (i == count - 1))
+                    if (buffer[i] == 254)
                     {
                         if (tmpBitReachable)
                         {
@@ -549,7 +547,7 @@ public partial class DataStoreDB : MonoBehaviour
                     Utils.SetBuildTagForExceptionLogging("ReadGridDataWorldMap2: " + e.HResult + "|" + e.Message + "|" + Globals.DataStoreGeneral.CurrGameID + "|" + worldID + "|" + GetFilePath(DB_INFO.Tables.GameGridPuzzleResetData, Globals.DataStoreGeneral.CurrGameID, worldID) + "|" + GetDriveSpace());
                     Utils.Log.Write("ReadGridDataWorldMap2: " + Globals.DataStoreGeneral.CurrGameID + "|" + worldID + "|" + GetFilePath(DB_INFO.Tables.GameGridPuzzleResetData, Globals.DataStoreGeneral.CurrGameID, worldID) + "|" + GetDriveSpace() + "|" + e.Message + "|" + e.HResult);
 
-                    break;
+                    return tmpVecArray;
                 }
             }
         }
@@ -569,7 +567,7 @@ public partial class DataStoreDB : MonoBehaviour
             {
                 for (int i = 0; i < count; i++)
                 {
-                    if ((buffer[i] == 254) || (i == count - 1))
+                    if (buffer[i] == 254)
                     {
                         // Positions are matched exactly as whole-number vectors built from the
                         // stored bytes, so both files must use the same cell coordinates.

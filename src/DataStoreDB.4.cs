@@ -22,7 +22,7 @@ public partial class DataStoreDB : MonoBehaviour
         FileStream fsFile = null;
         bool tryRead = true;
         // Opening the file is retried once per frame while another handle still holds it, which is
-        // a sharing violation. Any other error is logged and ends the retry loop.
+        // a sharing violation. Any other error is logged and ends the load with no blocks read.
         while (tryRead)
         {
             try
@@ -38,6 +38,7 @@ public partial class DataStoreDB : MonoBehaviour
                     tryRead = false;
                     Utils.SetBuildTagForExceptionLogging("ReadGridData: " + e.HResult + "|" + e.Message + "|" + Globals.DataStoreGeneral.CurrGameID + "|" + Globals.DataStoreGeneral.CurrWorldID + "|" + GetFilePath(Consts.DB_INFO.Tables.GameGridData, Globals.DataStoreGeneral.CurrGameID, Globals.DataStoreGeneral.CurrWorldID) + "|" + GetDriveSpace());
                     Utils.Log.Write("ReadGridData: " + Globals.DataStoreGeneral.CurrGameID + "|" + Globals.DataStoreGeneral.CurrWorldID + "|" + GetFilePath(Consts.DB_INFO.Tables.GameGridData, Globals.DataStoreGeneral.CurrGameID, Globals.DataStoreGeneral.CurrWorldID) + "|" + GetDriveSpace() + "|" + e.Message + "|" + e.HResult);
+                    yield break;
                 }
             }
             if (tryRead)
@@ -69,11 +70,9 @@ public partial class DataStoreDB : MonoBehaviour
             {
                 for (int b = 0; b < bytesRead; b++)
                 {
-                    // Each byte ends the current record if it is 254 or if it is the last byte of
-                    // this read. In the second case that byte is only treated as a record end and
-                    // is never parsed as a field value. The record is applied and then reset
-                    // before the next chunk is read.
-                    if (buffer[b] == 254 || b == bytesRead - 1)
+                    // A 254 byte ends the current record, which is applied and then reset. A
+                    // record that the end of this read cuts off goes on in the next chunk.
+                    if (buffer[b] == 254)
                     {
                         recNo++;
                         // The loader checks every 1000 records whether it should yield. It yields

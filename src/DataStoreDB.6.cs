@@ -460,10 +460,14 @@ public partial class DataStoreDB : MonoBehaviour
             Utils.Log.Write("WriteMiniMapPNG3: " + gameID + "|" + worldID + "|" + filePath + "|" + GetDriveSpace());
         }
 
-        // The bytes are written only when both the stream and the encoded PNG exist. The stream is
-        // still closed on every path where it was opened.
+        // The bytes are written only when both the stream and the encoded PNG exist, and the file
+        // is cut to them, so no bytes of a longer earlier map stay behind. The stream is still
+        // closed on every path where it was opened.
         if (fileStream != null && pngBytes != null)
+        {
             fileStream.Write(pngBytes, 0, pngBytes.Length);
+            fileStream.SetLength(pngBytes.Length);
+        }
 
         if (fileStream != null)
             fileStream.Close();

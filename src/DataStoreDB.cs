@@ -92,11 +92,11 @@ public partial class DataStoreDB : MonoBehaviour
             {
                 // Low 16 bits equal to 32 is the Windows sharing-violation code, meaning another
                 // handle holds the file, so the open is retried until it frees up; any other error
-                // is logged and the loop exits.
+                // is logged and no world is created, so the save still has no grid for it.
                 if ((ex.HResult & 0xFFFF) == 32) continue;
                 Utils.SetBuildTagForExceptionLogging($"CreateNewWorld1: {ex.HResult}|{ex.Message}|{gameID}|{worldID}|{GetFilePath(DB_INFO.Tables.GameGridData, -1, worldID)}|{GetDriveSpace()}");
                 Utils.Log.Write($"CreateNewWorld1: {gameID}|{worldID}|{GetFilePath(DB_INFO.Tables.GameGridData, -1, worldID)}|{GetDriveSpace()}|{ex.Message}|{ex.HResult}");
-                break;
+                return;
             }
 
         // FileMode.Create truncates any existing grid file, so recreating a world overwrites
@@ -121,10 +121,15 @@ public partial class DataStoreDB : MonoBehaviour
                 break;
             }
 
-        fsWorldDst = new FileStream(GetFilePath(DB_INFO.Tables.GamePhysObjData, gameID, worldID), FileMode.Create, FileAccess.Write, FileShare.None);
-        fsWorldSrc.CopyTo(fsWorldDst);
-        fsWorldSrc.Close();
-        fsWorldDst.Close();
+        // A template that could not be opened is logged above, and the world goes on without
+        // physics objects.
+        if (fsWorldSrc != null)
+        {
+            fsWorldDst = new FileStream(GetFilePath(DB_INFO.Tables.GamePhysObjData, gameID, worldID), FileMode.Create, FileAccess.Write, FileShare.None);
+            fsWorldSrc.CopyTo(fsWorldDst);
+            fsWorldSrc.Close();
+            fsWorldDst.Close();
+        }
 
         float spawnX = 0;
         float spawnY = 0;
@@ -173,7 +178,7 @@ public partial class DataStoreDB : MonoBehaviour
                     if ((ex.HResult & 0xFFFF) == 32) continue;
                     Utils.SetBuildTagForExceptionLogging($"LoadData: {ex.HResult}|{ex.Message}|{table}|{Globals.DataStoreGeneral.CurrGameID}|{Globals.DataStoreGeneral.CurrWorldID}|{GetFilePath(table, Globals.DataStoreGeneral.CurrGameID, Globals.DataStoreGeneral.CurrWorldID)}|{GetDriveSpace()}");
                     Utils.Log.Write($"LoadData: {table}|{Globals.DataStoreGeneral.CurrGameID}|{Globals.DataStoreGeneral.CurrWorldID}|{GetFilePath(table, Globals.DataStoreGeneral.CurrGameID, Globals.DataStoreGeneral.CurrWorldID)}|{GetDriveSpace()}|{ex.Message}|{ex.HResult}");
-                    break;
+                    return;
                 }
             using (StreamReader r = new StreamReader(fs))
             {
@@ -218,7 +223,7 @@ public partial class DataStoreDB : MonoBehaviour
                 if ((ex.HResult & 0xFFFF) == 32) continue;
                 Utils.SetBuildTagForExceptionLogging($"ReadDataFileRaw: {ex.HResult}|{ex.Message}|{gameID}|{worldID}|{table}|{tblPath}|{GetDriveSpace()}");
                 Utils.Log.Write($"ReadDataFileRaw: {gameID}|{worldID}|{table}|{tblPath}|{GetDriveSpace()}|{ex.Message}|{ex.HResult}");
-                break;
+                yield break;
             }
 
         using (StreamReader r = new StreamReader(myFS))
