@@ -181,12 +181,10 @@ public class DevConsole : MonoBehaviour
                     DevConsoleAddHistory("  ( Multiple commands, separate with a ; )");
                     DevConsoleAddHistory("----------------");
 
+                    Globals.DataStoreGeneral.DEV_CONSOLE_LOG += "0:" + Command.text + "::";
+
                     Command.text = "";
                     Command.ActivateInputField();
-
-                    // Command.text was cleared two lines above, so this log entry never holds the
-                    // typed text; moving it above the clear would record the input.
-                    Globals.DataStoreGeneral.DEV_CONSOLE_LOG += "0:" + Command.text + "::";
 
                     // Returning here skips every command after "help" in the same semicolon list,
                     // and skips the recall-list update, so "help" is never recalled with the arrow
@@ -690,7 +688,7 @@ public class DevConsole : MonoBehaviour
                     // enemy fire <slot> <pause delay>
                     else if (cmd.Length == 4 && cmd[0] == "enemy" && cmd[1] == "fire")
                     {
-                        Globals.EnemyController.DEVCONSOLE_EnemyFire(int.Parse(cmd[2]), float.Parse(cmd[3]));
+                        Globals.EnemyController.DEVCONSOLE_EnemyFire(int.Parse(cmd[2]), float.Parse(cmd[3], System.Globalization.CultureInfo.InvariantCulture));
                         commandKnown = true;
                     }
                     // something {on|off}
@@ -839,7 +837,7 @@ public class DevConsole : MonoBehaviour
                     else if (cmd.Length == 4 && cmd[0] == "camera" && cmd[1] == "shake")
                     {
                         int secs = int.Parse(cmd[2]);
-                        float amt = float.Parse(cmd[3]);
+                        float amt = float.Parse(cmd[3], System.Globalization.CultureInfo.InvariantCulture);
 
                         Globals.LevelController._playerCameraFollow.StartShake(secs, amt);
                         commandKnown = true;

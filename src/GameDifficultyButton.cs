@@ -53,8 +53,8 @@ public class GameDifficultyButton : MonoBehaviour, IPointerEnterHandler, IPointe
         {
             ClickButton();
 
-            // Double-Click
-            if (Time.time - timeLastClicked <= 0.5f)
+            // Double-Click on a difficulty
+            if (ButtonType <= GameDifficulty.BUTTONS.INSANE && Time.time - timeLastClicked <= 0.5f)
                 GameDifficulty.GameDifficultyButtons[GameDifficulty.BUTTONS.START].ClickButton();
 
             timeLastClicked = Time.time;

@@ -71,7 +71,8 @@ public class GameEditButton : MonoBehaviour, IPointerEnterHandler, IPointerExitH
 
 	float timeLastClicked = -1;
 	/// <summary>
-	/// A second left click within 0.5 seconds of the previous one also clicks Save.
+	/// A second left click on a difficulty button within 0.5 seconds of the previous one also
+	/// clicks Save.
 	/// </summary>
 	public void OnPointerClick(PointerEventData eventData)
 	{
@@ -79,7 +80,7 @@ public class GameEditButton : MonoBehaviour, IPointerEnterHandler, IPointerExitH
 		{
 			ClickButton();
 			// https://answers.unity.com/questions/1041894/ui-button-double-click.html
-			if (Time.time - timeLastClicked <= 0.5f)
+			if (ButtonType <= GameEdit.BUTTONS.INSANE && Time.time - timeLastClicked <= 0.5f)
 			{
 				GameEdit.GameDifficultyButtons[GameEdit.BUTTONS.SAVE].ClickButton();
 

@@ -11,7 +11,8 @@ public class ImageFade : MonoBehaviour
 	private Color32 endColor;
 	private int dir = 0;
 	private float t = 0;
-	private float speed;
+	// Fade speed in fades per second; a stop before any start fades out over one second.
+	private float speed = 1;
 
 	private void Update()
 	{
@@ -47,6 +48,7 @@ public class ImageFade : MonoBehaviour
 
 		speed = s;
 		dir = 1;
+		t = 0;
 
 		// Activated before enabling; activating later would show a one-frame flash.
 		gameObject.SetActive(true); // Fundamentally passing in True. Don't make this 'True' below or there's a flash when it's disabled before doing this.
@@ -67,6 +69,7 @@ public class ImageFade : MonoBehaviour
 		endColor.a = 0;
 
 		dir = -1;
+		t = 0;
 
 		// Don't do this "true" above when it does disappearer it'll flash for 1 frame in the save game slots
 		enabled = true;

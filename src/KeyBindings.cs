@@ -1126,9 +1126,9 @@ public class KeyBindings : MonoBehaviour
 			//////
 			if (!KeyItemsContainer.transform.GetChild(idx1).GetComponent<KeyBindingsKeyButton>().KeyDisabled)
 			{
-				// A row with no key code skips the whole key check, so the mouse comparison below
-				// never runs from here and duplicate mouse bindings pass.
-				if (KeyItemsContainer.transform.GetChild(idx1).GetComponent<KeyBindingsKeyButton>().KeyCodeVal == KeyCode.None)
+				// A row with neither a key nor a mouse button skips the check; a row with a mouse
+				// button is compared with the other mouse rows below.
+				if (KeyItemsContainer.transform.GetChild(idx1).GetComponent<KeyBindingsKeyButton>().KeyCodeVal == KeyCode.None && KeyItemsContainer.transform.GetChild(idx1).GetComponent<KeyBindingsKeyButton>().MouseButton == KeyBindingsKeyButton.MOUSE.UNBOUND)
 				{
 					//////
 					//	can be repeated

@@ -157,9 +157,9 @@ public class Statistics : MonoBehaviour
         UnSelectClose();
         GetComponent<PanelBackground>().CalcBackground();
 
-        // Maps a world ID (0..3) to a selection index; each index is +1 for the child, so index 0
-        // (the "All" entry at child 1) is never picked here. In the ship (CurrWorldID -1) the
-        // teleporter's selected planet is used instead.
+        // Maps a world ID (0..3) to a selection index 0..3; each index is +1 for the child, so
+        // index 4 (the "All" entry at child 5) is never picked here. In the ship (CurrWorldID -1)
+        // the teleporter's selected planet is used instead.
         int[] worlds={3, 1, 0, 2};
         int whichWorld = Globals.DataStoreGeneral.CurrWorldID==-1? worlds[Globals.ShipTeleporter.SelectedPlanetID]:worlds[Globals.DataStoreGeneral.CurrWorldID];
         PlanetContainer.transform.GetChild(whichWorld+1).GetComponent<StatisticsPlanet>().SelectItem();

@@ -94,6 +94,7 @@ public class TextPulse : MonoBehaviour
         fromTextColor = startTextColor;
         toTextColor = endTextColor;
         t = 0;
+        direction = 1;
         endEffect = false;
 
         enabled = true;

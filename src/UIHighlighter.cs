@@ -73,10 +73,10 @@ public class UIHighlighter : MonoBehaviour {
 
 		rt.anchoredPosition = Vector2.zero;
 		rt.localScale = Vector3.one;
-		// Offsets are written after sizeDelta, so padding overrides it; with NORMAL and padding
-		// (10,0,0,0) the left edge moves in by 10 and the width shrinks by 10.
-		rt.offsetMin = new Vector2(padding.x, padding.w);
-		rt.offsetMax = new Vector2(-padding.z, -padding.y);
+		// Padding moves the edges of that frame in; with NORMAL and padding (10,0,0,0) the left
+		// edge moves in by 10 and the width shrinks by 10.
+		rt.offsetMin += new Vector2(padding.x, padding.w);
+		rt.offsetMax += new Vector2(-padding.z, -padding.y);
 
 		ArrowTop.SetActive(at.HasFlag(ArrowsType.TOP) || at.HasFlag(ArrowsType.ALL));
 		// Arrow images stay hidden until the colour bounce skips its first frame and turns them

@@ -44,10 +44,12 @@ public class WheelController : MonoBehaviour {
 		
 		transform.GetChild(panel).GetComponent<WheelButton>().SelectButton(animate, callback);
 		
-		// Clears the flags right after starting an animated select, so input is no longer blocked
-		// during that rotation and fade.
-		IsRotating = false;
-		IsSwapping = false;
+		// An animated select keeps the flags that it set until its rotation and fade end, so no
+		// other select starts over them; one without animation has already ended.
+		if(!animate) {
+			IsRotating = false;
+			IsSwapping = false;
+		}
 	}
 
 	private void Update () {

@@ -426,9 +426,8 @@ public class WorldMap : MonoBehaviour
             Globals.DataStorePirateMessages.IssueMsg(118, false, true);
         }
 
-        // IsTerratorLevel is only true while the window is being built. After this, CalcMapPos
-        // uses the untranslated mapping, including for item markers drawn later when boxes are
-        // checked.
+        // IsTerratorLevel is only true while the window is being built. CalcMapPos does not read
+        // it, so markers drawn later keep the Terrator level's place.
         Globals.DataStoreGeneral.IsTerratorLevel = false;
 
         // TabOrderIdx is reset so that SetTabIdx treats the first focus as a change and does not
@@ -494,10 +493,9 @@ public class WorldMap : MonoBehaviour
         int tempY = y;
 
         // The Terrator level is smaller than the Aura map and is drawn centred on it, so its
-        // coordinates are shifted by half the size difference. This only applies while
-        // IsTerratorLevel is true, which OpenWindow clears again near its end, so later calls use
-        // the plain mapping.
-        if (planetID == 0 && Globals.DataStoreGeneral.IsTerratorLevel)
+        // coordinates are shifted by half the size difference. The map shows it by the same test
+        // that OpenWindow sets IsTerratorLevel from, which holds after OpenWindow clears that flag.
+        if (planetID == 0 && Globals.GUIController.ComeFromAuraTerratorLevel(planetID))
         {
             tempX = tempX + ((int)(Consts.LEVELS.LEVEL_SIZE[0].x - Consts.LEVELS.TERRATOR_LEVEL_SIZE[0].x) / 2);
             tempY = tempY + ((int)(Consts.LEVELS.LEVEL_SIZE[0].y - Consts.LEVELS.TERRATOR_LEVEL_SIZE[0].y) / 2);

@@ -24,6 +24,13 @@ public class EffectsTests : GameTest
         wheel.ClearEffect();
         Assert.Equal(before, label.color);
         Assert.Equal(1f, label.transform.localScale.x);
+
+        // A fade out that no fade in started
+        GameObject faded = new GameObject("Faded", typeof(RectTransform), typeof(Image), typeof(ImageFade));
+        faded.GetComponent<ImageFade>().StopEffect();
+        Run("wait 1.1");
+        Assert.Equal(0f, faded.GetComponent<Image>().color.a);
+        Assert.False(faded.GetComponent<ImageFade>().enabled);
     }
 
     [Fact]
@@ -88,6 +95,7 @@ public class EffectsTests : GameTest
         Transform target = Globals.GUIController._MainMenu.transform;
         hl.StartHighlight(UIHighlighter.HighlightType.NORMAL, UIHighlighter.ArrowsType.TOP | UIHighlighter.ArrowsType.LEFT, target, new Vector2(100, 50), true);
         Assert.Equal(target, hl.transform.parent);
+        Assert.Equal(new Vector2(100, 50), hl.rt.sizeDelta);
         Assert.True(hl.ArrowTop.activeSelf);
         Assert.False(hl.ArrowBottom.activeSelf);
         Run("frames 2");

@@ -73,7 +73,10 @@ public class GamesTests : GameTest
         Run("key Return", "wait 0.3");
         Assert.Contains("Explorer", File.ReadAllText(Path.Combine(Saves, "GameSave_00001/GameData.dat")));
 
-        // Edit: Hard asks first, then the list shows the new difficulty, marked modified
+        // Edit: a double click on Cancel saves nothing; Hard asks first, then the list shows the
+        // new difficulty, marked modified
+        Run($"click {Rows}[1]", "click Canvas/MainMenuGameSelect/EditButton", "wait 0.3", "click Canvas/GameEdit/Zen", "dblclick Canvas/GameEdit/Cancel", "wait 0.3");
+        Assert.Contains("GameDifficulty: \"Easy\"", Run($"click {Rows}[0]", $"click {Rows}[1]"));
         Run($"click {Rows}[1]", "click Canvas/MainMenuGameSelect/EditButton", "wait 0.3", "click Canvas/GameEdit/Hard", "click Canvas/GameEdit/Save", "wait 0.3",
             "click Canvas/InfoBox/Button0", "wait 0.3", "key Escape");
         Assert.Contains("Hard (Modified)", Run("click Canvas/MainMenu/LoadGame", $"click {Rows}[1]"));

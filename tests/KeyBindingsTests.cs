@@ -53,11 +53,13 @@ public class KeyBindingsTests : GameTest
     }
 
     [Fact]
-    public void KeyInUseIsRefusedOnOk()
+    public void KeyOrMouseButtonInUseIsRefusedOnOk()
     {
         OpenKeyBindings();
         Run("click " + Rows + "Boost/KeyAssignedImage", "key A", "click Canvas/KeyBindings/OK");
         Assert.Contains("Invalid. The key 'A' is assigned to 2 activities.<br>('Left' , 'Boost')", Run("wait 0.3"));
+        Run("key Return", "click " + Rows + "Boost/KeyAssignedImage", "key Mouse0", "click Canvas/KeyBindings/OK");
+        Assert.Contains("Invalid. The Button 'Mouse Left' is assigned to 2 activities.<br>('Boost' , 'Use')", Run("wait 0.3"));
         Assert.Contains("\n2|32|-1|0|-1", KeyBindFile);
     }
 

@@ -45,7 +45,8 @@ public class ShipTests : GameTest
 
         // A build item selects its upgrade, a material selects it in the inventory
         Assert.Contains("Canvas/ShipComputer/ShipCustomize/TheItemName: \"Power Upgrade 1\"", Run("click Canvas/ShipComputer/ShipCustomize/BuildItem", "wait 2"));
-        Assert.Contains("Canvas/ShipComputer/ShipInventory/TheItemName: \"Deranium\"", Run("click Canvas/ShipComputer/ShipCustomize/Material", "wait 2"));
+        // and a key pressed while the wheel turns there waits for it
+        Assert.Contains("Canvas/ShipComputer/ShipInventory/TheItemName: \"Deranium\"", Run("click Canvas/ShipComputer/ShipCustomize/Material", "key T", "wait 2"));
         Assert.True(Shown((int)Framework.SHIP_PANELS.INVENTORY));
     }
 

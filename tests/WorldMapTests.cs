@@ -61,6 +61,25 @@ public class WorldMapTests : GameTest
     }
 
     [Fact]
+    public void OnTheTerratorLevelAnotherTeleportersMarkerStaysOnItsHotspot()
+    {
+        // With its ten tokens Aura's map shows the Terrator level, centred on the Aura map
+        NewGameWithTeleporters("");
+        Run("key BackQuote", "type get all tokens", "key Return", "key Escape");
+        string shared = Path.Combine(Home, ".local/share/Game/GameData");
+        File.Copy(Path.Combine(shared, "GameGridData_0.dat"), Path.Combine(Save, "GameGridData_0.dat"));
+        File.Copy(Path.Combine(shared, "GameGridData_0t.dat"), Path.Combine(Save, "GameGridData_0t.dat"));
+        File.WriteAllText(Path.Combine(Save, "GameTeleporterData_0.dat"), "0|2|10|20\n");
+        File.WriteAllText(Path.Combine(Save, "GameTeleporterData_0t.dat"), "0|2|10|20\n1|2|30|25\n");
+        Run("click Canvas/ShipComputer/ShipTeleporter/Planets/Aura");
+        Assert.Contains("Teleporter0/TheTeleporterListBoxItemText: \"Frozen Lair\"", Run("click Canvas/ShipComputer/ShipTeleporter/TeleportButton", "wait 1"));
+
+        Run("click Canvas/WorldMap/theTeleportersListBox/Content/Teleporter1");
+        WorldMap map = Globals.GUIController._WorldMap;
+        Assert.Equal(map.TeleporterHSContainer.transform.GetChild(1).GetComponent<RectTransform>().anchoredPosition, map.TeleporterMarker.GetComponent<RectTransform>().anchoredPosition);
+    }
+
+    [Fact]
     public void HelpShowsTheMapsHelpAndGivesTheMapBack()
     {
         NewGameWithTeleporters("0|2|10|20\n");

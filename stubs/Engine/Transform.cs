@@ -124,8 +124,10 @@ namespace UnityEngine
         public Vector2 anchorMax { get; set; }
         public Vector2 anchoredPosition { get; set; }
         public Vector2 sizeDelta { get; set; } = new Vector2(100, 100);
-        public Vector2 offsetMin { get; set; }
-        public Vector2 offsetMax { get; set; }
+        /// <summary>The corners relative to the anchors, around a centred pivot, as Unity keeps them.</summary>
+        public Vector2 offsetMin { get => anchoredPosition - Half(sizeDelta); set { Vector2 d = value - offsetMin; sizeDelta -= d; anchoredPosition += Half(d); } }
+        public Vector2 offsetMax { get => anchoredPosition + Half(sizeDelta); set { Vector2 d = value - offsetMax; sizeDelta += d; anchoredPosition += Half(d); } }
+        static Vector2 Half(Vector2 v) => new Vector2(v.x / 2, v.y / 2);
 
         public Rect rect => new Rect(0, 0, sizeDelta.x, sizeDelta.y);
     }
