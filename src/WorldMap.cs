@@ -495,7 +495,7 @@ public class WorldMap : MonoBehaviour
         // The Terrator level is smaller than the Aura map and is drawn centred on it, so its
         // coordinates are shifted by half the size difference. The map shows it by the same test
         // that OpenWindow sets IsTerratorLevel from, which holds after OpenWindow clears that flag.
-        if (planetID == 0 && Globals.GUIController.ComeFromAuraTerratorLevel(planetID))
+        if (Globals.GUIController.ComeFromAuraTerratorLevel(planetID))
         {
             tempX = tempX + ((int)(Consts.LEVELS.LEVEL_SIZE[0].x - Consts.LEVELS.TERRATOR_LEVEL_SIZE[0].x) / 2);
             tempY = tempY + ((int)(Consts.LEVELS.LEVEL_SIZE[0].y - Consts.LEVELS.TERRATOR_LEVEL_SIZE[0].y) / 2);

@@ -8,6 +8,14 @@ using Xunit;
 public class DataStoreTests : GameTest
 {
     string GameFolder => Path.Combine(Home, ".local/share/Game");
+    string Save => Path.Combine(GameFolder, "GameSaves/GameSave_00001");
+
+    // A new game on Normal, on the ship
+    void StartNewGame()
+    {
+        Start();
+        Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Start", "wait 0.5");
+    }
 
     [Fact]
     public void FirstStartCopiesEveryTableAndASavedSettingSurvivesARestart()
@@ -26,21 +34,20 @@ public class DataStoreTests : GameTest
     [Fact]
     public void ANewWorldIsReadBackIntoBlocksAndDeleteGameRemovesTheSave()
     {
-        Start();
-        Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Start", "wait 0.5", "send Game/LevelController LoadWorld 2", "frames 5");
+        StartNewGame();
+        Run("send Game/LevelController LoadWorld 2", "frames 5");
         int width = Globals.LevelController.CurrInfo.levelSizeWidth, height = Globals.LevelController.CurrInfo.levelSizeHeight;
         Assert.True(width > 0 && height > 0);
         Assert.Contains(Enumerable.Range(0, width * height), i => Globals.Blocks.IsVisible(i % width, i / width));
 
         Globals.DataStoreDB.DeleteGame(1);
-        Assert.False(Directory.Exists(Path.Combine(GameFolder, "GameSaves/GameSave_00001")));
+        Assert.False(Directory.Exists(Save));
     }
 
     [Fact]
     public void AFileThatIsMissingOrHeldIsLoggedAndReadAsNothing()
     {
-        Start();
-        Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Start", "wait 0.5");
+        StartNewGame();
         string shared = Path.Combine(GameFolder, "GameData");
         // Save 7 does not exist: no grid to load, to show on the map or to look for teleporters in
         Globals.DataStoreGeneral.CurrGameID = 7;
@@ -67,7 +74,7 @@ public class DataStoreTests : GameTest
         Globals.DataStoreDB.CreateNewWorld(1, 1);
         Assert.False(Globals.DataStoreDB.GameGridDataExists(1, 1));
         Globals.DataStoreDB.CreateNewWorld(1, 3);
-        Assert.True(File.Exists(Path.Combine(GameFolder, "GameSaves/GameSave_00001/GameWorldData_3.dat")));
+        Assert.True(File.Exists(Path.Combine(Save, "GameWorldData_3.dat")));
 
         // A table that another handle holds
         using (new FileStream(Path.Combine(shared, "SettingsData.dat"), FileMode.Open, FileAccess.Read, FileShare.None))
@@ -79,11 +86,10 @@ public class DataStoreTests : GameTest
     [Fact]
     public void ARecordThatAGridFilesReadBufferCutsIsReadWhole()
     {
-        Start();
-        Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Start", "wait 0.5");
+        StartNewGame();
         // Empty records up to two bytes before the 1 MiB read buffer's end, then one that it cuts
         byte[] Cut(params byte[] record) => Enumerable.Repeat((byte)254, (1 << 20) - 2).Concat(record).ToArray();
-        string grid = Path.Combine(GameFolder, "GameSaves/GameSave_00001/GameGridData_2.dat");
+        string grid = Path.Combine(Save, "GameGridData_2.dat");
         // A block at 4,4; puzzle group 7 at 5,6 (its field 22, after a skip of 20)
         File.WriteAllBytes(grid, Cut(4, 4, 3, 254));
         File.WriteAllBytes(Path.Combine(GameFolder, "GameData/GameGridPuzzleResetData_2.dat"), Cut(5, 6, 255, 20, 7, 254));
@@ -100,9 +106,8 @@ public class DataStoreTests : GameTest
     [Fact]
     public void AnOlderSaveWithAShorterGameDataRowIsListed()
     {
-        Start();
-        Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Start", "wait 0.5");
-        string gameData = Path.Combine(GameFolder, "GameSaves/GameSave_00001/GameData.dat");
+        StartNewGame();
+        string gameData = Path.Combine(Save, "GameData.dat");
         File.WriteAllText(gameData, string.Join("|", File.ReadAllText(gameData).Trim().Split('|').Take(120)));
         Start();
         Assert.Contains("input \"Game 1\"", Run("click Canvas/MainMenu/LoadGame"));
@@ -111,11 +116,10 @@ public class DataStoreTests : GameTest
     [Fact]
     public void ASmallerMapPictureReplacesTheWholeFile()
     {
-        Start();
-        Run("click Canvas/MainMenu/NewGame", "click Canvas/GameDifficulty/Start", "wait 0.5");
+        StartNewGame();
         Texture2D small = new Texture2D(2, 2, TextureFormat.RGBA32, false);
         Globals.DataStoreDB.WriteMiniMapPNG(1, 2, new Texture2D(200, 200, TextureFormat.RGBA32, false));
         Globals.DataStoreDB.WriteMiniMapPNG(1, 2, small);
-        Assert.Equal(small.EncodeToPNG(), File.ReadAllBytes(Path.Combine(GameFolder, "GameSaves/GameSave_00001/GameMM_2.png")));
+        Assert.Equal(small.EncodeToPNG(), File.ReadAllBytes(Path.Combine(Save, "GameMM_2.png")));
     }
 }
