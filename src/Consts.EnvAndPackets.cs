@@ -49,10 +49,8 @@ public static partial class Consts
   /// <summary>
   /// The table is indexed as [group][chest][entry]. There are four groups of ten chests each, and
   /// each chest is a list of items given out together. The chest lists have between four and seven
-  /// entries, so readers have to use Count rather than a fixed length. Some entries take their ID
-  /// or Qty from MAX_PUZZLES, MAX_DOORS or PHYS_OBJECTS_POOL instead of a literal, so changing any
-  /// of those constants also changes what these chests give. The lists are not read-only. Adding,
-  /// removing or reordering entries at runtime affects every later lookup.
+  /// entries, so readers have to use Count rather than a fixed length. The lists are not
+  /// read-only. Adding, removing or reordering entries at runtime affects every later lookup.
   /// </summary>
   public static List<List<List<Consts.PACKET_CONTENTS_DATA>>> PUZZLE_CHEST_CONTENTS = new List<List<List<Consts.PACKET_CONTENTS_DATA>>>()
   {
@@ -65,7 +63,7 @@ public static partial class Consts
       {
         new Consts.PACKET_CONTENTS_DATA()
         {
-          // Where the Type 29 ID is a literal, it equals 11 × group + chest index. Here that is 11
+          // The Type 29 ID equals 11 × group + chest index. Here that is 11
           // × 0 + 0 = 0, and group 0 runs from 0 to 9. Groups start at 0, 11, 22 and 33 but hold
           // only ten chests each, so the sequence skips one number between groups.
           Type = 29,
@@ -75,7 +73,7 @@ public static partial class Consts
         new Consts.PACKET_CONTENTS_DATA()
         {
           Type = 2,
-          ID = MAX_PUZZLES,
+          ID = 10,
           Qty = 1
         },
         new Consts.PACKET_CONTENTS_DATA()
@@ -87,7 +85,7 @@ public static partial class Consts
         new Consts.PACKET_CONTENTS_DATA()
         {
           Type = 2,
-          ID = MAX_DOORS,
+          ID = 25,
           Qty = 1
         },
         new Consts.PACKET_CONTENTS_DATA()
@@ -107,8 +105,6 @@ public static partial class Consts
       {
         new Consts.PACKET_CONTENTS_DATA()
         {
-          // In this chest the Type 17 amount is taken from PHYS_OBJECTS_POOL, not a literal, so it
-          // moves with that constant.
           Type = 29,
           ID = 1,
           Qty = 1
@@ -135,7 +131,7 @@ public static partial class Consts
         {
           Type = 17,
           ID = 5,
-          Qty = PHYS_OBJECTS_POOL
+          Qty = 30
         }
       },
       new List<Consts.PACKET_CONTENTS_DATA>()
@@ -209,8 +205,6 @@ public static partial class Consts
       {
         new Consts.PACKET_CONTENTS_DATA()
         {
-          // Both the Type 2 ID and the Type 17 amount in this chest come from MAX_PUZZLES.
-          // Changing that constant alters two entries here at once.
           Type = 29,
           ID = 4,
           Qty = 1
@@ -224,7 +218,7 @@ public static partial class Consts
         new Consts.PACKET_CONTENTS_DATA()
         {
           Type = 2,
-          ID = MAX_PUZZLES,
+          ID = 10,
           Qty = 2
         },
         new Consts.PACKET_CONTENTS_DATA()
@@ -249,7 +243,7 @@ public static partial class Consts
         {
           Type = 17,
           ID = 5,
-          Qty = MAX_PUZZLES
+          Qty = 10
         }
       },
       new List<Consts.PACKET_CONTENTS_DATA>()
@@ -446,7 +440,6 @@ public static partial class Consts
         // runs from 11 to 20.
         new Consts.PACKET_CONTENTS_DATA()
         {
-          // The Type 4 entry in this chest takes its ID from MAX_PUZZLES.
           Type = 29,
           ID = 11,
           Qty = 1
@@ -466,7 +459,7 @@ public static partial class Consts
         new Consts.PACKET_CONTENTS_DATA()
         {
           Type = 4,
-          ID = MAX_PUZZLES,
+          ID = 10,
           Qty = 2
         },
         new Consts.PACKET_CONTENTS_DATA()
@@ -619,7 +612,6 @@ public static partial class Consts
       {
         new Consts.PACKET_CONTENTS_DATA()
         {
-          // The Type 17 amount here comes from MAX_DOORS.
           Type = 29,
           ID = 16,
           Qty = 1
@@ -652,7 +644,7 @@ public static partial class Consts
         {
           Type = 17,
           ID = 5,
-          Qty = MAX_DOORS
+          Qty = 25
         }
       },
       new List<Consts.PACKET_CONTENTS_DATA>()
@@ -692,7 +684,6 @@ public static partial class Consts
       {
         new Consts.PACKET_CONTENTS_DATA()
         {
-          // The Type 9, ID 1 amount here comes from MAX_PUZZLES, not a literal.
           Type = 29,
           ID = 18,
           Qty = 1
@@ -707,7 +698,7 @@ public static partial class Consts
         {
           Type = 9,
           ID = 1,
-          Qty = MAX_PUZZLES
+          Qty = 10
         },
         new Consts.PACKET_CONTENTS_DATA()
         {
@@ -795,8 +786,7 @@ public static partial class Consts
     {
       new List<Consts.PACKET_CONTENTS_DATA>()
       {
-        // Group 2 starts here, with ID 22 = 11 × 2 + 0. Two chests in this group take their Type
-        // 29 ID from a constant instead of a literal, at index 3 and index 7.
+        // Group 2 starts here, with ID 22 = 11 × 2 + 0.
         new Consts.PACKET_CONTENTS_DATA()
         {
           Type = 29,
@@ -870,7 +860,7 @@ public static partial class Consts
         {
           Type = 17,
           ID = 5,
-          Qty = MAX_PUZZLES
+          Qty = 10
         }
       },
       new List<Consts.PACKET_CONTENTS_DATA>()
@@ -922,10 +912,9 @@ public static partial class Consts
       {
         new Consts.PACKET_CONTENTS_DATA()
         {
-          // This chest's Type 29 ID is MAX_DOORS, so it follows that constant and not the literal
-          // sequence around it. The chest has no Type 17 entry.
+          // This chest has no Type 17 entry.
           Type = 29,
-          ID = MAX_DOORS,
+          ID = 25,
           Qty = 1
         },
         new Consts.PACKET_CONTENTS_DATA()
@@ -957,8 +946,7 @@ public static partial class Consts
       {
         new Consts.PACKET_CONTENTS_DATA()
         {
-          // By the rule, chest index 4 in group 2 gives 11 × 2 + 4 = 26. This chest also has a
-          // Type 2 entry whose ID comes from MAX_DOORS.
+          // By the rule, chest index 4 in group 2 gives 11 × 2 + 4 = 26.
           Type = 29,
           ID = 26,
           Qty = 1
@@ -972,7 +960,7 @@ public static partial class Consts
         new Consts.PACKET_CONTENTS_DATA()
         {
           Type = 2,
-          ID = MAX_DOORS,
+          ID = 25,
           Qty = 1
         },
         new Consts.PACKET_CONTENTS_DATA()
@@ -1064,7 +1052,6 @@ public static partial class Consts
       {
         new Consts.PACKET_CONTENTS_DATA()
         {
-          // The Type 17 amount in this chest comes from MAX_PUZZLES.
           Type = 29,
           ID = 29,
           Qty = 1
@@ -1085,24 +1072,23 @@ public static partial class Consts
         {
           Type = 17,
           ID = 5,
-          Qty = MAX_PUZZLES
+          Qty = 10
         }
       },
       new List<Consts.PACKET_CONTENTS_DATA>()
       {
         new Consts.PACKET_CONTENTS_DATA()
         {
-          // The Type 29 ID here is PHYS_OBJECTS_POOL, and the Type 2, ID 1 amount is MAX_PUZZLES.
-          // Both move with those constants. This chest has no Type 17 entry.
+          // This chest has no Type 17 entry.
           Type = 29,
-          ID = PHYS_OBJECTS_POOL,
+          ID = 30,
           Qty = 1
         },
         new Consts.PACKET_CONTENTS_DATA()
         {
           Type = 2,
           ID = 1,
-          Qty = MAX_PUZZLES
+          Qty = 10
         },
         new Consts.PACKET_CONTENTS_DATA()
         {
@@ -1127,8 +1113,7 @@ public static partial class Consts
       {
         new Consts.PACKET_CONTENTS_DATA()
         {
-          // This is the last chest of group 2. 11 × 2 + 9 = 31 matches its literal ID. The Type 17
-          // amount comes from MAX_DOORS.
+          // This is the last chest of group 2. 11 × 2 + 9 = 31 matches its ID.
           Type = 29,
           ID = 31,
           Qty = 1
@@ -1155,7 +1140,7 @@ public static partial class Consts
         {
           Type = 17,
           ID = 5,
-          Qty = MAX_DOORS
+          Qty = 25
         }
       }
     },
@@ -1205,7 +1190,7 @@ public static partial class Consts
         {
           Type = 17,
           ID = 5,
-          Qty = MAX_PUZZLES
+          Qty = 10
         }
       },
       new List<Consts.PACKET_CONTENTS_DATA>()
@@ -1331,7 +1316,6 @@ public static partial class Consts
       {
         new Consts.PACKET_CONTENTS_DATA()
         {
-          // The Type 4 entry here takes its ID from MAX_DOORS.
           Type = 29,
           ID = 37,
           Qty = 1
@@ -1351,7 +1335,7 @@ public static partial class Consts
         new Consts.PACKET_CONTENTS_DATA()
         {
           Type = 4,
-          ID = MAX_DOORS,
+          ID = 25,
           Qty = 1
         },
         new Consts.PACKET_CONTENTS_DATA()
@@ -1403,14 +1387,13 @@ public static partial class Consts
         {
           Type = 17,
           ID = 5,
-          Qty = MAX_PUZZLES
+          Qty = 10
         }
       },
       new List<Consts.PACKET_CONTENTS_DATA>()
       {
         new Consts.PACKET_CONTENTS_DATA()
         {
-          // The Type 17 amount in this chest comes from PHYS_OBJECTS_POOL.
           Type = 29,
           ID = 39,
           Qty = 1
@@ -1443,7 +1426,7 @@ public static partial class Consts
         {
           Type = 17,
           ID = 5,
-          Qty = PHYS_OBJECTS_POOL
+          Qty = 30
         }
       },
       new List<Consts.PACKET_CONTENTS_DATA>()
@@ -1516,15 +1499,14 @@ public static partial class Consts
         {
           Type = 17,
           ID = 5,
-          Qty = MAX_DOORS
+          Qty = 25
         }
       },
       new List<Consts.PACKET_CONTENTS_DATA>()
       {
         new Consts.PACKET_CONTENTS_DATA()
         {
-          // This is the last chest of the table. 11 × 3 + 9 = 42 matches its ID, and its Type 17
-          // amount comes from MAX_PUZZLES.
+          // This is the last chest of the table. 11 × 3 + 9 = 42 matches its ID.
           Type = 29,
           ID = 42,
           Qty = 1
@@ -1557,7 +1539,7 @@ public static partial class Consts
         {
           Type = 17,
           ID = 5,
-          Qty = MAX_PUZZLES
+          Qty = 10
         }
       }
     }
@@ -1565,8 +1547,9 @@ public static partial class Consts
   /// <summary>
   /// This table has the same [group][packet][entry] shape as the chest table. Each of its four
   /// groups holds exactly one packet, so a lookup is always [g][0]. Every packet has two entries: a
-  /// Type 17, ID 5 amount first, then one item whose Type is PHYS_OBJECTS_POOL. Like the chest
-  /// lists, these lists are shared and mutable, so runtime edits affect every later lookup.
+  /// Type 17, ID 5 amount first, then one item whose Type is INVENT.ITEM_TYPES.RELICS. Like
+  /// the chest lists, these lists are shared and mutable, so runtime edits affect every later
+  /// lookup.
   /// </summary>
   public static List<List<List<Consts.PACKET_CONTENTS_DATA>>> UNKNOWN_GRAVE_CONTENTS = new List<List<List<Consts.PACKET_CONTENTS_DATA>>>()
   {
@@ -1578,15 +1561,14 @@ public static partial class Consts
       {
         new Consts.PACKET_CONTENTS_DATA()
         {
-          // The Type 17 amounts across the four graves are 40, MAX_DOORS, 50 and
-          // PHYS_OBJECTS_POOL, so two of them follow constants defined elsewhere in the class.
+          // The Type 17 amounts across the four graves are 40, 25, 50 and 30.
           Type = 17,
           ID = 5,
           Qty = 40
         },
         new Consts.PACKET_CONTENTS_DATA()
         {
-          Type = PHYS_OBJECTS_POOL,
+          Type = INVENT.ITEM_TYPES.RELICS,
           ID = 0,
           Qty = 1
         }
@@ -1601,14 +1583,13 @@ public static partial class Consts
         // break the pattern the other four follow.
         new Consts.PACKET_CONTENTS_DATA()
         {
-          // This grave's Type 17 amount comes from MAX_DOORS, not a literal.
           Type = 17,
           ID = 5,
-          Qty = MAX_DOORS
+          Qty = 25
         },
         new Consts.PACKET_CONTENTS_DATA()
         {
-          Type = PHYS_OBJECTS_POOL,
+          Type = INVENT.ITEM_TYPES.RELICS,
           ID = 1,
           Qty = 1
         }
@@ -1628,7 +1609,7 @@ public static partial class Consts
         },
         new Consts.PACKET_CONTENTS_DATA()
         {
-          Type = PHYS_OBJECTS_POOL,
+          Type = INVENT.ITEM_TYPES.RELICS,
           ID = 2,
           Qty = 1
         }
@@ -1638,17 +1619,15 @@ public static partial class Consts
     {
       new List<Consts.PACKET_CONTENTS_DATA>()
       {
-        // In this last grave, PHYS_OBJECTS_POOL sets both the Type 17 amount and the Type of the
-        // second entry. Changing that constant alters both at once.
         new Consts.PACKET_CONTENTS_DATA()
         {
           Type = 17,
           ID = 5,
-          Qty = PHYS_OBJECTS_POOL
+          Qty = 30
         },
         new Consts.PACKET_CONTENTS_DATA()
         {
-          Type = PHYS_OBJECTS_POOL,
+          Type = INVENT.ITEM_TYPES.RELICS,
           ID = 3,
           Qty = 1
         }
