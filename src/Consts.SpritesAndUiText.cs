@@ -146,11 +146,10 @@ public static partial class Consts
         public const int MODAL_FADE_ALPHA_1 = 100;
         public const int MODAL_FADE_ALPHA_2 = 150;
         /// <summary>
-        /// The alpha here repeats MODAL_FADE_ALPHA_1 as a literal, and the one below repeats
-        /// MODAL_FADE_ALPHA_2, so each pair has to be changed together.
+        /// The alpha here is MODAL_FADE_ALPHA_1, and the one below is MODAL_FADE_ALPHA_2.
         /// </summary>
-        public static readonly Color32 MODAL_FADE_ALPHA_COLOR_1 = new Color32(0, 0, 0, 100);
-        public static readonly Color32 MODAL_FADE_ALPHA_COLOR_2 = new Color32(0, 0, 0, 150);
+        public static readonly Color32 MODAL_FADE_ALPHA_COLOR_1 = new Color32(0, 0, 0, MODAL_FADE_ALPHA_1);
+        public static readonly Color32 MODAL_FADE_ALPHA_COLOR_2 = new Color32(0, 0, 0, MODAL_FADE_ALPHA_2);
 
         /// <summary>
         /// The TextMeshPro nobr tags keep the text between them on one line. The two constants must
