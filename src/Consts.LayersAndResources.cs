@@ -90,8 +90,8 @@ public static partial class Consts
         /// <summary>
         /// Both default to the teleporter panel, PANELS index 0.
         /// </summary>
-        public const int DEFAULT_PANEL_NEW_GAME = 0;
-        public const int DEFAULT_PANEL = 0;
+        public const int DEFAULT_PANEL_NEW_GAME = PANELS.TELEPORTER;
+        public const int DEFAULT_PANEL = PANELS.TELEPORTER;
         public static class PANELS
         {
             /// <summary>
@@ -476,7 +476,7 @@ public static partial class Consts
             public const int EQUIPMENT = 2;
             public const int WEAPONS = 3;
             public const int MINING_LASER = 4;
-            public const int END_TAB = 4;
+            public const int END_TAB = MINING_LASER;
         }
         /// <summary>
         /// These numbers differ from TAB_GROUPS from MINING_LASER on: it is 3 here and 4 there,

@@ -827,7 +827,7 @@ public static partial class Consts
             public const int Y = 22;        
             public const int BACK = 23;
             public const int EXTRA = 24;    //extra button
-            public const int LAST_BUTTON = 24;
+            public const int LAST_BUTTON = EXTRA;
         }
 
         /// <summary>

@@ -384,7 +384,7 @@ public static partial class Consts
         /// <summary>
         /// This equals PLANETS.METIS (2).
         /// </summary>
-        public const int DEFAULT_PLANET = 2;
+        public const int DEFAULT_PLANET = PLANETS.METIS;
 
         public const string TELEPORTER_NAMES_AURAT = "Frozen Lair";
 
