@@ -97,16 +97,16 @@ public partial class DataStoreDB : MonoBehaviour {
 			// theBytes must have room for every field plus this byte.
 			theBytes[byteIdx++] = ( 0xfe );
 			// The table's enum value indexes fileStreams, so that table's stream must already be
-			// open. The lookup and cast sit inside the try. A missing stream or out-of-range index
+			// open. The lookup sits inside the try. A missing stream or out-of-range index
 			// is therefore logged and swallowed just like a failed disk write.
-			try {	((Stream)fileStreams[(int)table]).Write( theBytes, 0, byteIdx ); }
+			try {	fileStreams[(int)table].Write( theBytes, 0, byteIdx ); }
 			catch( Exception e ) { 
 				// Each failure is reported three ways, in this order: a build tag for exception
 				// logging, an upload to the stats server, then a local log line. All three carry
 				// the file path and free drive space together with the exception message.
-				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + e.HResult + "|" + e.Message + "|" + getErrorPath((DB_INFO.Tables) table ) + "|" + GetDriveSpace() );
-				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|"+ GetDriveSpace() + "|" + e.Message ); 				
-				Utils.Log.Write( "TableWriteData: " + getErrorPath((DB_INFO.Tables) table) + "|" + GetDriveSpace() + "|" + e.Message + "|" + e.HResult );
+				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + e.HResult + "|" + e.Message + "|" + getErrorPath(table) + "|" + GetDriveSpace() );
+				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath(table) + "|"+ GetDriveSpace() + "|" + e.Message ); 				
+				Utils.Log.Write( "TableWriteData: " + getErrorPath(table) + "|" + GetDriveSpace() + "|" + e.Message + "|" + e.HResult );
 
 			}
 			// missing is cleared after every grid record, whether or not the write above
@@ -122,11 +122,11 @@ public partial class DataStoreDB : MonoBehaviour {
 			byte[] encodedStringb = System.Text.Encoding.ASCII.GetBytes( dooData.DoorID.ToString() + "|" + dooData.DoorState.ToString() + Environment.NewLine );
 			// As in every case below, a failed write is logged, uploaded and then ignored. The
 			// record is lost and the caller is not told.
-			try { 	((Stream)fileStreams[(int)table]).Write( encodedStringb, 0, encodedStringb.Length ); }
+			try { 	fileStreams[(int)table].Write( encodedStringb, 0, encodedStringb.Length ); }
 			catch( Exception ex ) { 
-				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath((DB_INFO.Tables) table ) + "|" + GetDriveSpace() );
-				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
-				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
+				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath(table) + "|" + GetDriveSpace() );
+				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath(table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
+				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath(table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
 			}
 			// C# forbids falling through to the next case. Each text case therefore jumps to the
 			// shared group at the bottom, which only breaks, so this behaves exactly like break.
@@ -151,11 +151,11 @@ public partial class DataStoreDB : MonoBehaviour {
 				
 				);
 			
-			try { 	((Stream)fileStreams[(int)table]).Write( encodedStringb, 0, encodedStringb.Length ); }
+			try { 	fileStreams[(int)table].Write( encodedStringb, 0, encodedStringb.Length ); }
 			catch( Exception ex ) { 
-				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath((DB_INFO.Tables) table ) + "|" + GetDriveSpace() );
-				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
-				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
+				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath(table) + "|" + GetDriveSpace() );
+				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath(table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
+				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath(table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
 			}
 			goto case DB_INFO.Tables.FixtureData;
 		// Two columns, ID then level. The level uses the invariant culture, so a locale with a
@@ -164,11 +164,11 @@ public partial class DataStoreDB : MonoBehaviour {
 			DataFields.GameOxygenData oxData = data as DataFields.GameOxygenData;
 
 			encodedStringb = System.Text.Encoding.ASCII.GetBytes( oxData.OxygenID.ToString() + "|" + oxData.OxygenLevel.ToString( NumberFormatInfo.InvariantInfo ) + Environment.NewLine );
-			try { 	((Stream)fileStreams[(int)table]).Write( encodedStringb, 0, encodedStringb.Length ); }
+			try { 	fileStreams[(int)table].Write( encodedStringb, 0, encodedStringb.Length ); }
 			catch( Exception ex ) { 
-				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath((DB_INFO.Tables) table ) + "|" + GetDriveSpace() );
-				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
-				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
+				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath(table) + "|" + GetDriveSpace() );
+				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath(table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
+				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath(table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
 			}
 			goto case DB_INFO.Tables.FixtureData;
 		case DB_INFO.Tables.GameTeleporterData:
@@ -178,22 +178,22 @@ public partial class DataStoreDB : MonoBehaviour {
 				tptData.TeleporterID.ToString() + "|" + tptData.TeleporterStatus.ToString() + "|" +
 				tptData.TeleporterPosX.ToString() + "|" +
 				tptData.TeleporterPosY.ToString() + Environment.NewLine );
-			try { 	((Stream)fileStreams[(int)table]).Write( encodedStringb, 0, encodedStringb.Length ); }
+			try { 	fileStreams[(int)table].Write( encodedStringb, 0, encodedStringb.Length ); }
 			catch( Exception ex ) { 
-				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath((DB_INFO.Tables) table ) + "|" + GetDriveSpace() );
-				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
-				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
+				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath(table) + "|" + GetDriveSpace() );
+				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath(table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
+				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath(table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
 			}
 			goto case DB_INFO.Tables.FixtureData;
 		case DB_INFO.Tables.GamePuzzleChestData:
 			DataFields.GamePuzzleChestData chestData = data as DataFields.GamePuzzleChestData;
 
 			encodedStringb = System.Text.Encoding.ASCII.GetBytes( chestData.ChestID.ToString() + "|" + chestData.ChestState.ToString() + Environment.NewLine );
-			try { 	((Stream)fileStreams[(int)table]).Write( encodedStringb, 0, encodedStringb.Length ); }
+			try { 	fileStreams[(int)table].Write( encodedStringb, 0, encodedStringb.Length ); }
 			catch( Exception ex ) { 
-				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath((DB_INFO.Tables) table ) + "|" + GetDriveSpace() );
-				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
-				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
+				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath(table) + "|" + GetDriveSpace() );
+				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath(table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
+				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath(table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
 			}
 			goto case DB_INFO.Tables.FixtureData;
 		// Five columns: owning fixture type and ID, then item type, item ID and quantity. The next
@@ -204,11 +204,11 @@ public partial class DataStoreDB : MonoBehaviour {
 			encodedStringb = System.Text.Encoding.ASCII.GetBytes( pcktData.FixtureType.ToString() + "|" + pcktData.FixtureID.ToString() + "|" + 
 			                                                         pcktData.PacketItemType.ToString() + "|" + pcktData.PacketItemID.ToString() + "|" +
 			                                                         pcktData.PacketItemQty.ToString() + Environment.NewLine );
-			try { 	((Stream)fileStreams[(int)table]).Write( encodedStringb, 0, encodedStringb.Length ); }
+			try { 	fileStreams[(int)table].Write( encodedStringb, 0, encodedStringb.Length ); }
 			catch( Exception ex ) { 
-				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath((DB_INFO.Tables) table ) + "|" + GetDriveSpace() );
-				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
-				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
+				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath(table) + "|" + GetDriveSpace() );
+				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath(table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
+				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath(table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
 			}
 			goto case DB_INFO.Tables.FixtureData;
 		case DB_INFO.Tables.GamePhysObjPackItemData:
@@ -217,11 +217,11 @@ public partial class DataStoreDB : MonoBehaviour {
 			encodedStringb = System.Text.Encoding.ASCII.GetBytes( pcobjData.ObjectType.ToString() + "|" + pcobjData.ObjectID.ToString() + "|" + 
 			                                                     pcobjData.PacketItemType.ToString() + "|" + pcobjData.PacketItemID.ToString() + "|" +
 			                                                     pcobjData.PacketItemQty.ToString() + Environment.NewLine );
-			try { 	((Stream)fileStreams[(int)table]).Write( encodedStringb, 0, encodedStringb.Length ); }
+			try { 	fileStreams[(int)table].Write( encodedStringb, 0, encodedStringb.Length ); }
 			catch( Exception ex ) { 
-				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath((DB_INFO.Tables) table ) + "|" + GetDriveSpace() );
-				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
-				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
+				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath(table) + "|" + GetDriveSpace() );
+				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath(table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
+				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath(table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
 			}
 			goto case DB_INFO.Tables.FixtureData;
 		// Only the two position columns use the invariant culture; type and ID use their default
@@ -231,22 +231,22 @@ public partial class DataStoreDB : MonoBehaviour {
 
 			encodedStringb = System.Text.Encoding.ASCII.GetBytes( poData.ObjectType.ToString() + "|" + poData.ObjectID.ToString() + "|" + 
 			                                                      poData.PosX.ToString( NumberFormatInfo.InvariantInfo ) + "|" + poData.PosY.ToString( NumberFormatInfo.InvariantInfo ) + Environment.NewLine );
-			try { 	((Stream)fileStreams[(int)table]).Write( encodedStringb, 0, encodedStringb.Length ); }
+			try { 	fileStreams[(int)table].Write( encodedStringb, 0, encodedStringb.Length ); }
 			catch( Exception ex ) { 
-				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath((DB_INFO.Tables) table ) + "|" + GetDriveSpace() );
-				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
-				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
+				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath(table) + "|" + GetDriveSpace() );
+				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath(table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
+				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath(table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
 			}
 			goto case DB_INFO.Tables.FixtureData;
 		case DB_INFO.Tables.GameItemStatsData:
 			DataFields.GameItemStatsData idata = data as DataFields.GameItemStatsData;
 
 			encodedStringb = System.Text.Encoding.ASCII.GetBytes( idata.ItemType.ToString() + "|" + idata.ItemID.ToString() + "|" + idata.Found.ToString() + Environment.NewLine );
-			try { 	((Stream)fileStreams[(int)table]).Write( encodedStringb, 0, encodedStringb.Length ); }
+			try { 	fileStreams[(int)table].Write( encodedStringb, 0, encodedStringb.Length ); }
 			catch( Exception ex ) { 
-				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath((DB_INFO.Tables) table ) + "|" + GetDriveSpace() );
-				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
-				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
+				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath(table) + "|" + GetDriveSpace() );
+				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath(table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
+				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath(table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
 			}
 			goto case DB_INFO.Tables.FixtureData;
 		// A single column per line, so each counter is its own row. Row order is the only thing
@@ -255,11 +255,11 @@ public partial class DataStoreDB : MonoBehaviour {
 			DataFields.GameMiscStatsData dMiscStats = data as DataFields.GameMiscStatsData;
 
 			encodedStringb = System.Text.Encoding.ASCII.GetBytes( dMiscStats.Counter.ToString( NumberFormatInfo.InvariantInfo ) + Environment.NewLine );
-			try { 	((Stream)fileStreams[(int)table]).Write( encodedStringb, 0, encodedStringb.Length ); }
+			try { 	fileStreams[(int)table].Write( encodedStringb, 0, encodedStringb.Length ); }
 			catch( Exception ex ) { 
-				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath((DB_INFO.Tables) table ) + "|" + GetDriveSpace() );
-				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
-				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
+				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath(table) + "|" + GetDriveSpace() );
+				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath(table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
+				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath(table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
 			}
 
 			goto case DB_INFO.Tables.FixtureData;
@@ -277,11 +277,11 @@ public partial class DataStoreDB : MonoBehaviour {
 			                                                     pmData.Arg1 + "|" +
 			                                                     pmData.Arg2 + "|" +
 			                                                     pmData.Arg3 + Environment.NewLine );
-			try { 	((Stream)fileStreams[(int)table]).Write( encodedStringb, 0, encodedStringb.Length ); }
+			try { 	fileStreams[(int)table].Write( encodedStringb, 0, encodedStringb.Length ); }
 			catch( Exception ex ) {
-				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath((DB_INFO.Tables) table ) + "|" + GetDriveSpace() );
-				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
-				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
+				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath(table) + "|" + GetDriveSpace() );
+				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath(table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
+				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath(table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
 			 }
 
 			goto case DB_INFO.Tables.FixtureData;
@@ -295,11 +295,11 @@ public partial class DataStoreDB : MonoBehaviour {
 			                 plData.ItemIDs + "|" + plData.NeededQty.ToString() + "|" +
 			                 plData.GivenQty.ToString() + Environment.NewLine );
 
-			try { 	((Stream)fileStreams[(int)table]).Write( encodedStringb, 0, encodedStringb.Length ); }
+			try { 	fileStreams[(int)table].Write( encodedStringb, 0, encodedStringb.Length ); }
 			catch( Exception ex ) { 
-				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath((DB_INFO.Tables) table ) + "|" + GetDriveSpace() );
-				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
-				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
+				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath(table) + "|" + GetDriveSpace() );
+				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath(table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
+				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath(table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
 			}
 			goto case DB_INFO.Tables.FixtureData;
 		case DB_INFO.Tables.GameInventoryData:
@@ -314,11 +314,11 @@ public partial class DataStoreDB : MonoBehaviour {
 			                                                      ( !invData.PlayerSeen ? "0" : "1" ) + "|" +
 			                                                      invData.ItemSellCount.ToString() + "|" + invData.ItemRansomCount.ToString() + "|" +
 			                                                      invData.ItemOrigPirateGroup.ToString() + Environment.NewLine );
-			try { 	((Stream)fileStreams[(int)table]).Write( encodedStringb, 0, encodedStringb.Length ); }
+			try { 	fileStreams[(int)table].Write( encodedStringb, 0, encodedStringb.Length ); }
 			catch( Exception ex ) { 
-				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath((DB_INFO.Tables) table ) + "|" + GetDriveSpace() );
-				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
-				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
+				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath(table) + "|" + GetDriveSpace() );
+				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath(table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
+				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath(table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
 			}
 			goto case DB_INFO.Tables.FixtureData;
 		case DB_INFO.Tables.SettingsData:
@@ -348,11 +348,11 @@ public partial class DataStoreDB : MonoBehaviour {
 			                                                      setData.ControllerDeadZoneRT.Value.ToString( NumberFormatInfo.InvariantInfo ) + "|" + setData.ControllerHideCursor.ToString() + "|" + setData.AudioVolVoices.ToString( NumberFormatInfo.InvariantInfo ) + "|" +
 			                                                      setData.DontSendTestInfo.ToString() + "|" + setData.ControllerAutoAimEnemies.ToString() + "|" + 
 			                                                      setData.ControllerAutoAimSomethings.ToString() + "|" + ( !setData.ShownControllerWarning.Value ? "0" : "1" ) + Environment.NewLine );
-			try { 	((Stream)fileStreams[(int)table]).Write( encodedStringb, 0, encodedStringb.Length ); }
+			try { 	fileStreams[(int)table].Write( encodedStringb, 0, encodedStringb.Length ); }
 			catch( Exception ex ) { 
-				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath((DB_INFO.Tables) table ) + "|" + GetDriveSpace() );
-				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
-				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
+				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath(table) + "|" + GetDriveSpace() );
+				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath(table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
+				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath(table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
 			}
 			goto case DB_INFO.Tables.FixtureData;
 		case DB_INFO.Tables.SettingsKeyBindData:
@@ -361,11 +361,11 @@ public partial class DataStoreDB : MonoBehaviour {
 			encodedStringb = System.Text.Encoding.ASCII.GetBytes( skData.KeyID.ToString() + "|" + skData.KeyCode.ToString() + "|" +
 			                                                      skData.MouseButton.ToString() + "|" + skData.ControllerButton.ToString() + "|" +
 			                                                      skData.ControllerButtonMod.ToString() + Environment.NewLine );
-			try { 	((Stream)fileStreams[(int)table]).Write( encodedStringb, 0, encodedStringb.Length ); }
+			try { 	fileStreams[(int)table].Write( encodedStringb, 0, encodedStringb.Length ); }
 			catch( Exception ex ) { 
-				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath((DB_INFO.Tables) table ) + "|" + GetDriveSpace() );
-				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
-				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
+				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath(table) + "|" + GetDriveSpace() );
+				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath(table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
+				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath(table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
 			}
 			goto case DB_INFO.Tables.FixtureData;
 		case DB_INFO.Tables.AchievementData:
@@ -373,11 +373,11 @@ public partial class DataStoreDB : MonoBehaviour {
 
 			encodedStringb = System.Text.Encoding.ASCII.GetBytes( acData.AchievementID.ToString() + "|" + acData.AchievementUnlocked.ToString() + "|" +
 			                                                      acData.AchievementUnlockTime.ToString() + "|" + acData.AchievementSentToSteam.ToString() + Environment.NewLine );
-			try { 	((Stream)fileStreams[(int)table]).Write( encodedStringb, 0, encodedStringb.Length ); }
+			try { 	fileStreams[(int)table].Write( encodedStringb, 0, encodedStringb.Length ); }
 			catch( Exception ex ) { 
-				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath((DB_INFO.Tables) table ) + "|" + GetDriveSpace() );
-				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
-				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
+				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath(table) + "|" + GetDriveSpace() );
+				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath(table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
+				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath(table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
 			}
 			goto case DB_INFO.Tables.FixtureData;
 		case DB_INFO.Tables.GameData:
@@ -387,14 +387,14 @@ public partial class DataStoreDB : MonoBehaviour {
 			// column shifts everything after it, while a column added at the end leaves earlier
 			// positions where they are. MsgFirstPuzzleComplete fills two columns, both written
 			// from the same flag, and each position counts. GameName is written raw, so a '|' or
-			// line break in it would split the row. Values cast to float keep only seven
+			// line break in it would split the row. Float values keep only seven
 			// significant digits: a PlayTime of 100000.123 is written as 100000.1.
 			encodedStringb = System.Text.Encoding.ASCII.GetBytes( gData.Created.ToString() + "|" +
 			                                                      gData.LastPlayed.ToString() + "|" +
 			                                                      gData.CurrBlockAccessLevel.ToString() + "|" +
 			                                                      gData.BackPackOpen.ToString() + "|" +
 			                                                      gData.MessagesOpen.ToString() + "|" +
-			                                                      ((float)gData.PlayTime.Value).ToString( NumberFormatInfo.InvariantInfo ) + "|" +
+			                                                      gData.PlayTime.Value.ToString( NumberFormatInfo.InvariantInfo ) + "|" +
 			                                                      gData.CurrEnergy.ToString() + "|" +
 			                                                      gData.CurrPrimaryGun.ToString() + "|" +
 			                                                      gData.CurrSecondaryGun.ToString() + "|" +
@@ -468,8 +468,8 @@ public partial class DataStoreDB : MonoBehaviour {
 			                                                      ( !gData.TutorialWasShown.Value ? "0" : "1" ) + "|" +
 			                                                      ( !gData.MsgFirstCantMine.Value ? "0" : "1" ) + "|" +
 			                                                      ( !gData.MiniMapFollow.Value ? "0" : "1" ) + "|" +
-			                                                      ( (float)gData.MiniMapStaticPosX.Value ).ToString( NumberFormatInfo.InvariantInfo ) + "|" +
-			                                                      ( (float)gData.MiniMapStaticPosY.Value ).ToString( NumberFormatInfo.InvariantInfo ) + "|" +
+			                                                      gData.MiniMapStaticPosX.Value.ToString( NumberFormatInfo.InvariantInfo ) + "|" +
+			                                                      gData.MiniMapStaticPosY.Value.ToString( NumberFormatInfo.InvariantInfo ) + "|" +
 			                                                      ( !gData.MiniMapIconsPuzzles.Value ? "0" : "1" ) + "|" +
 			                                                      ( !gData.MiniMapIconsPortals.Value ? "0" : "1" ) + "|" +
 			                                                      ( !gData.MiniMapIconsItems.Value ? "0" : "1" ) + "|" +  
@@ -554,7 +554,7 @@ public partial class DataStoreDB : MonoBehaviour {
 			                                                      ( !gData.PuzzlesSolvedInOrder.Value ? "0" : "1" ) + "|" +
 			                                                      gData.LastPuzzleSolved.ToString() + "|" +
 			                                                      ( !gData.MsgFirstPuzzleCrush.Value ? "0" : "1" ) + "|" +
-			                                                      ( (float)gData.CreatedInVersion.Value ).ToString( NumberFormatInfo.InvariantInfo ) + "|" +
+			                                                      gData.CreatedInVersion.Value.ToString( NumberFormatInfo.InvariantInfo ) + "|" +
 			                                                      ( !gData.MsgPirateNagTartarus07.Value ? "0" : "1" ) + "|" +
 			                                                      ( !gData.MsgPirateNagTartarus08.Value ? "0" : "1" ) + "|" +
 			                                                      ( !gData.MsgPirateNagTartarus09.Value ? "0" : "1" ) + "|" +
@@ -573,11 +573,11 @@ public partial class DataStoreDB : MonoBehaviour {
 			                                                      ( !gData.TutorialControllerPressedLB.Value ? "0" : "1" ) + "|" + 
 			                                                      ( !gData.ModifiedDifficulty.Value ? "0" : "1" ) +
 			                                                      Environment.NewLine );
-			try { 	((Stream)fileStreams[(int)table]).Write( encodedStringb, 0, encodedStringb.Length ); }
+			try { 	fileStreams[(int)table].Write( encodedStringb, 0, encodedStringb.Length ); }
 			catch( Exception ex ) { 
-				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath((DB_INFO.Tables) table ) + "|" + GetDriveSpace() );
-				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
-				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath((DB_INFO.Tables) table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
+				Utils.SetBuildTagForExceptionLogging( "TableWriteData: " + ex.HResult + "|" + ex.Message + "|" + getErrorPath(table) + "|" + GetDriveSpace() );
+				Globals.StatsServer.UploadStats( "TYPE99|008|" + table + "|" + getErrorPath(table) + "|"+ GetDriveSpace() + "|" + ex.Message );	
+				Utils.Log.Write("TableWriteData: " + table + "|" + getErrorPath(table) + "|" + GetDriveSpace() + "|" + ex.Message + "|" + ex.HResult );
 			}
 			goto case DB_INFO.Tables.FixtureData;
 			
