@@ -25,9 +25,9 @@ public partial class DataStoreDB : MonoBehaviour
         AddField2((byte)(v ? 1 : 255));
     }
 
-    private byte[] buffer = new byte[1024 * 1024];
+    private byte[] buffer = new byte[BUFFER_SIZE];
     private List<FixtureData> fixtureData = new List<FixtureData>();
-    private List<FileStream> fileStreams = new List<FileStream>(31);
+    private List<FileStream> fileStreams = new List<FileStream>((int)Tables.NUM_TABLES);
 
     private byte[] theBytes = new byte[5000];
 
@@ -85,7 +85,7 @@ public partial class DataStoreDB : MonoBehaviour
     {
         // The extra folder is created only when the OS type is 0. A failure in any step is logged
         // and uploaded but never thrown, so the later folders are still attempted.
-        if ((int)Utils.GetOStype() == 0)
+        if (Utils.GetOStype() == OS_TYPES.WINDOWS)
         {
             string path = Utils.GetAbsolutePathWinMyGames();
             if (!Directory.Exists(path))
@@ -179,7 +179,7 @@ public partial class DataStoreDB : MonoBehaviour
         bool success = false;
         // Planets 0 to 3 are processed. A demo build copies only planet 2. The first failed copy
         // stops the loop, and no further planets are tried.
-        for (int i = 0; i < 4; i ++)
+        for (int i = 0; i < Consts.NUM_OF_PLANETS; i ++)
         {
             // Operator precedence makes this read as: not demo, or (demo and planet 2).
             if (!Consts.ENV_DEMO || Consts.ENV_DEMO && i == 2)
@@ -415,7 +415,7 @@ public partial class DataStoreDB : MonoBehaviour
                 // The low 16 bits of HResult hold the Win32 error code. Any error other than a
                 // sharing violation stops the retry. A sharing violation loops again immediately,
                 // with no delay or limit.
-                if ((ee.HResult & 0xFFFF) != 32)
+                if ((ee.HResult & 0xFFFF) != Consts.Misc.ERROR_SHARING_VIOLATION)
                 {
                     // errorTagged makes sure that only the first problem found sets the build tag.
                     // Every problem is still written to the log.
@@ -493,7 +493,7 @@ public partial class DataStoreDB : MonoBehaviour
                 }
                 catch (Exception ee)
                 {
-                    if ((ee.HResult & 0xFFFF) != 32)
+                    if ((ee.HResult & 0xFFFF) != Consts.Misc.ERROR_SHARING_VIOLATION)
                     {
                         Utils.SetBuildTagForExceptionLogging("ReadMiniMapPNG: " + ee.HResult + "|" + ee.Message + "|" + gameID + "|" + worldID + "|" + filePath + "|" + GetDriveSpace());
                         Utils.Log.Write("ReadMiniMapPNG: " + gameID + "|" + worldID + "|" + filePath + "|" + GetDriveSpace() + "|" + ee.Message + "|" + ee.HResult);
@@ -510,7 +510,7 @@ public partial class DataStoreDB : MonoBehaviour
 
                 // The mini-map uses 5 pixels per level cell. LoadImage then resizes the texture to
                 // the PNG's own dimensions.
-                texture = new Texture2D((int)Consts.LEVELS.LEVEL_SIZE[worldID].x * 5, (int)Consts.LEVELS.LEVEL_SIZE[worldID].y * 5, TextureFormat.RGBA32, false);
+                texture = new Texture2D((int)Consts.LEVELS.LEVEL_SIZE[worldID].x * Consts.MINI_MAP.BLOCK_PIXEL_SIZE, (int)Consts.LEVELS.LEVEL_SIZE[worldID].y * Consts.MINI_MAP.BLOCK_PIXEL_SIZE, TextureFormat.RGBA32, false);
                 texture.filterMode = FilterMode.Point;
                 texture.LoadImage(pngBytes);
 
@@ -520,10 +520,10 @@ public partial class DataStoreDB : MonoBehaviour
                 if (Globals.GUIController.ComeFromAuraTerratorLevel(worldID))
                 {
                     // Centre the smaller level's map inside a full size map, the border shown as unseen
-                    int fullWidth = (int)(Consts.LEVELS.LEVEL_SIZE[0].x * 5f);
-                    int fullHeight = (int)(Consts.LEVELS.LEVEL_SIZE[0].y * 5f);
-                    int smallWidth = (int)(Consts.LEVELS.TERRATOR_LEVEL_SIZE[0].x * 5f);
-                    int smallHeight = (int)(Consts.LEVELS.TERRATOR_LEVEL_SIZE[0].y * 5f);
+                    int fullWidth = (int)(Consts.LEVELS.LEVEL_SIZE[0].x * Consts.MINI_MAP.BLOCK_PIXEL_SIZE);
+                    int fullHeight = (int)(Consts.LEVELS.LEVEL_SIZE[0].y * Consts.MINI_MAP.BLOCK_PIXEL_SIZE);
+                    int smallWidth = (int)(Consts.LEVELS.TERRATOR_LEVEL_SIZE[0].x * Consts.MINI_MAP.BLOCK_PIXEL_SIZE);
+                    int smallHeight = (int)(Consts.LEVELS.TERRATOR_LEVEL_SIZE[0].y * Consts.MINI_MAP.BLOCK_PIXEL_SIZE);
                     int offsetX = (fullWidth - smallWidth) / 2;
                     int offsetY = (fullHeight - smallHeight) / 2;
 

@@ -48,7 +48,7 @@ public partial class DataStoreDB : MonoBehaviour
                     // Only the low 16 bits of HResult are compared. For example, 0x80070020 &
                     // 0xFFFF = 0x20 = 32, which is retried at once, with no pause and no retry
                     // count. Any other code is logged and ends the sequence with no records.
-                    if ((e.HResult & 0xFFFF) != 32)
+                    if ((e.HResult & 0xFFFF) != Consts.Misc.ERROR_SHARING_VIOLATION)
                     {
                         // Sets the exception-logging build tag with the error code, message, IDs,
                         // table, path and free drive space before the plain log line below.

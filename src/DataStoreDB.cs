@@ -33,7 +33,7 @@ public partial class DataStoreDB : MonoBehaviour
     {
         // Fills the list with null entries so later code can address streams by index without
         // growing it first.
-        for (int i = 0; i < 31; ++i)
+        for (int i = 0; i < (int)DB_INFO.Tables.NUM_TABLES; ++i)
             fileStreams.Add(null);
     }
 
@@ -93,7 +93,7 @@ public partial class DataStoreDB : MonoBehaviour
                 // Low 16 bits equal to 32 is the Windows sharing-violation code, meaning another
                 // handle holds the file, so the open is retried until it frees up; any other error
                 // is logged and no world is created, so the save still has no grid for it.
-                if ((ex.HResult & 0xFFFF) == 32) continue;
+                if ((ex.HResult & 0xFFFF) == Consts.Misc.ERROR_SHARING_VIOLATION) continue;
                 Utils.SetBuildTagForExceptionLogging($"CreateNewWorld1: {ex.HResult}|{ex.Message}|{gameID}|{worldID}|{GetFilePath(DB_INFO.Tables.GameGridData, -1, worldID)}|{GetDriveSpace()}");
                 Utils.Log.Write($"CreateNewWorld1: {gameID}|{worldID}|{GetFilePath(DB_INFO.Tables.GameGridData, -1, worldID)}|{GetDriveSpace()}|{ex.Message}|{ex.HResult}");
                 return;
@@ -115,7 +115,7 @@ public partial class DataStoreDB : MonoBehaviour
             }
             catch (Exception ex)
             {
-                if ((ex.HResult & 0xFFFF) == 32) continue;
+                if ((ex.HResult & 0xFFFF) == Consts.Misc.ERROR_SHARING_VIOLATION) continue;
                 Utils.SetBuildTagForExceptionLogging($"CreateNewWorld2: {ex.HResult}|{ex.Message}|{gameID}|{worldID}|{GetFilePath(DB_INFO.Tables.GamePhysObjData, -1, worldID)}|{GetDriveSpace()}");
                 Utils.Log.Write($"CreateNewWorld2: {gameID}|{worldID}|{GetFilePath(DB_INFO.Tables.GamePhysObjData, -1, worldID)}|{GetDriveSpace()}|{ex.Message}|{ex.HResult}");
                 break;
@@ -175,7 +175,7 @@ public partial class DataStoreDB : MonoBehaviour
                 }
                 catch (Exception ex)
                 {
-                    if ((ex.HResult & 0xFFFF) == 32) continue;
+                    if ((ex.HResult & 0xFFFF) == Consts.Misc.ERROR_SHARING_VIOLATION) continue;
                     Utils.SetBuildTagForExceptionLogging($"LoadData: {ex.HResult}|{ex.Message}|{table}|{Globals.DataStoreGeneral.CurrGameID}|{Globals.DataStoreGeneral.CurrWorldID}|{GetFilePath(table, Globals.DataStoreGeneral.CurrGameID, Globals.DataStoreGeneral.CurrWorldID)}|{GetDriveSpace()}");
                     Utils.Log.Write($"LoadData: {table}|{Globals.DataStoreGeneral.CurrGameID}|{Globals.DataStoreGeneral.CurrWorldID}|{GetFilePath(table, Globals.DataStoreGeneral.CurrGameID, Globals.DataStoreGeneral.CurrWorldID)}|{GetDriveSpace()}|{ex.Message}|{ex.HResult}");
                     return;
@@ -220,7 +220,7 @@ public partial class DataStoreDB : MonoBehaviour
             }
             catch (Exception ex)
             {
-                if ((ex.HResult & 0xFFFF) == 32) continue;
+                if ((ex.HResult & 0xFFFF) == Consts.Misc.ERROR_SHARING_VIOLATION) continue;
                 Utils.SetBuildTagForExceptionLogging($"ReadDataFileRaw: {ex.HResult}|{ex.Message}|{gameID}|{worldID}|{table}|{tblPath}|{GetDriveSpace()}");
                 Utils.Log.Write($"ReadDataFileRaw: {gameID}|{worldID}|{table}|{tblPath}|{GetDriveSpace()}|{ex.Message}|{ex.HResult}");
                 yield break;
