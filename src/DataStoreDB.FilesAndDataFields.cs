@@ -22,7 +22,7 @@ public partial class DataStoreDB : MonoBehaviour
     {
         // True is stored as 1, and false is sent as 255, so a false value is encoded exactly like
         // a missing field.
-        AddField2((byte)(v ? 1 : 255));
+        AddField2((byte)(v ? 1 : NULL_VALUE));
     }
 
     private byte[] buffer = new byte[BUFFER_SIZE];
@@ -37,7 +37,7 @@ public partial class DataStoreDB : MonoBehaviour
         // Run-length step: consecutive missing values are only counted here and written out later
         // as one pair. For example, the sequence 5, missing, missing, 7 is written as the bytes 5,
         // 255, 2, 7.
-        if (b == 255)
+        if (b == NULL_VALUE)
         {
             missing++;
         }
@@ -48,7 +48,7 @@ public partial class DataStoreDB : MonoBehaviour
             // stored order the same as the field order.
             if (missing > 0)
             {
-                theBytes[byteIdx++] = 255;
+                theBytes[byteIdx++] = NULL_VALUE;
                 theBytes[byteIdx++] = missing;
                 missing = 0;
             }

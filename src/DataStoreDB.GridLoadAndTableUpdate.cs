@@ -72,7 +72,7 @@ public partial class DataStoreDB : MonoBehaviour
                 {
                     // A 254 byte ends the current record, which is applied and then reset. A
                     // record that the end of this read cuts off goes on in the next chunk.
-                    if (buffer[b] == 254)
+                    if (buffer[b] == Consts.DB_INFO.EOR_VALUE)
                     {
                         recNo++;
                         // The loader checks every 1000 records whether it should yield. It yields
@@ -238,7 +238,7 @@ public partial class DataStoreDB : MonoBehaviour
                         rec.JaxerData = 255;
                         c = 0;
                     }
-                    else if (buffer[b] == 255)
+                    else if (buffer[b] == Consts.DB_INFO.NULL_VALUE)
                     {
                         missing = true;
                     }

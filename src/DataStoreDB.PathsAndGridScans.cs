@@ -196,7 +196,7 @@ public partial class DataStoreDB : MonoBehaviour
                 {
                     // A record ends at a 254 byte, so field bytes never hold 254 or 255. The
                     // record and its field index carry over from one chunk read to the next.
-                    if (buffer[i] == 254)
+                    if (buffer[i] == DB_INFO.EOR_VALUE)
                     {
                         // A new area group is opened whenever PuzzleGroupID differs from the
                         // previous record, so records of one group must be stored together; a
@@ -218,7 +218,7 @@ public partial class DataStoreDB : MonoBehaviour
                         ggd = new GameGridPuzzleResetData();
                         count2 = 0;
                     }
-                    else if (buffer[i] == 255)
+                    else if (buffer[i] == DB_INFO.NULL_VALUE)
                     {
                         // A 255 byte is an escape: the next byte is added to the field index
                         // instead of being stored, so 255 then 3 skips three fields (index 5
@@ -318,7 +318,7 @@ public partial class DataStoreDB : MonoBehaviour
             {
                 for (int i = 0; i < count; i++)
                 {
-                    if (buffer[i] == 254)
+                    if (buffer[i] == DB_INFO.EOR_VALUE)
                     {
                         // Unreachable cells are skipped, so only teleporters the player could have
                         // reached are marked.
@@ -345,7 +345,7 @@ public partial class DataStoreDB : MonoBehaviour
                         tmpBitReachable = false;
                         count2 = 0;
                     }
-                    else if (buffer[i] == 255)
+                    else if (buffer[i] == DB_INFO.NULL_VALUE)
                     {
                         read255 = true;
                     }
@@ -445,7 +445,7 @@ public partial class DataStoreDB : MonoBehaviour
             {
                 for (int i = 0; i < count; i++)
                 {
-                    if (buffer[i] == 254)
+                    if (buffer[i] == DB_INFO.EOR_VALUE)
                     {
                         if (tmpBitReachable)
                         {
@@ -495,7 +495,7 @@ public partial class DataStoreDB : MonoBehaviour
                         tmpBitReachable = false;
                         count2 = 0;
                     }
-                    else if (buffer[i] == 255)
+                    else if (buffer[i] == DB_INFO.NULL_VALUE)
                     {
                         read255 = true;
                     }
@@ -567,7 +567,7 @@ public partial class DataStoreDB : MonoBehaviour
             {
                 for (int i = 0; i < count; i++)
                 {
-                    if (buffer[i] == 254)
+                    if (buffer[i] == DB_INFO.EOR_VALUE)
                     {
                         // Positions are matched exactly as whole-number vectors built from the
                         // stored bytes, so both files must use the same cell coordinates.
@@ -585,7 +585,7 @@ public partial class DataStoreDB : MonoBehaviour
                         tmpPuzzleGroupID = 255;
                         count2 = 0;
                     }
-                    else if (buffer[i] == 255)
+                    else if (buffer[i] == DB_INFO.NULL_VALUE)
                     {
                         read255 = true;
                     }

@@ -56,7 +56,7 @@ public partial class DataStoreDB : MonoBehaviour {
 			// the fixture's main cell. Every other cell, including one whose FixtureType is set,
 			// gets two 0xff bytes instead. Both branches write two fields, so the fields after
 			// them keep the same position either way.
-			if( gdata.FixtureType != 0xFF ) {
+			if( gdata.FixtureType != DB_INFO.NULL_VALUE ) {
 				// The answer comes from Globals.Blocks at the moment of saving. The block grid
 				// must therefore already hold the fixtures when cells are written.
 				if( Globals.Blocks.IsFixtureMainBlock( gdata.BlockPosX, gdata.BlockPosY ) ) {
@@ -65,14 +65,14 @@ public partial class DataStoreDB : MonoBehaviour {
 				} else {
 					// Filler for a cell that carries a fixture type but is not that fixture's main
 					// cell.
-					AddField( (byte) 0xff );
-					AddField( (byte) 0xff );
+					AddField( DB_INFO.NULL_VALUE );
+					AddField( DB_INFO.NULL_VALUE );
 				}
 			} else {
 				// Filler for a cell whose FixtureType is 0xFF; FixtureID is not written even if it
 				// holds a value.
-				AddField( (byte) 0xff );
-				AddField( (byte) 0xff );
+				AddField( DB_INFO.NULL_VALUE );
+				AddField( DB_INFO.NULL_VALUE );
 			}
 			// These fields follow the fixture pair at the same place on every path, which is why
 			// both filler branches must write exactly two fields.
@@ -95,7 +95,7 @@ public partial class DataStoreDB : MonoBehaviour {
 
 			// The post-increment counts the trailing 0xfe, so the Write below includes it.
 			// theBytes must have room for every field plus this byte.
-			theBytes[byteIdx++] = ( 0xfe );
+			theBytes[byteIdx++] = DB_INFO.EOR_VALUE;
 			// The table's enum value indexes fileStreams, so that table's stream must already be
 			// open. The lookup sits inside the try. A missing stream or out-of-range index
 			// is therefore logged and swallowed just like a failed disk write.
