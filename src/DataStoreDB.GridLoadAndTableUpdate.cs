@@ -63,9 +63,9 @@ public partial class DataStoreDB : MonoBehaviour
             // item. The array is reused for every record.
             int[] myInts = new int[17];
             bool bugFix01 = false;
-            byte bugFix01_SpriteItemID = 255;
-            byte bugFix01_ItemType = 255;
-            byte bugFix01_ItemID = 255;
+            byte bugFix01_SpriteItemID = Consts.DB_INFO.NULL_VALUE;
+            byte bugFix01_ItemType = Consts.DB_INFO.NULL_VALUE;
+            byte bugFix01_ItemID = Consts.DB_INFO.NULL_VALUE;
             while (bytesRead > 0)
             {
                 for (int b = 0; b < bytesRead; b++)
@@ -90,13 +90,13 @@ public partial class DataStoreDB : MonoBehaviour
                         // Once the game is complete, block, sprite, crack and item data is applied
                         // only for records whose PhysBlockType is still 255. Seen state, decals,
                         // magnetic paths and fixtures below are applied for every record.
-                        if (!gameIsComplete || (gameIsComplete && rec.PhysBlockType == 255))
+                        if (!gameIsComplete || (gameIsComplete && rec.PhysBlockType == Consts.DB_INFO.NULL_VALUE))
                         {
                             // This correction runs only in world 0. It moves the item stored at
                             // 44/6 onto 45/6.
                             if (Globals.DataStoreGeneral.CurrWorldID == 0)
                             {
-                                if (rec.BlockPosX == 44 && rec.BlockPosY == 6 && rec.BlockID != 255 && rec.ItemType != 255)
+                                if (rec.BlockPosX == 44 && rec.BlockPosY == 6 && rec.BlockID != Consts.DB_INFO.NULL_VALUE && rec.ItemType != Consts.DB_INFO.NULL_VALUE)
                                 {
                                     bugFix01 = true;
                                     bugFix01_SpriteItemID = rec.SpriteItemID;
@@ -104,9 +104,9 @@ public partial class DataStoreDB : MonoBehaviour
                                     bugFix01_ItemID = rec.ItemID;
                                     // The item is cleared from 44/6 here so that SetItem below
                                     // does not place it there as well.
-                                    rec.SpriteItemID = 255;
-                                    rec.ItemType = 255;
-                                    rec.ItemID = 255;
+                                    rec.SpriteItemID = Consts.DB_INFO.NULL_VALUE;
+                                    rec.ItemType = Consts.DB_INFO.NULL_VALUE;
+                                    rec.ItemID = Consts.DB_INFO.NULL_VALUE;
                                 }
                                 // The carried item is written to 45/6 only if that record is read
                                 // after 44/6 in the file. The flag clears afterwards, so the move
@@ -130,8 +130,8 @@ public partial class DataStoreDB : MonoBehaviour
                                     // Removing this block also clears its bottom edge sprite, and
                                     // the neighbouring cell at 40/18 is given a single sprite
                                     // directly.
-                                    rec.BlockID = 255;
-                                    rec.SpriteEdgeBtmID = 255;
+                                    rec.BlockID = Consts.DB_INFO.NULL_VALUE;
+                                    rec.SpriteEdgeBtmID = Consts.DB_INFO.NULL_VALUE;
                                     Globals.Blocks.SetSpritesSingle(40, 18, 4, 0);
                                 }
                                 // fudge for block at 42/18
@@ -168,15 +168,15 @@ public partial class DataStoreDB : MonoBehaviour
                             Globals.Blocks.SetItem(rec.BlockPosX, rec.BlockPosY, rec.ItemType, rec.ItemID);
                         }
                         Globals.Blocks.SetSeen(rec.BlockPosX, rec.BlockPosY, rec.Seen, false);
-                        if (rec.DoorPathDecalFaceID != 255)
+                        if (rec.DoorPathDecalFaceID != Consts.DB_INFO.NULL_VALUE)
                         {
                             Globals.Blocks.SetDoorPathDecal(rec.BlockPosX, rec.BlockPosY, rec.DoorPathDecalFaceID, rec.DoorPathDecalRot);
                         }
-                        if (rec.MagneticPath != 255)
+                        if (rec.MagneticPath != Consts.DB_INFO.NULL_VALUE)
                         {
                             Globals.Blocks.SetMagPath(rec.BlockPosX, rec.BlockPosY, rec.MagneticPath);
                         }
-                        if (rec.FixtureType != 255)
+                        if (rec.FixtureType != Consts.DB_INFO.NULL_VALUE)
                         {
                             LevelController.FixtureData ofd = new LevelController.FixtureData();
                             ofd.Type = rec.FixtureType;
@@ -195,47 +195,47 @@ public partial class DataStoreDB : MonoBehaviour
                         // fields skipped by a 255 count read as empty in the next record. Seen
                         // resets to false instead. The field index restarts at zero for the next
                         // record.
-                        rec.BlockPosX = 255;
-                        rec.BlockPosY = 255;
-                        rec.BlockID = 255;
-                        rec.SpriteFaceID = 255;
-                        rec.SpriteEdgeTopID = 255;
-                        rec.SpriteEdgeBtmID = 255;
-                        rec.SpriteEdgeSideLID = 255;
-                        rec.SpriteEdgeSideRID = 255;
-                        rec.SpriteEdgeCrnTopOutLID = 255;
-                        rec.SpriteEdgeCrnTopOutRID = 255;
-                        rec.SpriteEdgeCrnTopInLID = 255;
-                        rec.SpriteEdgeCrnTopInRID = 255;
-                        rec.SpriteEdgeCrnBtmOutLID = 255;
-                        rec.SpriteEdgeCrnBtmOutRID = 255;
-                        rec.SpriteEdgeCrnBtmInLID = 255;
-                        rec.SpriteEdgeCrnBtmInRID = 255;
-                        rec.SpriteEdgeCrnDiagLID = 255;
-                        rec.SpriteEdgeCrnDiagRID = 255;
-                        rec.SpriteCrackID = 255;
-                        rec.SpriteItemID = 255;
-                        rec.CrackStage = 255;
-                        rec.ItemType = 255;
-                        rec.ItemID = 255;
-                        rec.FixtureType = 255;
-                        rec.FixtureID = 255;
-                        rec.PhysBlockType = 255;
-                        rec.PhysBlockID = 255;
-                        rec.WebType = 255;
-                        rec.PhysBlockEmColorID = 255;
-                        rec.DoorPathDecalFaceID = 255;
-                        rec.DoorPathDecalRot = 255;
-                        rec.MagneticPath = 255;
-                        rec.EnemiesSpawnID1 = 255;
-                        rec.EnemiesSpawnID2 = 255;
-                        rec.EnemiesSpawnID3 = 255;
-                        rec.EnemiesSpawnID4 = 255;
-                        rec.EnemiesSpawnID5 = 255;
-                        rec.EnemiesSpawnMultiplier = 255;
-                        rec.EnemiesSpawnJail = 255;
+                        rec.BlockPosX = Consts.DB_INFO.NULL_VALUE;
+                        rec.BlockPosY = Consts.DB_INFO.NULL_VALUE;
+                        rec.BlockID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteFaceID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteEdgeTopID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteEdgeBtmID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteEdgeSideLID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteEdgeSideRID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteEdgeCrnTopOutLID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteEdgeCrnTopOutRID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteEdgeCrnTopInLID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteEdgeCrnTopInRID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteEdgeCrnBtmOutLID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteEdgeCrnBtmOutRID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteEdgeCrnBtmInLID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteEdgeCrnBtmInRID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteEdgeCrnDiagLID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteEdgeCrnDiagRID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteCrackID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteItemID = Consts.DB_INFO.NULL_VALUE;
+                        rec.CrackStage = Consts.DB_INFO.NULL_VALUE;
+                        rec.ItemType = Consts.DB_INFO.NULL_VALUE;
+                        rec.ItemID = Consts.DB_INFO.NULL_VALUE;
+                        rec.FixtureType = Consts.DB_INFO.NULL_VALUE;
+                        rec.FixtureID = Consts.DB_INFO.NULL_VALUE;
+                        rec.PhysBlockType = Consts.DB_INFO.NULL_VALUE;
+                        rec.PhysBlockID = Consts.DB_INFO.NULL_VALUE;
+                        rec.WebType = Consts.DB_INFO.NULL_VALUE;
+                        rec.PhysBlockEmColorID = Consts.DB_INFO.NULL_VALUE;
+                        rec.DoorPathDecalFaceID = Consts.DB_INFO.NULL_VALUE;
+                        rec.DoorPathDecalRot = Consts.DB_INFO.NULL_VALUE;
+                        rec.MagneticPath = Consts.DB_INFO.NULL_VALUE;
+                        rec.EnemiesSpawnID1 = Consts.DB_INFO.NULL_VALUE;
+                        rec.EnemiesSpawnID2 = Consts.DB_INFO.NULL_VALUE;
+                        rec.EnemiesSpawnID3 = Consts.DB_INFO.NULL_VALUE;
+                        rec.EnemiesSpawnID4 = Consts.DB_INFO.NULL_VALUE;
+                        rec.EnemiesSpawnID5 = Consts.DB_INFO.NULL_VALUE;
+                        rec.EnemiesSpawnMultiplier = Consts.DB_INFO.NULL_VALUE;
+                        rec.EnemiesSpawnJail = Consts.DB_INFO.NULL_VALUE;
                         rec.Seen = false;
-                        rec.JaxerData = 255;
+                        rec.JaxerData = Consts.DB_INFO.NULL_VALUE;
                         c = 0;
                     }
                     else if (buffer[b] == Consts.DB_INFO.NULL_VALUE)

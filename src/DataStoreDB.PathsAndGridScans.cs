@@ -309,10 +309,10 @@ public partial class DataStoreDB : MonoBehaviour
 
             // 255 marks a field that the record did not contain, since field bytes never take that
             // value.
-            int tmpItemPosX = 255;
-            int tmpItemPosY = 255;
-            int tmpItemID = 255;
-            int tmpItemIndex = 255;
+            int tmpItemPosX = DB_INFO.NULL_VALUE;
+            int tmpItemPosY = DB_INFO.NULL_VALUE;
+            int tmpItemID = DB_INFO.NULL_VALUE;
+            int tmpItemIndex = DB_INFO.NULL_VALUE;
             bool tmpBitReachable = false;
             while (count != 0)
             {
@@ -338,10 +338,10 @@ public partial class DataStoreDB : MonoBehaviour
                             }
                         }
 
-                        tmpItemPosX = 255;
-                        tmpItemPosY = 255;
-                        tmpItemID = 255;
-                        tmpItemIndex = 255;
+                        tmpItemPosX = DB_INFO.NULL_VALUE;
+                        tmpItemPosY = DB_INFO.NULL_VALUE;
+                        tmpItemID = DB_INFO.NULL_VALUE;
+                        tmpItemIndex = DB_INFO.NULL_VALUE;
                         tmpBitReachable = false;
                         count2 = 0;
                     }
@@ -434,12 +434,12 @@ public partial class DataStoreDB : MonoBehaviour
             int count2 = 0;
             bool read255 = false;
 
-            int tmpItemPosX = 255;
-            int tmpItemPosY = 255;
-            int tmpItemIDPack = 255;
-            int tmpItemIndexPack = 255;
-            int tmpItemID = 255;
-            int tmpItemIndex = 255;
+            int tmpItemPosX = DB_INFO.NULL_VALUE;
+            int tmpItemPosY = DB_INFO.NULL_VALUE;
+            int tmpItemIDPack = DB_INFO.NULL_VALUE;
+            int tmpItemIndexPack = DB_INFO.NULL_VALUE;
+            int tmpItemID = DB_INFO.NULL_VALUE;
+            int tmpItemIndex = DB_INFO.NULL_VALUE;
             bool tmpBitReachable = false;
             while (count != 0)
             {
@@ -471,7 +471,7 @@ public partial class DataStoreDB : MonoBehaviour
                             
                             // Both pack fields must be present for a packet item to be placed on
                             // the map.
-                            if ((tmpItemIDPack != 255) && (tmpItemIndexPack != 255))
+                            if ((tmpItemIDPack != DB_INFO.NULL_VALUE) && (tmpItemIndexPack != DB_INFO.NULL_VALUE))
                             { //Planet packet item
                                 int itemidmap = tmpItemIDPack;
                                 int itemindexmapzz = tmpItemIndexPack;
@@ -486,12 +486,12 @@ public partial class DataStoreDB : MonoBehaviour
                             }
                         }
 
-                        tmpItemPosX = 255;
-                        tmpItemPosY = 255;
-                        tmpItemIDPack = 255;
-                        tmpItemIndexPack = 255;
-                        tmpItemID = 255;
-                        tmpItemIndex = 255;
+                        tmpItemPosX = DB_INFO.NULL_VALUE;
+                        tmpItemPosY = DB_INFO.NULL_VALUE;
+                        tmpItemIDPack = DB_INFO.NULL_VALUE;
+                        tmpItemIndexPack = DB_INFO.NULL_VALUE;
+                        tmpItemID = DB_INFO.NULL_VALUE;
+                        tmpItemIndex = DB_INFO.NULL_VALUE;
                         tmpBitReachable = false;
                         count2 = 0;
                     }
@@ -560,9 +560,9 @@ public partial class DataStoreDB : MonoBehaviour
             int count2 = 0;
             bool read255 = false;
 
-            int tmpBlockPosX = 255;
-            int tmpBlockPosY = 255;
-            int tmpPuzzleGroupID = 255;
+            int tmpBlockPosX = DB_INFO.NULL_VALUE;
+            int tmpBlockPosY = DB_INFO.NULL_VALUE;
+            int tmpPuzzleGroupID = DB_INFO.NULL_VALUE;
             while (count != 0)
             {
                 for (int i = 0; i < count; i++)
@@ -580,9 +580,9 @@ public partial class DataStoreDB : MonoBehaviour
                             Globals.GUI_Hud.MiniMap.PuzzleNumbersGroup.transform.GetChild(tmpPuzzleGroupID).gameObject.SetActive(true);
                         }
 
-                        tmpBlockPosX = 255;
-                        tmpBlockPosY = 255;
-                        tmpPuzzleGroupID = 255;
+                        tmpBlockPosX = DB_INFO.NULL_VALUE;
+                        tmpBlockPosY = DB_INFO.NULL_VALUE;
+                        tmpPuzzleGroupID = DB_INFO.NULL_VALUE;
                         count2 = 0;
                     }
                     else if (buffer[i] == DB_INFO.NULL_VALUE)
