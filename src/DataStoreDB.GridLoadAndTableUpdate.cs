@@ -53,7 +53,7 @@ public partial class DataStoreDB : MonoBehaviour
             fsFile.Seek(0, SeekOrigin.Begin);
             int bytesRead = fsFile.Read(buffer, 0, BUFFER_SIZE);
             DataFields.GameGridData rec = new DataFields.GameGridData();
-            int c = 0;
+            int fieldIdx = 0;
             bool missing = false;
             
             // bugFix01 applies ONLY if worldID = 0 - moves the item found on 44/6 to 45/6
@@ -61,7 +61,7 @@ public partial class DataStoreDB : MonoBehaviour
             
             // The 17 slots follow the sprite order that SetSprites receives, from face through
             // item. The array is reused for every record.
-            int[] myInts = new int[17];
+            int[] spriteIDs = new int[17];
             bool bugFix01 = false;
             byte bugFix01_SpriteItemID = Consts.DB_INFO.NULL_VALUE;
             byte bugFix01_ItemType = Consts.DB_INFO.NULL_VALUE;
@@ -146,24 +146,24 @@ public partial class DataStoreDB : MonoBehaviour
                                 }
                             }
                             Globals.Blocks.SetType(rec.BlockPosX, rec.BlockPosY, rec.BlockID, rec.PhysBlockType, rec.PhysBlockID, rec.PhysBlockEmColorID, rec.EnemiesSpawnID1, rec.EnemiesSpawnID2, rec.EnemiesSpawnID3, rec.EnemiesSpawnID4, rec.EnemiesSpawnID5, rec.EnemiesSpawnMultiplier, rec.EnemiesSpawnJail, rec.JaxerData);
-                            myInts[0] = rec.SpriteFaceID;
-                            myInts[1] = rec.SpriteEdgeTopID;
-                            myInts[2] = rec.SpriteEdgeBtmID;
-                            myInts[3] = rec.SpriteEdgeSideLID;
-                            myInts[4] = rec.SpriteEdgeSideRID;
-                            myInts[5] = rec.SpriteEdgeCrnTopOutLID;
-                            myInts[6] = rec.SpriteEdgeCrnTopOutRID;
-                            myInts[7] = rec.SpriteEdgeCrnTopInLID;
-                            myInts[8] = rec.SpriteEdgeCrnTopInRID;
-                            myInts[9] = rec.SpriteEdgeCrnBtmOutLID;
-                            myInts[10] = rec.SpriteEdgeCrnBtmOutRID;
-                            myInts[11] = rec.SpriteEdgeCrnBtmInLID;
-                            myInts[12] = rec.SpriteEdgeCrnBtmInRID;
-                            myInts[13] = rec.SpriteEdgeCrnDiagLID;
-                            myInts[14] = rec.SpriteEdgeCrnDiagRID;
-                            myInts[15] = rec.SpriteCrackID;
-                            myInts[16] = rec.SpriteItemID;
-                            Globals.Blocks.SetSprites(rec.BlockPosX, rec.BlockPosY, myInts);
+                            spriteIDs[0] = rec.SpriteFaceID;
+                            spriteIDs[1] = rec.SpriteEdgeTopID;
+                            spriteIDs[2] = rec.SpriteEdgeBtmID;
+                            spriteIDs[3] = rec.SpriteEdgeSideLID;
+                            spriteIDs[4] = rec.SpriteEdgeSideRID;
+                            spriteIDs[5] = rec.SpriteEdgeCrnTopOutLID;
+                            spriteIDs[6] = rec.SpriteEdgeCrnTopOutRID;
+                            spriteIDs[7] = rec.SpriteEdgeCrnTopInLID;
+                            spriteIDs[8] = rec.SpriteEdgeCrnTopInRID;
+                            spriteIDs[9] = rec.SpriteEdgeCrnBtmOutLID;
+                            spriteIDs[10] = rec.SpriteEdgeCrnBtmOutRID;
+                            spriteIDs[11] = rec.SpriteEdgeCrnBtmInLID;
+                            spriteIDs[12] = rec.SpriteEdgeCrnBtmInRID;
+                            spriteIDs[13] = rec.SpriteEdgeCrnDiagLID;
+                            spriteIDs[14] = rec.SpriteEdgeCrnDiagRID;
+                            spriteIDs[15] = rec.SpriteCrackID;
+                            spriteIDs[16] = rec.SpriteItemID;
+                            Globals.Blocks.SetSprites(rec.BlockPosX, rec.BlockPosY, spriteIDs);
                             Globals.Blocks.SetCrackStage(rec.BlockPosX, rec.BlockPosY, rec.CrackStage);
                             Globals.Blocks.SetItem(rec.BlockPosX, rec.BlockPosY, rec.ItemType, rec.ItemID);
                         }
@@ -178,18 +178,18 @@ public partial class DataStoreDB : MonoBehaviour
                         }
                         if (rec.FixtureType != Consts.DB_INFO.NULL_VALUE)
                         {
-                            LevelController.FixtureData ofd = new LevelController.FixtureData();
-                            ofd.Type = rec.FixtureType;
-                            ofd.ID = rec.FixtureID;
-                            ofd.blockX = rec.BlockPosX;
-                            ofd.blockY = rec.BlockPosY;
+                            LevelController.FixtureData fixture = new LevelController.FixtureData();
+                            fixture.Type = rec.FixtureType;
+                            fixture.ID = rec.FixtureID;
+                            fixture.blockX = rec.BlockPosX;
+                            fixture.blockY = rec.BlockPosY;
                             // The fixture's colours and intensity come from the fixtureData table,
                             // indexed by FixtureType rather than by FixtureID.
-                            ofd.lightColor = fixtureData[rec.FixtureType].LightColor;
-                            ofd.particleStartColor = fixtureData[rec.FixtureType].ParticleStartColor;
-                            ofd.particleEndColor = fixtureData[rec.FixtureType].ParticleEndColor;
-                            ofd.lightColorIntensity = fixtureData[rec.FixtureType].LightColorIntensity;
-                            Globals.LevelController.TheFixtures.Add(ofd);
+                            fixture.lightColor = fixtureData[rec.FixtureType].LightColor;
+                            fixture.particleStartColor = fixtureData[rec.FixtureType].ParticleStartColor;
+                            fixture.particleEndColor = fixtureData[rec.FixtureType].ParticleEndColor;
+                            fixture.lightColorIntensity = fixtureData[rec.FixtureType].LightColorIntensity;
+                            Globals.LevelController.TheFixtures.Add(fixture);
                         }
                         // Every field is reset to 255, which stands for unpopulated, so that
                         // fields skipped by a 255 count read as empty in the next record. Seen
@@ -236,7 +236,7 @@ public partial class DataStoreDB : MonoBehaviour
                         rec.EnemiesSpawnJail = Consts.DB_INFO.NULL_VALUE;
                         rec.Seen = false;
                         rec.JaxerData = Consts.DB_INFO.NULL_VALUE;
-                        c = 0;
+                        fieldIdx = 0;
                     }
                     else if (buffer[b] == Consts.DB_INFO.NULL_VALUE)
                     {
@@ -245,17 +245,17 @@ public partial class DataStoreDB : MonoBehaviour
                     else if (missing)
                     {
                         // This advances the field index past the skipped fields. For example,
-                        // after three values c is 3, and the bytes 255, 5 move c to 8, so the next
-                        // value lands in SpriteEdgeCrnTopOutLID.
-                        c += (int)buffer[b];
+                        // after three values fieldIdx is 3, and the bytes 255, 5 move fieldIdx to
+                        // 8, so the next value lands in SpriteEdgeCrnTopOutLID.
+                        fieldIdx += buffer[b];
                         missing = false;
                     }
                     else
                     {
                         // The field index maps directly to the order in which fields are stored. A
-                        // value at an index above 40 matches no case and is dropped, but c still
-                        // advances.
-                        switch (c)
+                        // value at an index above 40 matches no case and is dropped, but fieldIdx
+                        // still advances.
+                        switch (fieldIdx)
                         {
                             case 0:
                                 rec.BlockPosX = buffer[b];
@@ -381,7 +381,7 @@ public partial class DataStoreDB : MonoBehaviour
                                 rec.JaxerData = buffer[b];
                                 break;
                         }
-                        c++;
+                        fieldIdx++;
                     }
                 }
 

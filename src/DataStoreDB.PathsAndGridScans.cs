@@ -186,7 +186,7 @@ public partial class DataStoreDB : MonoBehaviour
 
             GameGridPuzzleResetData ggd = new GameGridPuzzleResetData();
 
-            int count2 = 0;
+            int fieldIdx = 0;
             bool read255 = false;
 
             int setAreaGroup = -1;
@@ -216,7 +216,7 @@ public partial class DataStoreDB : MonoBehaviour
                         // A fresh record and index zero for every record, so fields a record skips
                         // keep the type's defaults rather than the previous block's values.
                         ggd = new GameGridPuzzleResetData();
-                        count2 = 0;
+                        fieldIdx = 0;
                     }
                     else if (buffer[i] == DB_INFO.NULL_VALUE)
                     {
@@ -227,14 +227,14 @@ public partial class DataStoreDB : MonoBehaviour
                     }
                     else if (read255)
                     {
-                        count2 += buffer[i];
+                        fieldIdx += buffer[i];
                         read255 = false;
                     }
                     else
                     {
                         // Field order comes from the position in the record, so any change to the
                         // Fields numbering must match the bytes already written in existing files.
-                        switch (count2)
+                        switch (fieldIdx)
                         {
                             //GameGridPuzzleResetData
                             case (int)GameGridPuzzleResetData.Fields.BlockPosX: ggd.BlockPosX = buffer[i]; break;      //BlockPosX
@@ -261,7 +261,7 @@ public partial class DataStoreDB : MonoBehaviour
                             case (int)GameGridPuzzleResetData.Fields.PhysBlockID: ggd.PhysBlockID = buffer[i]; break;      //PhysBlockID
                             case (int)GameGridPuzzleResetData.Fields.PuzzleGroupID: ggd.PuzzleGroupID = buffer[i]; break;      //PuzzleGroupID
                         }
-                        count2++;
+                        fieldIdx++;
                     }
                 }
                 count = fs.Read(buffer, 0, BUFFER_SIZE);
@@ -304,7 +304,7 @@ public partial class DataStoreDB : MonoBehaviour
             fs.Seek(0, SeekOrigin.Begin);
             int count = fs.Read(buffer, 0, BUFFER_SIZE);
 
-            int count2 = 0;
+            int fieldIdx = 0;
             bool read255 = false;
 
             // 255 marks a field that the record did not contain, since field bytes never take that
@@ -343,7 +343,7 @@ public partial class DataStoreDB : MonoBehaviour
                         tmpItemID = DB_INFO.NULL_VALUE;
                         tmpItemIndex = DB_INFO.NULL_VALUE;
                         tmpBitReachable = false;
-                        count2 = 0;
+                        fieldIdx = 0;
                     }
                     else if (buffer[i] == DB_INFO.NULL_VALUE)
                     {
@@ -351,14 +351,14 @@ public partial class DataStoreDB : MonoBehaviour
                     }
                     else if (read255)
                     {
-                        count2 += buffer[i];
+                        fieldIdx += buffer[i];
                         read255 = false;
                     }
                     else
                     {
                         // Grid field slots: 0 and 1 are position, 23 item ID, 24 item index, 39
                         // the reachable flag; other slots are ignored.
-                        switch (count2)
+                        switch (fieldIdx)
                         {
                             //GameGridData
                             case 0: tmpItemPosX = buffer[i]; break;
@@ -368,7 +368,7 @@ public partial class DataStoreDB : MonoBehaviour
                             case 39: tmpBitReachable = (buffer[i] == 1); break;
 
                         }
-                        count2++;
+                        fieldIdx++;
                     }
                 }
                 count = fs.Read(buffer, 0, BUFFER_SIZE);
@@ -385,7 +385,7 @@ public partial class DataStoreDB : MonoBehaviour
     public Vector2[] ReadGridDataWorldMap(int worldID)
     {
         // Planet indexes are used straight as array slots, so they must stay below 10.
-        Vector2[] tmpVecArray = new Vector2[10]; 
+        Vector2[] planetPositions = new Vector2[10]; 
 
         HashSet<Vector2> tmpPuzzlesFoundVec = new HashSet<Vector2>();
 
@@ -421,7 +421,7 @@ public partial class DataStoreDB : MonoBehaviour
                     Utils.SetBuildTagForExceptionLogging("ReadGridDataWorldMap1: " + e.HResult + "|" + e.Message + "|" + Globals.DataStoreGeneral.CurrGameID + worldID + "|" + GetFilePath(DB_INFO.Tables.GameGridData, Globals.DataStoreGeneral.CurrGameID, worldID) + "|" + GetDriveSpace());
                     Utils.Log.Write("ReadGridDataWorldMap1: " + Globals.DataStoreGeneral.CurrGameID + worldID+ "|" + GetFilePath(DB_INFO.Tables.GameGridData, Globals.DataStoreGeneral.CurrGameID, worldID) + "|" + GetDriveSpace() + "|" + e.Message + "|" + e.HResult);
 
-                    return tmpVecArray;
+                    return planetPositions;
                 }
             }
         }
@@ -431,7 +431,7 @@ public partial class DataStoreDB : MonoBehaviour
             fs.Seek(0, SeekOrigin.Begin);
             int count = fs.Read(buffer, 0, BUFFER_SIZE);
 
-            int count2 = 0;
+            int fieldIdx = 0;
             bool read255 = false;
 
             int tmpItemPosX = DB_INFO.NULL_VALUE;
@@ -466,7 +466,7 @@ public partial class DataStoreDB : MonoBehaviour
                             }
                             if (tmpItemID == 5) //Planet
                             {
-                                tmpVecArray[tmpItemIndex] = new Vector2(tmpItemPosX, tmpItemPosY);
+                                planetPositions[tmpItemIndex] = new Vector2(tmpItemPosX, tmpItemPosY);
                             }
                             
                             // Both pack fields must be present for a packet item to be placed on
@@ -474,15 +474,15 @@ public partial class DataStoreDB : MonoBehaviour
                             if ((tmpItemIDPack != DB_INFO.NULL_VALUE) && (tmpItemIndexPack != DB_INFO.NULL_VALUE))
                             { //Planet packet item
                                 int itemidmap = tmpItemIDPack;
-                                int itemindexmapzz = tmpItemIndexPack;
+                                int itemindexmap = tmpItemIndexPack;
                                 // A fossil is shown as a dig site, indexed by its animal rather
                                 // than by the fossil's own index.
                                 if (tmpItemIDPack == Consts.INVENT.ITEM_TYPES.FOSSIL) //Fossil dig site
                                 {
                                     itemidmap = (int)WorldMap.PlanetType.FossilDigSite;
-                                    itemindexmapzz = Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.FOSSIL, tmpItemIndexPack).FossilAnimal;
+                                    itemindexmap = Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.FOSSIL, tmpItemIndexPack).FossilAnimal;
                                 }
-                                Globals.GUIController._WorldMap.AddPlanetItems(itemidmap, itemindexmapzz, tmpItemPosX, tmpItemPosY);
+                                Globals.GUIController._WorldMap.AddPlanetItems(itemidmap, itemindexmap, tmpItemPosX, tmpItemPosY);
                             }
                         }
 
@@ -493,7 +493,7 @@ public partial class DataStoreDB : MonoBehaviour
                         tmpItemID = DB_INFO.NULL_VALUE;
                         tmpItemIndex = DB_INFO.NULL_VALUE;
                         tmpBitReachable = false;
-                        count2 = 0;
+                        fieldIdx = 0;
                     }
                     else if (buffer[i] == DB_INFO.NULL_VALUE)
                     {
@@ -501,12 +501,12 @@ public partial class DataStoreDB : MonoBehaviour
                     }
                     else if (read255)
                     {
-                        count2 += buffer[i];
+                        fieldIdx += buffer[i];
                         read255 = false;
                     }
                     else
                     {
-                        switch (count2)
+                        switch (fieldIdx)
                         {
                             //GameGridData
                             case 0: tmpItemPosX = buffer[i]; break;
@@ -518,7 +518,7 @@ public partial class DataStoreDB : MonoBehaviour
                             case 39: tmpBitReachable = (buffer[i] == 1); break;
 
                         }
-                        count2++;
+                        fieldIdx++;
                     }
                 }
                 count = fs.Read(buffer, 0, BUFFER_SIZE);
@@ -547,7 +547,7 @@ public partial class DataStoreDB : MonoBehaviour
                     Utils.SetBuildTagForExceptionLogging("ReadGridDataWorldMap2: " + e.HResult + "|" + e.Message + "|" + Globals.DataStoreGeneral.CurrGameID + "|" + worldID + "|" + GetFilePath(DB_INFO.Tables.GameGridPuzzleResetData, Globals.DataStoreGeneral.CurrGameID, worldID) + "|" + GetDriveSpace());
                     Utils.Log.Write("ReadGridDataWorldMap2: " + Globals.DataStoreGeneral.CurrGameID + "|" + worldID + "|" + GetFilePath(DB_INFO.Tables.GameGridPuzzleResetData, Globals.DataStoreGeneral.CurrGameID, worldID) + "|" + GetDriveSpace() + "|" + e.Message + "|" + e.HResult);
 
-                    return tmpVecArray;
+                    return planetPositions;
                 }
             }
         }
@@ -557,7 +557,7 @@ public partial class DataStoreDB : MonoBehaviour
             fs.Seek(0, SeekOrigin.Begin);
             int count = fs.Read(buffer, 0, BUFFER_SIZE);
 
-            int count2 = 0;
+            int fieldIdx = 0;
             bool read255 = false;
 
             int tmpBlockPosX = DB_INFO.NULL_VALUE;
@@ -583,7 +583,7 @@ public partial class DataStoreDB : MonoBehaviour
                         tmpBlockPosX = DB_INFO.NULL_VALUE;
                         tmpBlockPosY = DB_INFO.NULL_VALUE;
                         tmpPuzzleGroupID = DB_INFO.NULL_VALUE;
-                        count2 = 0;
+                        fieldIdx = 0;
                     }
                     else if (buffer[i] == DB_INFO.NULL_VALUE)
                     {
@@ -591,12 +591,12 @@ public partial class DataStoreDB : MonoBehaviour
                     }
                     else if (read255)
                     {
-                        count2 += buffer[i];
+                        fieldIdx += buffer[i];
                         read255 = false;
                     }
                     else
                     {
-                        switch (count2)
+                        switch (fieldIdx)
                         {
                             //GameGridPuzzleResetData
                             case 0: tmpBlockPosX = buffer[i]; break;
@@ -606,7 +606,7 @@ public partial class DataStoreDB : MonoBehaviour
                             case 22: tmpPuzzleGroupID = buffer[i]; break;
 
                         }
-                        count2++;
+                        fieldIdx++;
                     }
                 }
                 count = fs.Read(buffer, 0, BUFFER_SIZE);
@@ -614,6 +614,6 @@ public partial class DataStoreDB : MonoBehaviour
         }
         if (fs != null) { fs.Close(); }
 
-        return tmpVecArray;
+        return planetPositions;
     }
 }
