@@ -530,24 +530,24 @@ public partial class DataStoreDB : MonoBehaviour
                 TableWriteClose(table);
                 break;
             case Consts.DB_INFO.Tables.GameWorldData:
-                DataFields.GameWorldData gameData = new DataFields.GameWorldData();
-                foreach (DataFields.GameWorldData gameRec in ReadDataFile(table, null, gameID, worldID))
+                DataFields.GameWorldData worldData = new DataFields.GameWorldData();
+                foreach (DataFields.GameWorldData worldRec in ReadDataFile(table, null, gameID, worldID))
                 {
-                    gameData = gameRec;
+                    worldData = worldRec;
                 }
-                DataFields.GameWorldData gameRecData = data as DataFields.GameWorldData;
+                DataFields.GameWorldData worldRecData = data as DataFields.GameWorldData;
                 pi = typeof(DataFields.GameWorldData).GetProperties();
                 for (int i = 0; i < pi.Length; i++)
                 {
                     p = typeof(DataFields.GameWorldData).GetProperty(pi[i].Name);
-                    val = p.GetValue(gameRecData, null);
+                    val = p.GetValue(worldRecData, null);
                     if (val != null)
                     {
-                        pi[i].SetValue(gameData, val, null);
+                        pi[i].SetValue(worldData, val, null);
                     }
                 }
                 TableWriteInit(table, gameID, worldID);
-                TableWriteData(table, gameData);
+                TableWriteData(table, worldData);
                 TableWriteClose(table);
                 break;
         }
@@ -558,9 +558,9 @@ public partial class DataStoreDB : MonoBehaviour
         // set up gameID and worldID for error logging
         int gameID = -1;
         int worldID = -1;
-        // The explicit bool conversion uses Unity's object check, so a destroyed DataStoreGeneral
-        // also falls back to -1 for both IDs.
-        if ((bool)Globals.DataStoreGeneral)
+        // The bool conversion uses Unity's object check, so a destroyed DataStoreGeneral also
+        // falls back to -1 for both IDs.
+        if (Globals.DataStoreGeneral)
         {
             gameID = Globals.DataStoreGeneral.CurrGameID;
             worldID = Globals.DataStoreGeneral.CurrWorldID;
