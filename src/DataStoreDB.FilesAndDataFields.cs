@@ -105,48 +105,48 @@ public partial class DataStoreDB : MonoBehaviour
 
         // The product folder is created before its GameSaves and GameData subfolders, which are
         // built from the same root.
-        string path1 = Utils.GetAbsolutePathOS(Utils.GetProductName());
-        if (!Directory.Exists(path1))
+        string productPath = Utils.GetAbsolutePathOS(Utils.GetProductName());
+        if (!Directory.Exists(productPath))
         {
             try
             {
-                Directory.CreateDirectory(path1);
+                Directory.CreateDirectory(productPath);
             }
             catch (Exception ee)
             {
-                Utils.SetBuildTagForExceptionLogging("CreateOurFolders1: " + ee.HResult + "|" + ee.Message + "|" + path1 + "|" + GetDriveSpace());
-                Globals.StatsServer.UploadStats("TYPE99|002|" + path1 + "|" + GetDriveSpace() + "|" + ee.Message);
-                Utils.Log.Write("CreateOurFolders1: " + path1 + "|" + GetDriveSpace() + "|" + ee.Message + "|" + ee.HResult);
+                Utils.SetBuildTagForExceptionLogging("CreateOurFolders1: " + ee.HResult + "|" + ee.Message + "|" + productPath + "|" + GetDriveSpace());
+                Globals.StatsServer.UploadStats("TYPE99|002|" + productPath + "|" + GetDriveSpace() + "|" + ee.Message);
+                Utils.Log.Write("CreateOurFolders1: " + productPath + "|" + GetDriveSpace() + "|" + ee.Message + "|" + ee.HResult);
             }
         }
 
-        string path2 = Utils.GetAbsolutePathOS(Utils.GetProductName() + Utils.GetPathSepOS() + "GameSaves");
-        if (!Directory.Exists(path2))
+        string subFolderPath = Utils.GetAbsolutePathOS(Utils.GetProductName() + Utils.GetPathSepOS() + "GameSaves");
+        if (!Directory.Exists(subFolderPath))
         {
             try
             {
-                Directory.CreateDirectory(path2);
+                Directory.CreateDirectory(subFolderPath);
             }
             catch (Exception ee)
             {
-                Utils.SetBuildTagForExceptionLogging("CreateOurFolders2: " + ee.HResult + "|" + ee.Message + "|" + path2 + "|" + GetDriveSpace());
-                Globals.StatsServer.UploadStats("TYPE99|003|" + path2 + "|" + GetDriveSpace() + "|" + ee.Message);
-                Utils.Log.Write("CreateOurFolders2: " + path2 + "|" + GetDriveSpace() + "|" + ee.Message + "|" + ee.HResult);
+                Utils.SetBuildTagForExceptionLogging("CreateOurFolders2: " + ee.HResult + "|" + ee.Message + "|" + subFolderPath + "|" + GetDriveSpace());
+                Globals.StatsServer.UploadStats("TYPE99|003|" + subFolderPath + "|" + GetDriveSpace() + "|" + ee.Message);
+                Utils.Log.Write("CreateOurFolders2: " + subFolderPath + "|" + GetDriveSpace() + "|" + ee.Message + "|" + ee.HResult);
             }
         }
 
-        path2 = Utils.GetAbsolutePathOS(Utils.GetProductName() + Utils.GetPathSepOS() + "GameData");
-        if (!Directory.Exists(path2))
+        subFolderPath = Utils.GetAbsolutePathOS(Utils.GetProductName() + Utils.GetPathSepOS() + "GameData");
+        if (!Directory.Exists(subFolderPath))
         {
             try
             {
-                Directory.CreateDirectory(path2);
+                Directory.CreateDirectory(subFolderPath);
             }
             catch (Exception ee)
             {
-                Utils.SetBuildTagForExceptionLogging("CreateOurFolders3: " + ee.HResult + "|" + ee.Message + "|" + path2 + "|" + GetDriveSpace());
-                Globals.StatsServer.UploadStats("TYPE99|004|" + path2 + "|" + GetDriveSpace() + "|" + ee.Message);
-                Utils.Log.Write("CreateOurFolders3: " + path2 + "|" + GetDriveSpace() + "|" + ee.Message + "|" + ee.HResult);
+                Utils.SetBuildTagForExceptionLogging("CreateOurFolders3: " + ee.HResult + "|" + ee.Message + "|" + subFolderPath + "|" + GetDriveSpace());
+                Globals.StatsServer.UploadStats("TYPE99|004|" + subFolderPath + "|" + GetDriveSpace() + "|" + ee.Message);
+                Utils.Log.Write("CreateOurFolders3: " + subFolderPath + "|" + GetDriveSpace() + "|" + ee.Message + "|" + ee.HResult);
             }
         }
     }
@@ -258,20 +258,20 @@ public partial class DataStoreDB : MonoBehaviour
     {
         bool success = false;
 
-        string fileName1 = Path.GetFileNameWithoutExtension(GetFilePath(table, -1, planet));
-        success = CopySingleFile(fileName1, forceReset, onlyIfMissing, table, planet);
+        string fileName = Path.GetFileNameWithoutExtension(GetFilePath(table, -1, planet));
+        success = CopySingleFile(fileName, forceReset, onlyIfMissing, table, planet);
         if (success && planet == 0)
         {
-            success = CopySingleFile(fileName1 + "t", forceReset, onlyIfMissing, table, planet);
+            success = CopySingleFile(fileName + "t", forceReset, onlyIfMissing, table, planet);
         }
 
         return success;
     }
 
-    private bool CopySingleFile(string fileName1, bool forceReset, bool onlyIfMissing, Tables table, int planet)
+    private bool CopySingleFile(string fileName, bool forceReset, bool onlyIfMissing, Tables table, int planet)
     {
         bool success = true;
-        string writePath = GameFullPath + GameDataRelPath + fileName1 + ".dat";
+        string writePath = GameFullPath + GameDataRelPath + fileName + ".dat";
         // The file is overwritten when a forced reset is requested and the file is not
         // missing-only. Otherwise it is written only if it does not exist yet. With onlyIfMissing
         // set, an existing file is always left alone.
@@ -279,7 +279,7 @@ public partial class DataStoreDB : MonoBehaviour
         {
             // This loads the bundled TextAsset from Resources/GameData, using the name without its
             // extension. The written copy gets a ".dat" extension.
-            TextAsset textfile = Resources.Load("GameData" + Utils.GetPathSepOS() + fileName1) as TextAsset;
+            TextAsset textfile = Resources.Load("GameData" + Utils.GetPathSepOS() + fileName) as TextAsset;
             try
             {
                 File.WriteAllBytes(writePath, textfile.bytes);
@@ -363,8 +363,8 @@ public partial class DataStoreDB : MonoBehaviour
     public void DeleteFile(Tables table)
     {
         // The planet is passed as -1, so this addresses the non-per-planet file name.
-        string fileName1 = Path.GetFileNameWithoutExtension(GetFilePath(table, -1, -1));
-        string writePath = GameFullPath + GameDataRelPath + fileName1 + ".dat";
+        string fileName = Path.GetFileNameWithoutExtension(GetFilePath(table, -1, -1));
+        string writePath = GameFullPath + GameDataRelPath + fileName + ".dat";
         try
         {
             // A failure is logged and uploaded but not thrown, so callers cannot tell whether the
