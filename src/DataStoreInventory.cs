@@ -107,13 +107,13 @@ public class DataStoreInventory : MonoBehaviour
 				item.ItemInvRansom = 0;
 				item.PlayerSeen = false;
 				item.ItemDistribution = 0;
-				item.WorldCount = new int[4];
-				item.WorldFound = new int[4];
+				item.WorldCount = new int[Consts.NUM_OF_PLANETS];
+				item.WorldFound = new int[Consts.NUM_OF_PLANETS];
 				item.Record = new DataStoreDB.DataFields.GameInventoryData();
 			}
 		}
 
-		for (int w = 0; w < 4; w++)
+		for (int w = 0; w < Consts.NUM_OF_PLANETS; w++)
 		{
 			foreach (DataStoreDB.DataFields.ItemData rec in Globals.DataStoreDB.ReadDataFile(Consts.DB_INFO.Tables.ItemData, null, -1, w))
 			{
@@ -167,7 +167,7 @@ public class DataStoreInventory : MonoBehaviour
 		}
 		Globals.DataStoreDB.TableWriteClose(Consts.DB_INFO.Tables.GameInventoryData);
 
-		for (int w = 0; w < 4; w++)
+		for (int w = 0; w < Consts.NUM_OF_PLANETS; w++)
 		{
 			Globals.DataStoreDB.TableWriteInit(Consts.DB_INFO.Tables.GameItemStatsData, gameID, w);
 			for (int t = 0; t < items.Length; t++)
@@ -267,7 +267,7 @@ public class DataStoreInventory : MonoBehaviour
 		int total = 0;
 		foreach (int id in ids)
 		{
-			for (int w = 0; w < 4; w++)
+			for (int w = 0; w < Consts.NUM_OF_PLANETS; w++)
 			{
 				found += GetItem(ITEM_TYPES.CONSUMABLE, id).WorldFound[w];
 				total += GetItem(ITEM_TYPES.CONSUMABLE, id).WorldCount[w];

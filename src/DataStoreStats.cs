@@ -10,27 +10,27 @@ public class DataStoreStats : MonoBehaviour
 	private const int EATEN_TIMES = 10;
 	private static readonly int[] ENEMIES_KILLED = { 500, 1000, 1500, 2000 };
 
-	public int[] NumBlocksCanMine = new int[4];
-	public int[] NumBlocksMined = new int[4];
-	public int[] NumBlocksSeen = new int[4];
-	public int[] NumButtons = new int[4];
-	public int[] NumDoorsUnlocked = new int[4];
-	public int[] NumEnemiesKilled = new int[4];
-	public int[] NumOxygenBoost = new int[4];
-	public int[] NumOxygenStations = new int[4];
-	public int[] NumOxygenStationsSeen = new int[4];
-	public int[] NumPickupHealth = new int[4];
-	public int[] NumPickupOxygen = new int[4];
-	public int[] NumPuzzles = new int[4];
-	public int[] NumPuzzlesCompleted = new int[4];
-	public int[] NumTeleporters = new int[4];
-	public int[] NumTeleportersSeen = new int[4];
-	public int[] NumTimesDied = new int[4];
-	public int[] NumTimesEaten = new int[4];
-	public int[] NumTimesResetPuzzle = new int[4];
-	public int[] NumTimesTeleportedUp = new int[4];
+	public int[] NumBlocksCanMine = new int[Consts.NUM_OF_PLANETS];
+	public int[] NumBlocksMined = new int[Consts.NUM_OF_PLANETS];
+	public int[] NumBlocksSeen = new int[Consts.NUM_OF_PLANETS];
+	public int[] NumButtons = new int[Consts.NUM_OF_PLANETS];
+	public int[] NumDoorsUnlocked = new int[Consts.NUM_OF_PLANETS];
+	public int[] NumEnemiesKilled = new int[Consts.NUM_OF_PLANETS];
+	public int[] NumOxygenBoost = new int[Consts.NUM_OF_PLANETS];
+	public int[] NumOxygenStations = new int[Consts.NUM_OF_PLANETS];
+	public int[] NumOxygenStationsSeen = new int[Consts.NUM_OF_PLANETS];
+	public int[] NumPickupHealth = new int[Consts.NUM_OF_PLANETS];
+	public int[] NumPickupOxygen = new int[Consts.NUM_OF_PLANETS];
+	public int[] NumPuzzles = new int[Consts.NUM_OF_PLANETS];
+	public int[] NumPuzzlesCompleted = new int[Consts.NUM_OF_PLANETS];
+	public int[] NumTeleporters = new int[Consts.NUM_OF_PLANETS];
+	public int[] NumTeleportersSeen = new int[Consts.NUM_OF_PLANETS];
+	public int[] NumTimesDied = new int[Consts.NUM_OF_PLANETS];
+	public int[] NumTimesEaten = new int[Consts.NUM_OF_PLANETS];
+	public int[] NumTimesResetPuzzle = new int[Consts.NUM_OF_PLANETS];
+	public int[] NumTimesTeleportedUp = new int[Consts.NUM_OF_PLANETS];
 
-	private float[] playTime = new float[4];
+	private float[] playTime = new float[Consts.NUM_OF_PLANETS];
 	private bool loaded;
 
 	private void Awake()
@@ -42,7 +42,7 @@ public class DataStoreStats : MonoBehaviour
 	private void Update()
 	{
 		int worldID = Globals.DataStoreGeneral.CurrWorldID;
-		if (loaded && worldID >= 0 && worldID < 4)
+		if (loaded && worldID >= 0 && worldID < Consts.NUM_OF_PLANETS)
 		{
 			playTime[worldID] += Time.deltaTime;
 		}
@@ -62,7 +62,7 @@ public class DataStoreStats : MonoBehaviour
 	public void Load()
 	{
 		int[][] counters = Counters();
-		for (int w = 0; w < 4; w++)
+		for (int w = 0; w < Consts.NUM_OF_PLANETS; w++)
 		{
 			foreach (int[] counter in counters)
 			{
@@ -91,7 +91,7 @@ public class DataStoreStats : MonoBehaviour
 	public void Save()
 	{
 		int[][] counters = Counters();
-		for (int w = 0; w < 4; w++)
+		for (int w = 0; w < Consts.NUM_OF_PLANETS; w++)
 		{
 			Globals.DataStoreDB.TableWriteInit(Consts.DB_INFO.Tables.GameMiscStatsData, Globals.DataStoreGeneral.CurrGameID, w);
 			foreach (int[] counter in counters)
@@ -122,7 +122,7 @@ public class DataStoreStats : MonoBehaviour
 		{
 			Globals.Achievements.AchievementUnlock(Consts.ACHIEVEMENTS.TYPE.MINE_ALL_BLOCKS);
 		}
-		for (int w = 0; w < 4; w++)
+		for (int w = 0; w < Consts.NUM_OF_PLANETS; w++)
 		{
 			if (NumBlocksCanMine[w] > 0 && NumBlocksMined[w] >= NumBlocksCanMine[w])
 			{
