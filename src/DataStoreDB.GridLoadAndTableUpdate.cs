@@ -53,7 +53,7 @@ public partial class DataStoreDB : MonoBehaviour
             fsFile.Seek(0, SeekOrigin.Begin);
             int bytesRead = fsFile.Read(buffer, 0, BUFFER_SIZE);
             DataFields.GameGridData rec = new DataFields.GameGridData();
-            int c = 0;
+            int fieldIdx = 0;
             bool missing = false;
             
             // bugFix01 applies ONLY if worldID = 0 - moves the item found on 44/6 to 45/6
@@ -61,18 +61,18 @@ public partial class DataStoreDB : MonoBehaviour
             
             // The 17 slots follow the sprite order that SetSprites receives, from face through
             // item. The array is reused for every record.
-            int[] myInts = new int[17];
+            int[] spriteIDs = new int[17];
             bool bugFix01 = false;
-            byte bugFix01_SpriteItemID = 255;
-            byte bugFix01_ItemType = 255;
-            byte bugFix01_ItemID = 255;
+            byte bugFix01_SpriteItemID = Consts.DB_INFO.NULL_VALUE;
+            byte bugFix01_ItemType = Consts.DB_INFO.NULL_VALUE;
+            byte bugFix01_ItemID = Consts.DB_INFO.NULL_VALUE;
             while (bytesRead > 0)
             {
                 for (int b = 0; b < bytesRead; b++)
                 {
                     // A 254 byte ends the current record, which is applied and then reset. A
                     // record that the end of this read cuts off goes on in the next chunk.
-                    if (buffer[b] == 254)
+                    if (buffer[b] == Consts.DB_INFO.EOR_VALUE)
                     {
                         recNo++;
                         // The loader checks every 1000 records whether it should yield. It yields
@@ -90,13 +90,13 @@ public partial class DataStoreDB : MonoBehaviour
                         // Once the game is complete, block, sprite, crack and item data is applied
                         // only for records whose PhysBlockType is still 255. Seen state, decals,
                         // magnetic paths and fixtures below are applied for every record.
-                        if (!gameIsComplete || (gameIsComplete && rec.PhysBlockType == 255))
+                        if (!gameIsComplete || (gameIsComplete && rec.PhysBlockType == Consts.DB_INFO.NULL_VALUE))
                         {
                             // This correction runs only in world 0. It moves the item stored at
                             // 44/6 onto 45/6.
                             if (Globals.DataStoreGeneral.CurrWorldID == 0)
                             {
-                                if (rec.BlockPosX == 44 && rec.BlockPosY == 6 && rec.BlockID != 255 && rec.ItemType != 255)
+                                if (rec.BlockPosX == 44 && rec.BlockPosY == 6 && rec.BlockID != Consts.DB_INFO.NULL_VALUE && rec.ItemType != Consts.DB_INFO.NULL_VALUE)
                                 {
                                     bugFix01 = true;
                                     bugFix01_SpriteItemID = rec.SpriteItemID;
@@ -104,9 +104,9 @@ public partial class DataStoreDB : MonoBehaviour
                                     bugFix01_ItemID = rec.ItemID;
                                     // The item is cleared from 44/6 here so that SetItem below
                                     // does not place it there as well.
-                                    rec.SpriteItemID = 255;
-                                    rec.ItemType = 255;
-                                    rec.ItemID = 255;
+                                    rec.SpriteItemID = Consts.DB_INFO.NULL_VALUE;
+                                    rec.ItemType = Consts.DB_INFO.NULL_VALUE;
+                                    rec.ItemID = Consts.DB_INFO.NULL_VALUE;
                                 }
                                 // The carried item is written to 45/6 only if that record is read
                                 // after 44/6 in the file. The flag clears afterwards, so the move
@@ -130,8 +130,8 @@ public partial class DataStoreDB : MonoBehaviour
                                     // Removing this block also clears its bottom edge sprite, and
                                     // the neighbouring cell at 40/18 is given a single sprite
                                     // directly.
-                                    rec.BlockID = 255;
-                                    rec.SpriteEdgeBtmID = 255;
+                                    rec.BlockID = Consts.DB_INFO.NULL_VALUE;
+                                    rec.SpriteEdgeBtmID = Consts.DB_INFO.NULL_VALUE;
                                     Globals.Blocks.SetSpritesSingle(40, 18, 4, 0);
                                 }
                                 // fudge for block at 42/18
@@ -146,116 +146,116 @@ public partial class DataStoreDB : MonoBehaviour
                                 }
                             }
                             Globals.Blocks.SetType(rec.BlockPosX, rec.BlockPosY, rec.BlockID, rec.PhysBlockType, rec.PhysBlockID, rec.PhysBlockEmColorID, rec.EnemiesSpawnID1, rec.EnemiesSpawnID2, rec.EnemiesSpawnID3, rec.EnemiesSpawnID4, rec.EnemiesSpawnID5, rec.EnemiesSpawnMultiplier, rec.EnemiesSpawnJail, rec.JaxerData);
-                            myInts[0] = rec.SpriteFaceID;
-                            myInts[1] = rec.SpriteEdgeTopID;
-                            myInts[2] = rec.SpriteEdgeBtmID;
-                            myInts[3] = rec.SpriteEdgeSideLID;
-                            myInts[4] = rec.SpriteEdgeSideRID;
-                            myInts[5] = rec.SpriteEdgeCrnTopOutLID;
-                            myInts[6] = rec.SpriteEdgeCrnTopOutRID;
-                            myInts[7] = rec.SpriteEdgeCrnTopInLID;
-                            myInts[8] = rec.SpriteEdgeCrnTopInRID;
-                            myInts[9] = rec.SpriteEdgeCrnBtmOutLID;
-                            myInts[10] = rec.SpriteEdgeCrnBtmOutRID;
-                            myInts[11] = rec.SpriteEdgeCrnBtmInLID;
-                            myInts[12] = rec.SpriteEdgeCrnBtmInRID;
-                            myInts[13] = rec.SpriteEdgeCrnDiagLID;
-                            myInts[14] = rec.SpriteEdgeCrnDiagRID;
-                            myInts[15] = rec.SpriteCrackID;
-                            myInts[16] = rec.SpriteItemID;
-                            Globals.Blocks.SetSprites(rec.BlockPosX, rec.BlockPosY, myInts);
+                            spriteIDs[0] = rec.SpriteFaceID;
+                            spriteIDs[1] = rec.SpriteEdgeTopID;
+                            spriteIDs[2] = rec.SpriteEdgeBtmID;
+                            spriteIDs[3] = rec.SpriteEdgeSideLID;
+                            spriteIDs[4] = rec.SpriteEdgeSideRID;
+                            spriteIDs[5] = rec.SpriteEdgeCrnTopOutLID;
+                            spriteIDs[6] = rec.SpriteEdgeCrnTopOutRID;
+                            spriteIDs[7] = rec.SpriteEdgeCrnTopInLID;
+                            spriteIDs[8] = rec.SpriteEdgeCrnTopInRID;
+                            spriteIDs[9] = rec.SpriteEdgeCrnBtmOutLID;
+                            spriteIDs[10] = rec.SpriteEdgeCrnBtmOutRID;
+                            spriteIDs[11] = rec.SpriteEdgeCrnBtmInLID;
+                            spriteIDs[12] = rec.SpriteEdgeCrnBtmInRID;
+                            spriteIDs[13] = rec.SpriteEdgeCrnDiagLID;
+                            spriteIDs[14] = rec.SpriteEdgeCrnDiagRID;
+                            spriteIDs[15] = rec.SpriteCrackID;
+                            spriteIDs[16] = rec.SpriteItemID;
+                            Globals.Blocks.SetSprites(rec.BlockPosX, rec.BlockPosY, spriteIDs);
                             Globals.Blocks.SetCrackStage(rec.BlockPosX, rec.BlockPosY, rec.CrackStage);
                             Globals.Blocks.SetItem(rec.BlockPosX, rec.BlockPosY, rec.ItemType, rec.ItemID);
                         }
                         Globals.Blocks.SetSeen(rec.BlockPosX, rec.BlockPosY, rec.Seen, false);
-                        if (rec.DoorPathDecalFaceID != 255)
+                        if (rec.DoorPathDecalFaceID != Consts.DB_INFO.NULL_VALUE)
                         {
                             Globals.Blocks.SetDoorPathDecal(rec.BlockPosX, rec.BlockPosY, rec.DoorPathDecalFaceID, rec.DoorPathDecalRot);
                         }
-                        if (rec.MagneticPath != 255)
+                        if (rec.MagneticPath != Consts.DB_INFO.NULL_VALUE)
                         {
                             Globals.Blocks.SetMagPath(rec.BlockPosX, rec.BlockPosY, rec.MagneticPath);
                         }
-                        if (rec.FixtureType != 255)
+                        if (rec.FixtureType != Consts.DB_INFO.NULL_VALUE)
                         {
-                            LevelController.FixtureData ofd = new LevelController.FixtureData();
-                            ofd.Type = rec.FixtureType;
-                            ofd.ID = rec.FixtureID;
-                            ofd.blockX = rec.BlockPosX;
-                            ofd.blockY = rec.BlockPosY;
+                            LevelController.FixtureData fixture = new LevelController.FixtureData();
+                            fixture.Type = rec.FixtureType;
+                            fixture.ID = rec.FixtureID;
+                            fixture.blockX = rec.BlockPosX;
+                            fixture.blockY = rec.BlockPosY;
                             // The fixture's colours and intensity come from the fixtureData table,
                             // indexed by FixtureType rather than by FixtureID.
-                            ofd.lightColor = fixtureData[rec.FixtureType].LightColor;
-                            ofd.particleStartColor = fixtureData[rec.FixtureType].ParticleStartColor;
-                            ofd.particleEndColor = fixtureData[rec.FixtureType].ParticleEndColor;
-                            ofd.lightColorIntensity = fixtureData[rec.FixtureType].LightColorIntensity;
-                            Globals.LevelController.TheFixtures.Add(ofd);
+                            fixture.lightColor = fixtureData[rec.FixtureType].LightColor;
+                            fixture.particleStartColor = fixtureData[rec.FixtureType].ParticleStartColor;
+                            fixture.particleEndColor = fixtureData[rec.FixtureType].ParticleEndColor;
+                            fixture.lightColorIntensity = fixtureData[rec.FixtureType].LightColorIntensity;
+                            Globals.LevelController.TheFixtures.Add(fixture);
                         }
                         // Every field is reset to 255, which stands for unpopulated, so that
                         // fields skipped by a 255 count read as empty in the next record. Seen
                         // resets to false instead. The field index restarts at zero for the next
                         // record.
-                        rec.BlockPosX = 255;
-                        rec.BlockPosY = 255;
-                        rec.BlockID = 255;
-                        rec.SpriteFaceID = 255;
-                        rec.SpriteEdgeTopID = 255;
-                        rec.SpriteEdgeBtmID = 255;
-                        rec.SpriteEdgeSideLID = 255;
-                        rec.SpriteEdgeSideRID = 255;
-                        rec.SpriteEdgeCrnTopOutLID = 255;
-                        rec.SpriteEdgeCrnTopOutRID = 255;
-                        rec.SpriteEdgeCrnTopInLID = 255;
-                        rec.SpriteEdgeCrnTopInRID = 255;
-                        rec.SpriteEdgeCrnBtmOutLID = 255;
-                        rec.SpriteEdgeCrnBtmOutRID = 255;
-                        rec.SpriteEdgeCrnBtmInLID = 255;
-                        rec.SpriteEdgeCrnBtmInRID = 255;
-                        rec.SpriteEdgeCrnDiagLID = 255;
-                        rec.SpriteEdgeCrnDiagRID = 255;
-                        rec.SpriteCrackID = 255;
-                        rec.SpriteItemID = 255;
-                        rec.CrackStage = 255;
-                        rec.ItemType = 255;
-                        rec.ItemID = 255;
-                        rec.FixtureType = 255;
-                        rec.FixtureID = 255;
-                        rec.PhysBlockType = 255;
-                        rec.PhysBlockID = 255;
-                        rec.WebType = 255;
-                        rec.PhysBlockEmColorID = 255;
-                        rec.DoorPathDecalFaceID = 255;
-                        rec.DoorPathDecalRot = 255;
-                        rec.MagneticPath = 255;
-                        rec.EnemiesSpawnID1 = 255;
-                        rec.EnemiesSpawnID2 = 255;
-                        rec.EnemiesSpawnID3 = 255;
-                        rec.EnemiesSpawnID4 = 255;
-                        rec.EnemiesSpawnID5 = 255;
-                        rec.EnemiesSpawnMultiplier = 255;
-                        rec.EnemiesSpawnJail = 255;
+                        rec.BlockPosX = Consts.DB_INFO.NULL_VALUE;
+                        rec.BlockPosY = Consts.DB_INFO.NULL_VALUE;
+                        rec.BlockID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteFaceID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteEdgeTopID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteEdgeBtmID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteEdgeSideLID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteEdgeSideRID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteEdgeCrnTopOutLID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteEdgeCrnTopOutRID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteEdgeCrnTopInLID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteEdgeCrnTopInRID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteEdgeCrnBtmOutLID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteEdgeCrnBtmOutRID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteEdgeCrnBtmInLID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteEdgeCrnBtmInRID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteEdgeCrnDiagLID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteEdgeCrnDiagRID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteCrackID = Consts.DB_INFO.NULL_VALUE;
+                        rec.SpriteItemID = Consts.DB_INFO.NULL_VALUE;
+                        rec.CrackStage = Consts.DB_INFO.NULL_VALUE;
+                        rec.ItemType = Consts.DB_INFO.NULL_VALUE;
+                        rec.ItemID = Consts.DB_INFO.NULL_VALUE;
+                        rec.FixtureType = Consts.DB_INFO.NULL_VALUE;
+                        rec.FixtureID = Consts.DB_INFO.NULL_VALUE;
+                        rec.PhysBlockType = Consts.DB_INFO.NULL_VALUE;
+                        rec.PhysBlockID = Consts.DB_INFO.NULL_VALUE;
+                        rec.WebType = Consts.DB_INFO.NULL_VALUE;
+                        rec.PhysBlockEmColorID = Consts.DB_INFO.NULL_VALUE;
+                        rec.DoorPathDecalFaceID = Consts.DB_INFO.NULL_VALUE;
+                        rec.DoorPathDecalRot = Consts.DB_INFO.NULL_VALUE;
+                        rec.MagneticPath = Consts.DB_INFO.NULL_VALUE;
+                        rec.EnemiesSpawnID1 = Consts.DB_INFO.NULL_VALUE;
+                        rec.EnemiesSpawnID2 = Consts.DB_INFO.NULL_VALUE;
+                        rec.EnemiesSpawnID3 = Consts.DB_INFO.NULL_VALUE;
+                        rec.EnemiesSpawnID4 = Consts.DB_INFO.NULL_VALUE;
+                        rec.EnemiesSpawnID5 = Consts.DB_INFO.NULL_VALUE;
+                        rec.EnemiesSpawnMultiplier = Consts.DB_INFO.NULL_VALUE;
+                        rec.EnemiesSpawnJail = Consts.DB_INFO.NULL_VALUE;
                         rec.Seen = false;
-                        rec.JaxerData = 255;
-                        c = 0;
+                        rec.JaxerData = Consts.DB_INFO.NULL_VALUE;
+                        fieldIdx = 0;
                     }
-                    else if (buffer[b] == 255)
+                    else if (buffer[b] == Consts.DB_INFO.NULL_VALUE)
                     {
                         missing = true;
                     }
                     else if (missing)
                     {
                         // This advances the field index past the skipped fields. For example,
-                        // after three values c is 3, and the bytes 255, 5 move c to 8, so the next
-                        // value lands in SpriteEdgeCrnTopOutLID.
-                        c += (int)buffer[b];
+                        // after three values fieldIdx is 3, and the bytes 255, 5 move fieldIdx to
+                        // 8, so the next value lands in SpriteEdgeCrnTopOutLID.
+                        fieldIdx += buffer[b];
                         missing = false;
                     }
                     else
                     {
                         // The field index maps directly to the order in which fields are stored. A
-                        // value at an index above 40 matches no case and is dropped, but c still
-                        // advances.
-                        switch (c)
+                        // value at an index above 40 matches no case and is dropped, but fieldIdx
+                        // still advances.
+                        switch (fieldIdx)
                         {
                             case 0:
                                 rec.BlockPosX = buffer[b];
@@ -381,7 +381,7 @@ public partial class DataStoreDB : MonoBehaviour
                                 rec.JaxerData = buffer[b];
                                 break;
                         }
-                        c++;
+                        fieldIdx++;
                     }
                 }
 
@@ -530,24 +530,24 @@ public partial class DataStoreDB : MonoBehaviour
                 TableWriteClose(table);
                 break;
             case Consts.DB_INFO.Tables.GameWorldData:
-                DataFields.GameWorldData gameData = new DataFields.GameWorldData();
-                foreach (DataFields.GameWorldData gameRec in ReadDataFile(table, null, gameID, worldID))
+                DataFields.GameWorldData worldData = new DataFields.GameWorldData();
+                foreach (DataFields.GameWorldData worldRec in ReadDataFile(table, null, gameID, worldID))
                 {
-                    gameData = gameRec;
+                    worldData = worldRec;
                 }
-                DataFields.GameWorldData gameRecData = data as DataFields.GameWorldData;
+                DataFields.GameWorldData worldRecData = data as DataFields.GameWorldData;
                 pi = typeof(DataFields.GameWorldData).GetProperties();
                 for (int i = 0; i < pi.Length; i++)
                 {
                     p = typeof(DataFields.GameWorldData).GetProperty(pi[i].Name);
-                    val = p.GetValue(gameRecData, null);
+                    val = p.GetValue(worldRecData, null);
                     if (val != null)
                     {
-                        pi[i].SetValue(gameData, val, null);
+                        pi[i].SetValue(worldData, val, null);
                     }
                 }
                 TableWriteInit(table, gameID, worldID);
-                TableWriteData(table, gameData);
+                TableWriteData(table, worldData);
                 TableWriteClose(table);
                 break;
         }
@@ -558,9 +558,9 @@ public partial class DataStoreDB : MonoBehaviour
         // set up gameID and worldID for error logging
         int gameID = -1;
         int worldID = -1;
-        // The explicit bool conversion uses Unity's object check, so a destroyed DataStoreGeneral
-        // also falls back to -1 for both IDs.
-        if ((bool)Globals.DataStoreGeneral)
+        // The bool conversion uses Unity's object check, so a destroyed DataStoreGeneral also
+        // falls back to -1 for both IDs.
+        if (Globals.DataStoreGeneral)
         {
             gameID = Globals.DataStoreGeneral.CurrGameID;
             worldID = Globals.DataStoreGeneral.CurrWorldID;

@@ -22,12 +22,12 @@ public partial class DataStoreDB : MonoBehaviour
     {
         // True is stored as 1, and false is sent as 255, so a false value is encoded exactly like
         // a missing field.
-        AddField2((byte)(v ? 1 : 255));
+        AddField2((byte)(v ? 1 : NULL_VALUE));
     }
 
-    private byte[] buffer = new byte[1024 * 1024];
+    private byte[] buffer = new byte[BUFFER_SIZE];
     private List<FixtureData> fixtureData = new List<FixtureData>();
-    private List<FileStream> fileStreams = new List<FileStream>(31);
+    private List<FileStream> fileStreams = new List<FileStream>((int)Tables.NUM_TABLES);
 
     private byte[] theBytes = new byte[5000];
 
@@ -37,7 +37,7 @@ public partial class DataStoreDB : MonoBehaviour
         // Run-length step: consecutive missing values are only counted here and written out later
         // as one pair. For example, the sequence 5, missing, missing, 7 is written as the bytes 5,
         // 255, 2, 7.
-        if (b == 255)
+        if (b == NULL_VALUE)
         {
             missing++;
         }
@@ -48,7 +48,7 @@ public partial class DataStoreDB : MonoBehaviour
             // stored order the same as the field order.
             if (missing > 0)
             {
-                theBytes[byteIdx++] = 255;
+                theBytes[byteIdx++] = NULL_VALUE;
                 theBytes[byteIdx++] = missing;
                 missing = 0;
             }
@@ -85,7 +85,7 @@ public partial class DataStoreDB : MonoBehaviour
     {
         // The extra folder is created only when the OS type is 0. A failure in any step is logged
         // and uploaded but never thrown, so the later folders are still attempted.
-        if ((int)Utils.GetOStype() == 0)
+        if (Utils.GetOStype() == OS_TYPES.WINDOWS)
         {
             string path = Utils.GetAbsolutePathWinMyGames();
             if (!Directory.Exists(path))
@@ -105,48 +105,48 @@ public partial class DataStoreDB : MonoBehaviour
 
         // The product folder is created before its GameSaves and GameData subfolders, which are
         // built from the same root.
-        string path1 = Utils.GetAbsolutePathOS(Utils.GetProductName());
-        if (!Directory.Exists(path1))
+        string productPath = Utils.GetAbsolutePathOS(Utils.GetProductName());
+        if (!Directory.Exists(productPath))
         {
             try
             {
-                Directory.CreateDirectory(path1);
+                Directory.CreateDirectory(productPath);
             }
             catch (Exception ee)
             {
-                Utils.SetBuildTagForExceptionLogging("CreateOurFolders1: " + ee.HResult + "|" + ee.Message + "|" + path1 + "|" + GetDriveSpace());
-                Globals.StatsServer.UploadStats("TYPE99|002|" + path1 + "|" + GetDriveSpace() + "|" + ee.Message);
-                Utils.Log.Write("CreateOurFolders1: " + path1 + "|" + GetDriveSpace() + "|" + ee.Message + "|" + ee.HResult);
+                Utils.SetBuildTagForExceptionLogging("CreateOurFolders1: " + ee.HResult + "|" + ee.Message + "|" + productPath + "|" + GetDriveSpace());
+                Globals.StatsServer.UploadStats("TYPE99|002|" + productPath + "|" + GetDriveSpace() + "|" + ee.Message);
+                Utils.Log.Write("CreateOurFolders1: " + productPath + "|" + GetDriveSpace() + "|" + ee.Message + "|" + ee.HResult);
             }
         }
 
-        string path2 = Utils.GetAbsolutePathOS(Utils.GetProductName() + Utils.GetPathSepOS() + "GameSaves");
-        if (!Directory.Exists(path2))
+        string subFolderPath = Utils.GetAbsolutePathOS(Utils.GetProductName() + Utils.GetPathSepOS() + "GameSaves");
+        if (!Directory.Exists(subFolderPath))
         {
             try
             {
-                Directory.CreateDirectory(path2);
+                Directory.CreateDirectory(subFolderPath);
             }
             catch (Exception ee)
             {
-                Utils.SetBuildTagForExceptionLogging("CreateOurFolders2: " + ee.HResult + "|" + ee.Message + "|" + path2 + "|" + GetDriveSpace());
-                Globals.StatsServer.UploadStats("TYPE99|003|" + path2 + "|" + GetDriveSpace() + "|" + ee.Message);
-                Utils.Log.Write("CreateOurFolders2: " + path2 + "|" + GetDriveSpace() + "|" + ee.Message + "|" + ee.HResult);
+                Utils.SetBuildTagForExceptionLogging("CreateOurFolders2: " + ee.HResult + "|" + ee.Message + "|" + subFolderPath + "|" + GetDriveSpace());
+                Globals.StatsServer.UploadStats("TYPE99|003|" + subFolderPath + "|" + GetDriveSpace() + "|" + ee.Message);
+                Utils.Log.Write("CreateOurFolders2: " + subFolderPath + "|" + GetDriveSpace() + "|" + ee.Message + "|" + ee.HResult);
             }
         }
 
-        path2 = Utils.GetAbsolutePathOS(Utils.GetProductName() + Utils.GetPathSepOS() + "GameData");
-        if (!Directory.Exists(path2))
+        subFolderPath = Utils.GetAbsolutePathOS(Utils.GetProductName() + Utils.GetPathSepOS() + "GameData");
+        if (!Directory.Exists(subFolderPath))
         {
             try
             {
-                Directory.CreateDirectory(path2);
+                Directory.CreateDirectory(subFolderPath);
             }
             catch (Exception ee)
             {
-                Utils.SetBuildTagForExceptionLogging("CreateOurFolders3: " + ee.HResult + "|" + ee.Message + "|" + path2 + "|" + GetDriveSpace());
-                Globals.StatsServer.UploadStats("TYPE99|004|" + path2 + "|" + GetDriveSpace() + "|" + ee.Message);
-                Utils.Log.Write("CreateOurFolders3: " + path2 + "|" + GetDriveSpace() + "|" + ee.Message + "|" + ee.HResult);
+                Utils.SetBuildTagForExceptionLogging("CreateOurFolders3: " + ee.HResult + "|" + ee.Message + "|" + subFolderPath + "|" + GetDriveSpace());
+                Globals.StatsServer.UploadStats("TYPE99|004|" + subFolderPath + "|" + GetDriveSpace() + "|" + ee.Message);
+                Utils.Log.Write("CreateOurFolders3: " + subFolderPath + "|" + GetDriveSpace() + "|" + ee.Message + "|" + ee.HResult);
             }
         }
     }
@@ -179,7 +179,7 @@ public partial class DataStoreDB : MonoBehaviour
         bool success = false;
         // Planets 0 to 3 are processed. A demo build copies only planet 2. The first failed copy
         // stops the loop, and no further planets are tried.
-        for (int i = 0; i < 4; i ++)
+        for (int i = 0; i < Consts.NUM_OF_PLANETS; i ++)
         {
             // Operator precedence makes this read as: not demo, or (demo and planet 2).
             if (!Consts.ENV_DEMO || Consts.ENV_DEMO && i == 2)
@@ -258,20 +258,20 @@ public partial class DataStoreDB : MonoBehaviour
     {
         bool success = false;
 
-        string fileName1 = Path.GetFileNameWithoutExtension(GetFilePath(table, -1, planet));
-        success = CopySingleFile(fileName1, forceReset, onlyIfMissing, table, planet);
+        string fileName = Path.GetFileNameWithoutExtension(GetFilePath(table, -1, planet));
+        success = CopySingleFile(fileName, forceReset, onlyIfMissing, table, planet);
         if (success && planet == 0)
         {
-            success = CopySingleFile(fileName1 + "t", forceReset, onlyIfMissing, table, planet);
+            success = CopySingleFile(fileName + "t", forceReset, onlyIfMissing, table, planet);
         }
 
         return success;
     }
 
-    private bool CopySingleFile(string fileName1, bool forceReset, bool onlyIfMissing, Tables table, int planet)
+    private bool CopySingleFile(string fileName, bool forceReset, bool onlyIfMissing, Tables table, int planet)
     {
         bool success = true;
-        string writePath = GameFullPath + GameDataRelPath + fileName1 + ".dat";
+        string writePath = GameFullPath + GameDataRelPath + fileName + ".dat";
         // The file is overwritten when a forced reset is requested and the file is not
         // missing-only. Otherwise it is written only if it does not exist yet. With onlyIfMissing
         // set, an existing file is always left alone.
@@ -279,7 +279,7 @@ public partial class DataStoreDB : MonoBehaviour
         {
             // This loads the bundled TextAsset from Resources/GameData, using the name without its
             // extension. The written copy gets a ".dat" extension.
-            TextAsset textfile = Resources.Load("GameData" + Utils.GetPathSepOS() + fileName1) as TextAsset;
+            TextAsset textfile = Resources.Load("GameData" + Utils.GetPathSepOS() + fileName) as TextAsset;
             try
             {
                 File.WriteAllBytes(writePath, textfile.bytes);
@@ -363,8 +363,8 @@ public partial class DataStoreDB : MonoBehaviour
     public void DeleteFile(Tables table)
     {
         // The planet is passed as -1, so this addresses the non-per-planet file name.
-        string fileName1 = Path.GetFileNameWithoutExtension(GetFilePath(table, -1, -1));
-        string writePath = GameFullPath + GameDataRelPath + fileName1 + ".dat";
+        string fileName = Path.GetFileNameWithoutExtension(GetFilePath(table, -1, -1));
+        string writePath = GameFullPath + GameDataRelPath + fileName + ".dat";
         try
         {
             // A failure is logged and uploaded but not thrown, so callers cannot tell whether the
@@ -415,7 +415,7 @@ public partial class DataStoreDB : MonoBehaviour
                 // The low 16 bits of HResult hold the Win32 error code. Any error other than a
                 // sharing violation stops the retry. A sharing violation loops again immediately,
                 // with no delay or limit.
-                if ((ee.HResult & 0xFFFF) != 32)
+                if ((ee.HResult & 0xFFFF) != Consts.Misc.ERROR_SHARING_VIOLATION)
                 {
                     // errorTagged makes sure that only the first problem found sets the build tag.
                     // Every problem is still written to the log.
@@ -493,7 +493,7 @@ public partial class DataStoreDB : MonoBehaviour
                 }
                 catch (Exception ee)
                 {
-                    if ((ee.HResult & 0xFFFF) != 32)
+                    if ((ee.HResult & 0xFFFF) != Consts.Misc.ERROR_SHARING_VIOLATION)
                     {
                         Utils.SetBuildTagForExceptionLogging("ReadMiniMapPNG: " + ee.HResult + "|" + ee.Message + "|" + gameID + "|" + worldID + "|" + filePath + "|" + GetDriveSpace());
                         Utils.Log.Write("ReadMiniMapPNG: " + gameID + "|" + worldID + "|" + filePath + "|" + GetDriveSpace() + "|" + ee.Message + "|" + ee.HResult);
@@ -510,7 +510,7 @@ public partial class DataStoreDB : MonoBehaviour
 
                 // The mini-map uses 5 pixels per level cell. LoadImage then resizes the texture to
                 // the PNG's own dimensions.
-                texture = new Texture2D((int)Consts.LEVELS.LEVEL_SIZE[worldID].x * 5, (int)Consts.LEVELS.LEVEL_SIZE[worldID].y * 5, TextureFormat.RGBA32, false);
+                texture = new Texture2D((int)Consts.LEVELS.LEVEL_SIZE[worldID].x * Consts.MINI_MAP.BLOCK_PIXEL_SIZE, (int)Consts.LEVELS.LEVEL_SIZE[worldID].y * Consts.MINI_MAP.BLOCK_PIXEL_SIZE, TextureFormat.RGBA32, false);
                 texture.filterMode = FilterMode.Point;
                 texture.LoadImage(pngBytes);
 
@@ -520,10 +520,10 @@ public partial class DataStoreDB : MonoBehaviour
                 if (Globals.GUIController.ComeFromAuraTerratorLevel(worldID))
                 {
                     // Centre the smaller level's map inside a full size map, the border shown as unseen
-                    int fullWidth = (int)(Consts.LEVELS.LEVEL_SIZE[0].x * 5f);
-                    int fullHeight = (int)(Consts.LEVELS.LEVEL_SIZE[0].y * 5f);
-                    int smallWidth = (int)(Consts.LEVELS.TERRATOR_LEVEL_SIZE[0].x * 5f);
-                    int smallHeight = (int)(Consts.LEVELS.TERRATOR_LEVEL_SIZE[0].y * 5f);
+                    int fullWidth = (int)(Consts.LEVELS.LEVEL_SIZE[0].x * Consts.MINI_MAP.BLOCK_PIXEL_SIZE);
+                    int fullHeight = (int)(Consts.LEVELS.LEVEL_SIZE[0].y * Consts.MINI_MAP.BLOCK_PIXEL_SIZE);
+                    int smallWidth = (int)(Consts.LEVELS.TERRATOR_LEVEL_SIZE[0].x * Consts.MINI_MAP.BLOCK_PIXEL_SIZE);
+                    int smallHeight = (int)(Consts.LEVELS.TERRATOR_LEVEL_SIZE[0].y * Consts.MINI_MAP.BLOCK_PIXEL_SIZE);
                     int offsetX = (fullWidth - smallWidth) / 2;
                     int offsetY = (fullHeight - smallHeight) / 2;
 

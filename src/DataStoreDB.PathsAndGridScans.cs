@@ -186,7 +186,7 @@ public partial class DataStoreDB : MonoBehaviour
 
             GameGridPuzzleResetData ggd = new GameGridPuzzleResetData();
 
-            int count2 = 0;
+            int fieldIdx = 0;
             bool read255 = false;
 
             int setAreaGroup = -1;
@@ -196,7 +196,7 @@ public partial class DataStoreDB : MonoBehaviour
                 {
                     // A record ends at a 254 byte, so field bytes never hold 254 or 255. The
                     // record and its field index carry over from one chunk read to the next.
-                    if (buffer[i] == 254)
+                    if (buffer[i] == DB_INFO.EOR_VALUE)
                     {
                         // A new area group is opened whenever PuzzleGroupID differs from the
                         // previous record, so records of one group must be stored together; a
@@ -216,9 +216,9 @@ public partial class DataStoreDB : MonoBehaviour
                         // A fresh record and index zero for every record, so fields a record skips
                         // keep the type's defaults rather than the previous block's values.
                         ggd = new GameGridPuzzleResetData();
-                        count2 = 0;
+                        fieldIdx = 0;
                     }
-                    else if (buffer[i] == 255)
+                    else if (buffer[i] == DB_INFO.NULL_VALUE)
                     {
                         // A 255 byte is an escape: the next byte is added to the field index
                         // instead of being stored, so 255 then 3 skips three fields (index 5
@@ -227,14 +227,14 @@ public partial class DataStoreDB : MonoBehaviour
                     }
                     else if (read255)
                     {
-                        count2 += buffer[i];
+                        fieldIdx += buffer[i];
                         read255 = false;
                     }
                     else
                     {
                         // Field order comes from the position in the record, so any change to the
                         // Fields numbering must match the bytes already written in existing files.
-                        switch (count2)
+                        switch (fieldIdx)
                         {
                             //GameGridPuzzleResetData
                             case (int)GameGridPuzzleResetData.Fields.BlockPosX: ggd.BlockPosX = buffer[i]; break;      //BlockPosX
@@ -261,7 +261,7 @@ public partial class DataStoreDB : MonoBehaviour
                             case (int)GameGridPuzzleResetData.Fields.PhysBlockID: ggd.PhysBlockID = buffer[i]; break;      //PhysBlockID
                             case (int)GameGridPuzzleResetData.Fields.PuzzleGroupID: ggd.PuzzleGroupID = buffer[i]; break;      //PuzzleGroupID
                         }
-                        count2++;
+                        fieldIdx++;
                     }
                 }
                 count = fs.Read(buffer, 0, BUFFER_SIZE);
@@ -304,21 +304,21 @@ public partial class DataStoreDB : MonoBehaviour
             fs.Seek(0, SeekOrigin.Begin);
             int count = fs.Read(buffer, 0, BUFFER_SIZE);
 
-            int count2 = 0;
+            int fieldIdx = 0;
             bool read255 = false;
 
             // 255 marks a field that the record did not contain, since field bytes never take that
             // value.
-            int tmpItemPosX = 255;
-            int tmpItemPosY = 255;
-            int tmpItemID = 255;
-            int tmpItemIndex = 255;
+            int tmpItemPosX = DB_INFO.NULL_VALUE;
+            int tmpItemPosY = DB_INFO.NULL_VALUE;
+            int tmpItemID = DB_INFO.NULL_VALUE;
+            int tmpItemIndex = DB_INFO.NULL_VALUE;
             bool tmpBitReachable = false;
             while (count != 0)
             {
                 for (int i = 0; i < count; i++)
                 {
-                    if (buffer[i] == 254)
+                    if (buffer[i] == DB_INFO.EOR_VALUE)
                     {
                         // Unreachable cells are skipped, so only teleporters the player could have
                         // reached are marked.
@@ -338,27 +338,27 @@ public partial class DataStoreDB : MonoBehaviour
                             }
                         }
 
-                        tmpItemPosX = 255;
-                        tmpItemPosY = 255;
-                        tmpItemID = 255;
-                        tmpItemIndex = 255;
+                        tmpItemPosX = DB_INFO.NULL_VALUE;
+                        tmpItemPosY = DB_INFO.NULL_VALUE;
+                        tmpItemID = DB_INFO.NULL_VALUE;
+                        tmpItemIndex = DB_INFO.NULL_VALUE;
                         tmpBitReachable = false;
-                        count2 = 0;
+                        fieldIdx = 0;
                     }
-                    else if (buffer[i] == 255)
+                    else if (buffer[i] == DB_INFO.NULL_VALUE)
                     {
                         read255 = true;
                     }
                     else if (read255)
                     {
-                        count2 += buffer[i];
+                        fieldIdx += buffer[i];
                         read255 = false;
                     }
                     else
                     {
                         // Grid field slots: 0 and 1 are position, 23 item ID, 24 item index, 39
                         // the reachable flag; other slots are ignored.
-                        switch (count2)
+                        switch (fieldIdx)
                         {
                             //GameGridData
                             case 0: tmpItemPosX = buffer[i]; break;
@@ -368,7 +368,7 @@ public partial class DataStoreDB : MonoBehaviour
                             case 39: tmpBitReachable = (buffer[i] == 1); break;
 
                         }
-                        count2++;
+                        fieldIdx++;
                     }
                 }
                 count = fs.Read(buffer, 0, BUFFER_SIZE);
@@ -385,7 +385,7 @@ public partial class DataStoreDB : MonoBehaviour
     public Vector2[] ReadGridDataWorldMap(int worldID)
     {
         // Planet indexes are used straight as array slots, so they must stay below 10.
-        Vector2[] tmpVecArray = new Vector2[10]; 
+        Vector2[] planetPositions = new Vector2[10]; 
 
         HashSet<Vector2> tmpPuzzlesFoundVec = new HashSet<Vector2>();
 
@@ -421,7 +421,7 @@ public partial class DataStoreDB : MonoBehaviour
                     Utils.SetBuildTagForExceptionLogging("ReadGridDataWorldMap1: " + e.HResult + "|" + e.Message + "|" + Globals.DataStoreGeneral.CurrGameID + worldID + "|" + GetFilePath(DB_INFO.Tables.GameGridData, Globals.DataStoreGeneral.CurrGameID, worldID) + "|" + GetDriveSpace());
                     Utils.Log.Write("ReadGridDataWorldMap1: " + Globals.DataStoreGeneral.CurrGameID + worldID+ "|" + GetFilePath(DB_INFO.Tables.GameGridData, Globals.DataStoreGeneral.CurrGameID, worldID) + "|" + GetDriveSpace() + "|" + e.Message + "|" + e.HResult);
 
-                    return tmpVecArray;
+                    return planetPositions;
                 }
             }
         }
@@ -431,21 +431,21 @@ public partial class DataStoreDB : MonoBehaviour
             fs.Seek(0, SeekOrigin.Begin);
             int count = fs.Read(buffer, 0, BUFFER_SIZE);
 
-            int count2 = 0;
+            int fieldIdx = 0;
             bool read255 = false;
 
-            int tmpItemPosX = 255;
-            int tmpItemPosY = 255;
-            int tmpItemIDPack = 255;
-            int tmpItemIndexPack = 255;
-            int tmpItemID = 255;
-            int tmpItemIndex = 255;
+            int tmpItemPosX = DB_INFO.NULL_VALUE;
+            int tmpItemPosY = DB_INFO.NULL_VALUE;
+            int tmpItemIDPack = DB_INFO.NULL_VALUE;
+            int tmpItemIndexPack = DB_INFO.NULL_VALUE;
+            int tmpItemID = DB_INFO.NULL_VALUE;
+            int tmpItemIndex = DB_INFO.NULL_VALUE;
             bool tmpBitReachable = false;
             while (count != 0)
             {
                 for (int i = 0; i < count; i++)
                 {
-                    if (buffer[i] == 254)
+                    if (buffer[i] == DB_INFO.EOR_VALUE)
                     {
                         if (tmpBitReachable)
                         {
@@ -466,47 +466,47 @@ public partial class DataStoreDB : MonoBehaviour
                             }
                             if (tmpItemID == 5) //Planet
                             {
-                                tmpVecArray[tmpItemIndex] = new Vector2(tmpItemPosX, tmpItemPosY);
+                                planetPositions[tmpItemIndex] = new Vector2(tmpItemPosX, tmpItemPosY);
                             }
                             
                             // Both pack fields must be present for a packet item to be placed on
                             // the map.
-                            if ((tmpItemIDPack != 255) && (tmpItemIndexPack != 255))
+                            if ((tmpItemIDPack != DB_INFO.NULL_VALUE) && (tmpItemIndexPack != DB_INFO.NULL_VALUE))
                             { //Planet packet item
                                 int itemidmap = tmpItemIDPack;
-                                int itemindexmapzz = tmpItemIndexPack;
+                                int itemindexmap = tmpItemIndexPack;
                                 // A fossil is shown as a dig site, indexed by its animal rather
                                 // than by the fossil's own index.
                                 if (tmpItemIDPack == Consts.INVENT.ITEM_TYPES.FOSSIL) //Fossil dig site
                                 {
                                     itemidmap = (int)WorldMap.PlanetType.FossilDigSite;
-                                    itemindexmapzz = Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.FOSSIL, tmpItemIndexPack).FossilAnimal;
+                                    itemindexmap = Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.FOSSIL, tmpItemIndexPack).FossilAnimal;
                                 }
-                                Globals.GUIController._WorldMap.AddPlanetItems(itemidmap, itemindexmapzz, tmpItemPosX, tmpItemPosY);
+                                Globals.GUIController._WorldMap.AddPlanetItems(itemidmap, itemindexmap, tmpItemPosX, tmpItemPosY);
                             }
                         }
 
-                        tmpItemPosX = 255;
-                        tmpItemPosY = 255;
-                        tmpItemIDPack = 255;
-                        tmpItemIndexPack = 255;
-                        tmpItemID = 255;
-                        tmpItemIndex = 255;
+                        tmpItemPosX = DB_INFO.NULL_VALUE;
+                        tmpItemPosY = DB_INFO.NULL_VALUE;
+                        tmpItemIDPack = DB_INFO.NULL_VALUE;
+                        tmpItemIndexPack = DB_INFO.NULL_VALUE;
+                        tmpItemID = DB_INFO.NULL_VALUE;
+                        tmpItemIndex = DB_INFO.NULL_VALUE;
                         tmpBitReachable = false;
-                        count2 = 0;
+                        fieldIdx = 0;
                     }
-                    else if (buffer[i] == 255)
+                    else if (buffer[i] == DB_INFO.NULL_VALUE)
                     {
                         read255 = true;
                     }
                     else if (read255)
                     {
-                        count2 += buffer[i];
+                        fieldIdx += buffer[i];
                         read255 = false;
                     }
                     else
                     {
-                        switch (count2)
+                        switch (fieldIdx)
                         {
                             //GameGridData
                             case 0: tmpItemPosX = buffer[i]; break;
@@ -518,7 +518,7 @@ public partial class DataStoreDB : MonoBehaviour
                             case 39: tmpBitReachable = (buffer[i] == 1); break;
 
                         }
-                        count2++;
+                        fieldIdx++;
                     }
                 }
                 count = fs.Read(buffer, 0, BUFFER_SIZE);
@@ -547,7 +547,7 @@ public partial class DataStoreDB : MonoBehaviour
                     Utils.SetBuildTagForExceptionLogging("ReadGridDataWorldMap2: " + e.HResult + "|" + e.Message + "|" + Globals.DataStoreGeneral.CurrGameID + "|" + worldID + "|" + GetFilePath(DB_INFO.Tables.GameGridPuzzleResetData, Globals.DataStoreGeneral.CurrGameID, worldID) + "|" + GetDriveSpace());
                     Utils.Log.Write("ReadGridDataWorldMap2: " + Globals.DataStoreGeneral.CurrGameID + "|" + worldID + "|" + GetFilePath(DB_INFO.Tables.GameGridPuzzleResetData, Globals.DataStoreGeneral.CurrGameID, worldID) + "|" + GetDriveSpace() + "|" + e.Message + "|" + e.HResult);
 
-                    return tmpVecArray;
+                    return planetPositions;
                 }
             }
         }
@@ -557,17 +557,17 @@ public partial class DataStoreDB : MonoBehaviour
             fs.Seek(0, SeekOrigin.Begin);
             int count = fs.Read(buffer, 0, BUFFER_SIZE);
 
-            int count2 = 0;
+            int fieldIdx = 0;
             bool read255 = false;
 
-            int tmpBlockPosX = 255;
-            int tmpBlockPosY = 255;
-            int tmpPuzzleGroupID = 255;
+            int tmpBlockPosX = DB_INFO.NULL_VALUE;
+            int tmpBlockPosY = DB_INFO.NULL_VALUE;
+            int tmpPuzzleGroupID = DB_INFO.NULL_VALUE;
             while (count != 0)
             {
                 for (int i = 0; i < count; i++)
                 {
-                    if (buffer[i] == 254)
+                    if (buffer[i] == DB_INFO.EOR_VALUE)
                     {
                         // Positions are matched exactly as whole-number vectors built from the
                         // stored bytes, so both files must use the same cell coordinates.
@@ -580,23 +580,23 @@ public partial class DataStoreDB : MonoBehaviour
                             Globals.GUI_Hud.MiniMap.PuzzleNumbersGroup.transform.GetChild(tmpPuzzleGroupID).gameObject.SetActive(true);
                         }
 
-                        tmpBlockPosX = 255;
-                        tmpBlockPosY = 255;
-                        tmpPuzzleGroupID = 255;
-                        count2 = 0;
+                        tmpBlockPosX = DB_INFO.NULL_VALUE;
+                        tmpBlockPosY = DB_INFO.NULL_VALUE;
+                        tmpPuzzleGroupID = DB_INFO.NULL_VALUE;
+                        fieldIdx = 0;
                     }
-                    else if (buffer[i] == 255)
+                    else if (buffer[i] == DB_INFO.NULL_VALUE)
                     {
                         read255 = true;
                     }
                     else if (read255)
                     {
-                        count2 += buffer[i];
+                        fieldIdx += buffer[i];
                         read255 = false;
                     }
                     else
                     {
-                        switch (count2)
+                        switch (fieldIdx)
                         {
                             //GameGridPuzzleResetData
                             case 0: tmpBlockPosX = buffer[i]; break;
@@ -606,7 +606,7 @@ public partial class DataStoreDB : MonoBehaviour
                             case 22: tmpPuzzleGroupID = buffer[i]; break;
 
                         }
-                        count2++;
+                        fieldIdx++;
                     }
                 }
                 count = fs.Read(buffer, 0, BUFFER_SIZE);
@@ -614,6 +614,6 @@ public partial class DataStoreDB : MonoBehaviour
         }
         if (fs != null) { fs.Close(); }
 
-        return tmpVecArray;
+        return planetPositions;
     }
 }
