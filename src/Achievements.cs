@@ -162,7 +162,7 @@ public class Achievements : MonoBehaviour
 		{
 			// Retries at most once per 5 seconds of game time; Time.time does not advance while
 			// timeScale is 0.
-			if (Time.time - lastSteamConnectTryTime > 5f)
+			if (Time.time - lastSteamConnectTryTime > Consts.STEAM.RETRY_STEAM_CONNECT)
 			{
 				SteamManager.VELDANIA_Reconnect();
 				GetDataFromSteam();
@@ -209,7 +209,7 @@ public class Achievements : MonoBehaviour
 			!Globals.GUIController.IsModalOpen() &&
 			!Globals.PlayerController.PlayerInfo.IsFrozen)
 		{
-			Globals.GUIController.DisplayIngameGUI("ESC_MENU");
+			Globals.GUIController.DisplayIngameGUI(Consts.GUI_PANELS.ESC_MENU);
 		}
 	}
 
@@ -278,19 +278,19 @@ public class Achievements : MonoBehaviour
 	}
 
 	// unlock an achievement
-	public void AchievementUnlock(int a)
+	public void AchievementUnlock(int achievementID)
 	{
 		if (!Consts.ENV_ACHIEVEMENTS_ENABLED)
 		{
 			return;
 		}
 
-		if (!Consts.ACHIEVEMENTS.ACHIEVE_ENABLED[a])
+		if (!Consts.ACHIEVEMENTS.ACHIEVE_ENABLED[achievementID])
 		{
 			return;
 		}
 
-		string ach = Consts.ACHIEVEMENTS.ACHIEVE_API_NAME[a];
+		string ach = Consts.ACHIEVEMENTS.ACHIEVE_API_NAME[achievementID];
 
 		if (SteamManager.Initialized)
 		{
@@ -409,22 +409,22 @@ public class Achievements : MonoBehaviour
 					switch (i)
 					{
 						case 0:
-							Globals.Achievements.AchievementUnlock(9);
+							Globals.Achievements.AchievementUnlock(Consts.ACHIEVEMENTS.TYPE.DEFEAT_SOMETHING_AURA);
 							break;
 						case 1:
-							Globals.Achievements.AchievementUnlock(7);
+							Globals.Achievements.AchievementUnlock(Consts.ACHIEVEMENTS.TYPE.DEFEAT_SOMETHING_TARTARUS);
 							break;
 						case 2:
-							Globals.Achievements.AchievementUnlock(6);
+							Globals.Achievements.AchievementUnlock(Consts.ACHIEVEMENTS.TYPE.DEFEAT_SOMETHING_METIS);
 							break;
 						case 3:
-							Globals.Achievements.AchievementUnlock(8);
+							Globals.Achievements.AchievementUnlock(Consts.ACHIEVEMENTS.TYPE.DEFEAT_SOMETHING_LELANTOS);
 							break;
 					}
 					// not killed during boss fight
 					if (!terr.KilledDuringBossFight.Value)
 					{
-						Globals.Achievements.AchievementUnlock(22);
+						Globals.Achievements.AchievementUnlock(Consts.ACHIEVEMENTS.TYPE.KILL_SOMETHING_NO_DIE);
 					}
 				}
 			}
@@ -433,8 +433,8 @@ public class Achievements : MonoBehaviour
 		Globals.ShipNetwork.AchievementsCompleteGameChk();
 		Globals.ShipCustomize.AchievementsChkBuiltItems();
 
-		Globals.DataStoreInventory.AchievementInvTotalsConsume(3);
-		Globals.DataStoreInventory.AchievementInvTotalsConsume(0);
+		Globals.DataStoreInventory.AchievementInvTotalsConsume(Consts.INVENT.ITEM_NAMES.CONSUMABLES.MINING_MADNESS);
+		Globals.DataStoreInventory.AchievementInvTotalsConsume(Consts.INVENT.ITEM_NAMES.CONSUMABLES.HEALTH_10);
 		Globals.DataStoreInventory.AchievementInvTotalsToShip();
 
 		Globals.DataStoreStats.AchievementsUnlockedDoorsChk();
