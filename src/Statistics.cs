@@ -248,7 +248,7 @@ public class Statistics : MonoBehaviour
         int OxygenBonusTotal = 0;
 
 
-        for (int i = 0; i < 4; i++)
+        for (int i = 0; i < Consts.NUM_OF_PLANETS; i++)
         {
             bool doStats = false;
 
@@ -362,8 +362,8 @@ public class Statistics : MonoBehaviour
 
                 // The bonus equals the pickup count times that world's pickup value, e.g. 6
                 // pickups worth 25 give 150.
-                HealthBonusTotal += Globals.DataStoreStats.NumPickupHealth[i] * Globals.DataStoreInventory.PickupValue(4, i);
-                OxygenBonusTotal += Globals.DataStoreStats.NumPickupOxygen[i] * Globals.DataStoreInventory.PickupValue(3, i);
+                HealthBonusTotal += Globals.DataStoreStats.NumPickupHealth[i] * Globals.DataStoreInventory.PickupValue(Consts.PICKUPS.TYPES.MINI_HEALTH, i);
+                OxygenBonusTotal += Globals.DataStoreStats.NumPickupOxygen[i] * Globals.DataStoreInventory.PickupValue(Consts.PICKUPS.TYPES.MINI_OXYGEN, i);
 
                 if (Consts.LEVELS.TERRATOR_LEVEL[i])
                 {
@@ -380,7 +380,7 @@ public class Statistics : MonoBehaviour
                 int perc = 0;
                 // Percentage is truncated, so 2 of 3 shows 66%. An empty total (0) shows 100%
                 // rather than dividing by zero.
-                if (StatsValue[i] != 0) perc = (int)((float)StatsValue[i] / (float)StatsTotal[i] * 100);
+                if (StatsValue[i] != 0) perc = (int)(StatsValue[i] / StatsTotal[i] * 100);
                 if (StatsTotal[i] == 0) perc = 100;
 
                 TheStatsValue[i].text = Utils.FormatNumber(StatsValue[i]);
@@ -405,7 +405,7 @@ public class Statistics : MonoBehaviour
         PlayTimeStatS.text = String.Format("{0:D2}", theDay.Second);
 
         theDay = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-        theDay = theDay.AddSeconds((float)(Globals.DataStoreGeneral.GetShipTime()));
+        theDay = theDay.AddSeconds(Globals.DataStoreGeneral.GetShipTime());
 
         ShipTimeStatH.text = ((theDay.Day - 1) * 24 + theDay.Hour).ToString();
         ShipTimeStatM.text = String.Format("{0:D2}", theDay.Minute);
@@ -415,7 +415,7 @@ public class Statistics : MonoBehaviour
         RansomValue.text = Utils.FormatNumber(Globals.DataStorePirateList.GetRansomTotalItemsGot());
         RansomValueTotal.text = Utils.FormatNumber(Globals.DataStorePirateList.GetRansomTotalItems());
         // A ransom total of 0 divides by zero and gives NaN rather than an exception.
-        float perc2 = (float)((float)Globals.DataStorePirateList.GetRansomTotalItemsGot() / (float)Globals.DataStorePirateList.GetRansomTotalItems() * 100);
-        RansomValuePerc.text = "(" + perc2.ToString("F1") + "%)";
+        float ransomPerc = (float)Globals.DataStorePirateList.GetRansomTotalItemsGot() / (float)Globals.DataStorePirateList.GetRansomTotalItems() * 100;
+        RansomValuePerc.text = "(" + ransomPerc.ToString("F1") + "%)";
     }
 }
