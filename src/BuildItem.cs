@@ -44,7 +44,7 @@ public class BuildItem : MonoBehaviour, IPointerEnterHandler, IPointerExitHandle
 		// ----------------------------------------------------
 		// Don't allow wrench when done during Level 3
 		
-		if (Globals.ShipComputer.TheWheelController.transform.GetChild(3).GetComponent<WheelButton>().IsLocked())
+		if (Globals.ShipComputer.TheWheelController.transform.GetChild((int)Framework.SHIP_PANELS.CUSTOMIZE).GetComponent<WheelButton>().IsLocked())
 		{
 			// The modal has a single OK button with an empty action, so it only dismisses and
 			// leaves the build screen as it is.

@@ -26,13 +26,13 @@ public class UpgradeMaterialItem : MonoBehaviour , IPointerEnterHandler, IPointe
 	private bool MouseOver() {
         bool retVal = true;
 
-        if (ItemType == 17 && ItemID == 5)
+        if (ItemType == Consts.INVENT.ITEM_TYPES.PHYS_OBJECT && ItemID == 5)
         {
             retVal = false;
         }
 
-        ShipCustomize.ItemData tempMaterials = Globals.ShipCustomize.GetCurrentItem();
-        if (Globals.DataStoreInventory.GetItem(tempMaterials.ItemType, tempMaterials.ItemID).ItemInvCount > 0) {
+        ShipCustomize.ItemData currentItem = Globals.ShipCustomize.GetCurrentItem();
+        if (Globals.DataStoreInventory.GetItem(currentItem.ItemType, currentItem.ItemID).ItemInvCount > 0) {
             retVal = false;
         }
 
@@ -76,7 +76,7 @@ public class UpgradeMaterialItem : MonoBehaviour , IPointerEnterHandler, IPointe
 
             // Child 1 of the wheel is the inventory button; while it is locked the click only
             // shows the build hint.
-            if (Globals.ShipComputer.TheWheelController.transform.GetChild(1).GetComponent<WheelButton>().IsLocked()) {
+            if (Globals.ShipComputer.TheWheelController.transform.GetChild((int)Framework.SHIP_PANELS.INVENTORY).GetComponent<WheelButton>().IsLocked()) {
                 Globals.GUIController.DisplayModalInfo("Press the <b>'Build'</b> button on the right to build the Mining Upgrade.", new string[] { "OK" }, new System.Action[] { () => { return; } });
                 return; 
             }

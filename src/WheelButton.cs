@@ -76,7 +76,7 @@ public class WheelButton : MonoBehaviour , IPointerEnterHandler, IPointerExitHan
 			} else {
 				// A second click on the selected segment within 0.5 s counts as a double click;
 				// the action runs after the sound's callback.
-				if(Time.time - timeLastClicked <= 0.5f) {
+				if(Time.time - timeLastClicked <= Consts.DOUBLE_CLICK_TIME) {
 					//double click
 					Globals.SoundController.PlaySound(9, () => {
 						DoubleClick();
@@ -91,7 +91,7 @@ public class WheelButton : MonoBehaviour , IPointerEnterHandler, IPointerExitHan
 
 	private void DoubleClick() {
 		// Only the segment at index 0 teleports, and only while TeleportLockReason is -1.
-		if(TheWheelController.CurrSelected == 0 && Globals.ShipTeleporter.TeleportLockReason == -1) {
+		if(TheWheelController.CurrSelected == (int)Framework.SHIP_PANELS.TELEPORTER && Globals.ShipTeleporter.TeleportLockReason == Consts.TELEPORTER.LOCK_REASONS.UNLOCKED) {
 			Globals.ShipTeleporter.TeleportButton.TeleportButtonPress(true);
 		}
 	}
@@ -112,13 +112,11 @@ public class WheelButton : MonoBehaviour , IPointerEnterHandler, IPointerExitHan
 	}
 
 	public void ClearEffect() {
-		ImagePulse ip = TheText.GetComponent<ImagePulse>();
-		ip.StopEffect();
+		TheText.GetComponent<ImagePulse>().StopEffect();
 	}
 
 	public void SetEffect() {
-		ImagePulse ip = TheText.GetComponent<ImagePulse>();
-		ip.StartEffect (1.5f, true, Globals.GUIController.OrangeDarkColor, Globals.GUIController.OrangeLightColor);
+		TheText.GetComponent<ImagePulse>().StartEffect (1.5f, true, Globals.GUIController.OrangeDarkColor, Globals.GUIController.OrangeLightColor);
 	}
 
 	public void SelectButton(bool animate, System.Action callback) {
@@ -132,7 +130,7 @@ public class WheelButton : MonoBehaviour , IPointerEnterHandler, IPointerExitHan
 			switch(Globals.DataStoreGeneral.TutorialStage) {
 				case 0:
 					// Teleport to moon/planet
-					if(transform.GetSiblingIndex() == 1) {
+					if(transform.GetSiblingIndex() == (int)Framework.SHIP_PANELS.INVENTORY) {
 						// Inventory
 						msg = "Let's teleport to Metis first.";
                     } else {

@@ -81,7 +81,7 @@ public class WheelController : MonoBehaviour {
 
 			// Later checks overwrite earlier ones, so if several inputs fire in one frame the last
 			// one wins.
-			if (Globals.GUIController.InputNavUI_GetController(6, 3)) {
+			if (Globals.GUIController.InputNavUI_GetController(Consts.CONTROLLERS.BUTTONS_UI.DPAD, 3)) {
 				// Next and previous wrap between TELEPORTER and CUSTOMIZE; this assumes those are
 				// the first and last indices.
 				buttonToSelect = CurrSelected + 1;
@@ -90,14 +90,14 @@ public class WheelController : MonoBehaviour {
 				}
 			}
 
-			if (Globals.GUIController.InputNavUI_GetController(6, 2)) {
+			if (Globals.GUIController.InputNavUI_GetController(Consts.CONTROLLERS.BUTTONS_UI.DPAD, 2)) {
 				buttonToSelect = CurrSelected - 1;
 				if(buttonToSelect < (int)Framework.SHIP_PANELS.TELEPORTER) {
 					buttonToSelect = (int)Framework.SHIP_PANELS.CUSTOMIZE;
 				}
 			}
 
-			if (Globals.GUIController.InputNavUI_GetController(6, 1)) {
+			if (Globals.GUIController.InputNavUI_GetController(Consts.CONTROLLERS.BUTTONS_UI.DPAD, 1)) {
 				// Jumps to the opposite segment: index 1 goes to 3 and index 3 goes to 1, assuming
 				// four segments.
 				buttonToSelect = CurrSelected + 2;
@@ -151,12 +151,12 @@ public class WheelController : MonoBehaviour {
 			// Stage 3 moves on once, on the first arrival at the teleporter panel.
 			Globals.DataStoreGeneral.TutorialStage++;
 
-			string statKey = Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().GetActivityDesc(10);
+			string statKey = Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().GetActivityDesc(Consts.KEY_BINDINGS.KEY_STAT_WINDOW);
 
-			Globals.GUIController.DisplayPanelArgs("MSG_DIALOGUE", 26, Globals.DataStoreStats.GetStatKey());
+			Globals.GUIController.DisplayPanelArgs(Consts.GUI_PANELS.MSG_DIALOGUE, Consts.UI_INFO.GAME_MSGS.AI_FULL_SCREEN.TYPES.TUTORIAL_04, Globals.DataStoreStats.GetStatKey());
 
 			// Turn on Map replies
-			Globals.DataStorePirateMessages.IssueMsg(107, false, true, statKey);
+			Globals.DataStorePirateMessages.IssueMsg(Consts.UI_INFO.GAME_MSGS.MSG.TUTORIAL_04_AI, false, true, statKey);
 		}
 
 
@@ -174,14 +174,13 @@ public class WheelController : MonoBehaviour {
 	}
 
 	public void RotateToNoLerp(float targetAngle) {
-		Quaternion toRot = Quaternion.Euler(new Vector3(0, 0, -1 * targetAngle));
-		transform.rotation = toRot;
+		transform.rotation = Quaternion.Euler(new Vector3(0, 0, -1 * targetAngle));
 		SetLockRot();
 	}
 
 	public void SwapPanel(int from, int to, bool animate) {
 		if(animate) {
-			StartCoroutine(SwapPanel2(from, to));
+			StartCoroutine(SwapPanelAnimated(from, to));
 		} else {
 			for(int x = 0; x < panels.Length; x++) {
 				if(x == to) {
@@ -229,7 +228,7 @@ public class WheelController : MonoBehaviour {
 		ActivatePanel(p, act, true);
 	}
 
-	private IEnumerator SwapPanel2(int from, int to) {
+	private IEnumerator SwapPanelAnimated(int from, int to) {
 		Material myMat = fader.GetComponent<Image>().material;
 		fader.SetActive(true);
 		
