@@ -7,7 +7,7 @@ public class BackpackItemInfo : MonoBehaviour
 {
 	public void BackpackItemInfoCloseWindow()
 	{
-		Globals.SoundController.PlaySound(9);
+		Globals.SoundController.PlaySound((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL);
 		gameObject.SetActive(false);
 	}
 }

@@ -25,7 +25,7 @@ public class TeleportButton : MonoBehaviour, IPointerClickHandler
 			return;
 		}
 
-		Globals.SoundController.PlaySound(9);
+		Globals.SoundController.PlaySound((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL);
 		bool anyActive = false;
 		if (Globals.DataStoreDB.GameGridDataExists(Globals.DataStoreGeneral.CurrGameID, Globals.ShipTeleporter.SelectedPlanetID))
 		{

@@ -78,12 +78,12 @@ public class WheelButton : MonoBehaviour , IPointerEnterHandler, IPointerExitHan
 				// the action runs after the sound's callback.
 				if(Time.time - timeLastClicked <= Consts.DOUBLE_CLICK_TIME) {
 					//double click
-					Globals.SoundController.PlaySound(9, () => {
+					Globals.SoundController.PlaySound((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL, () => {
 						DoubleClick();
 					});
 				} else {
 					timeLastClicked = Time.time;
-					Globals.SoundController.PlaySound(9);
+					Globals.SoundController.PlaySound((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL);
 				}
 			}
 		}
@@ -124,7 +124,7 @@ public class WheelButton : MonoBehaviour , IPointerEnterHandler, IPointerExitHan
 		// A locked segment only shows a hint chosen by tutorial stage; other stages give an empty
 		// message.
 		if(buttonLocked) {
-			Globals.SoundController.PlaySound(9);
+			Globals.SoundController.PlaySound((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL);
 			string msg = "";
 
 			switch(Globals.DataStoreGeneral.TutorialStage) {
