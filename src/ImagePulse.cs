@@ -54,8 +54,8 @@ public class ImagePulse : MonoBehaviour
 		if(pulseScale)
         {
 			// There is no SmoothStep for a Vector3, so to fake it, we get a smoothstep from every frame and manually set the scale with it
-			float tf = Mathf.SmoothStep(fromSize, toSize, t);
-			TheImage.rectTransform.localScale = new Vector3(tf, tf, tf);
+			float scale = Mathf.SmoothStep(fromSize, toSize, t);
+			TheImage.rectTransform.localScale = new Vector3(scale, scale, scale);
 		}
 
 

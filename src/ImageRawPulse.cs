@@ -31,8 +31,8 @@ public class ImageRawPulse : MonoBehaviour
 		t += Time.deltaTime * 1.5f;
 
 		// There is no SmoothStep for a Vector3, so to fake it, we get a smoothstep from every frame and manually set the scale with it
-		float tf = Mathf.SmoothStep(fromSize, toSize, t);
-		TheImage.rectTransform.localScale = new Vector3(tf, tf, tf);
+		float scale = Mathf.SmoothStep(fromSize, toSize, t);
+		TheImage.rectTransform.localScale = new Vector3(scale, scale, scale);
 
 		// ReverseState
 		if (t >= 1)

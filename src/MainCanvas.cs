@@ -12,37 +12,37 @@ public class MainCanvas : MonoBehaviour
     {
         RealScreenSize.Add(go);
         // Applies the size right away so a new object does not wait for a resize.
-        SetIt();
+        ApplySize();
     }
 
     private void OnRectTransformDimensionsChange()
     {
-        SetIt();
+        ApplySize();
     }
 
-    private void SetIt()
+    private void ApplySize()
     {
         
         List<int> cleanUp = new List<int>();
-        for(int fp = 0; fp < RealScreenSize.Count;fp++)
+        for(int i = 0; i < RealScreenSize.Count;i++)
         {
             // A destroyed object compares as false under Unity's overloaded equality, so it is
             // queued for removal.
-            if (RealScreenSize[fp])
+            if (RealScreenSize[i])
             {
-                RealScreenSize[fp].GetComponent<RectTransform>().sizeDelta = this.GetComponent<RectTransform>().sizeDelta;
+                RealScreenSize[i].GetComponent<RectTransform>().sizeDelta = this.GetComponent<RectTransform>().sizeDelta;
             }
             else
             {
-                cleanUp.Add(fp);
+                cleanUp.Add(i);
             }
         }
 
         // Remove from the highest index down so earlier removals do not shift the indices still
         // waiting to be removed.
-        for(int cln =cleanUp.Count-1; cln >= 0; cln--)
+        for(int i =cleanUp.Count-1; i >= 0; i--)
         {
-            RealScreenSize.RemoveAt(cleanUp[cln]);
+            RealScreenSize.RemoveAt(cleanUp[i]);
         }       
     }
 }

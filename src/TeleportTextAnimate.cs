@@ -41,14 +41,14 @@ public class TeleportTextAnimate : MonoBehaviour
 		}
 	}
 
-	public void SetDebugCounterMax(int c)
+	public void SetDebugCounterMax(int max)
 	{
 		debugCounter = 0;
 		debugLastCounter = -1;
-		debugMaxCounter = c;
+		debugMaxCounter = max;
 	}
-	public void SetDebugCounter(int c)
+	public void SetDebugCounter(int counter)
 	{
-		debugCounter = c;
+		debugCounter = counter;
 	}
 }
