@@ -52,7 +52,7 @@ public class HUDMsgFlash : MonoBehaviour
 				flashCycles++;
 				// A cycle ends when t returns to 0. The flash stops after 5 cycles or as soon as
 				// this item is no longer the current one.
-				if (flashCycles == 5 || Globals.GUI_Messages.CurrItem != transform.GetSiblingIndex())
+				if (flashCycles == Consts.HUD.NEW_MSG_PULSATE_CYCLES || Globals.GUI_Messages.CurrItem != transform.GetSiblingIndex())
 				{
 					enabled = false;
 				}

@@ -13,8 +13,8 @@ public class InventoryItem
 	public float DroppedLifeTime;		// seconds a dropped pickup of this item stays in the world
 
 	// How many the world holds (ItemWorldCountsData) and how many the player found there (GameItemStatsData), per world
-	public int[] WorldCount = new int[4];
-	public int[] WorldFound = new int[4];
+	public int[] WorldCount = new int[Consts.NUM_OF_PLANETS];
+	public int[] WorldFound = new int[Consts.NUM_OF_PLANETS];
 
 	// The save's record of this item; columns that no caller here touches are written back as they were read
 	public DataStoreDB.DataFields.GameInventoryData Record = new DataStoreDB.DataFields.GameInventoryData();
