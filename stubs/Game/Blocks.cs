@@ -9,10 +9,10 @@ public class Blocks : MonoBehaviour
     /// </summary>
     public class Cell
     {
-        public int BlockID = 255;
+        public int BlockID = Consts.DB_INFO.NULL_VALUE;
         public bool Seen;
         public bool Minable = true;
-        public int PuzzleGroupID = 255;
+        public int PuzzleGroupID = Consts.DB_INFO.NULL_VALUE;
     }
 
     public bool DEVCONSOLE_DEBUG_PHYS_BLOCKS;
@@ -156,13 +156,13 @@ public class Blocks : MonoBehaviour
     public bool IsVisible(int x, int y)
     {
         Cell c = GetCell(x, y);
-        return c != null && c.BlockID != 255;
+        return c != null && c.BlockID != Consts.DB_INFO.NULL_VALUE;
     }
 
     public bool IsPuzzleArea(int x, int y)
     {
         Cell c = GetCell(x, y);
-        return c != null && c.PuzzleGroupID != 255;
+        return c != null && c.PuzzleGroupID != Consts.DB_INFO.NULL_VALUE;
     }
 
     /// <summary>
@@ -171,7 +171,7 @@ public class Blocks : MonoBehaviour
     public int GetPuzzleAreaGroupID(int x, int y)
     {
         Cell c = GetCell(x, y);
-        return c == null ? 255 : c.PuzzleGroupID;
+        return c == null ? Consts.DB_INFO.NULL_VALUE : c.PuzzleGroupID;
     }
 
     /// <summary>

@@ -144,16 +144,16 @@ public class LevelController : MonoBehaviour
     Texture2D MiniMapPicture(int worldID)
     {
         Vector2 size = Globals.DataStoreGeneral.IsTerratorLevel ? Consts.LEVELS.TERRATOR_LEVEL_SIZE[worldID] : Consts.LEVELS.LEVEL_SIZE[worldID];
-        Texture2D tex = new Texture2D((int)size.x * 5, (int)size.y * 5, TextureFormat.RGBA32, false);
+        Texture2D tex = new Texture2D((int)size.x * Consts.MINI_MAP.BLOCK_PIXEL_SIZE, (int)size.y * Consts.MINI_MAP.BLOCK_PIXEL_SIZE, TextureFormat.RGBA32, false);
         Color32[] pixels = new Color32[tex.width * tex.height];
         for (int i = 0; i < pixels.Length; i++)
         {
-            Blocks.Cell cell = Globals.Blocks.GetCell(i % tex.width / 5, i / tex.width / 5);
+            Blocks.Cell cell = Globals.Blocks.GetCell(i % tex.width / Consts.MINI_MAP.BLOCK_PIXEL_SIZE, i / tex.width / Consts.MINI_MAP.BLOCK_PIXEL_SIZE);
             if (cell == null || !cell.Seen)
             {
                 pixels[i] = Consts.MINI_MAP_COLORS.UNSEEN;
             }
-            else if (cell.BlockID == 255)
+            else if (cell.BlockID == Consts.DB_INFO.NULL_VALUE)
             {
                 pixels[i] = Consts.MINI_MAP_COLORS.NO_BLOCK;
             }
