@@ -104,7 +104,6 @@ public static class Scene
         gui._GDPRDemo = Panel(typeof(GDPR_DEMO)).gameObject;
         gui._GDPRTesting = Panel(typeof(GDPR_Testing)).gameObject;
 
-        // [keybindings]
         {
             // The settings window: its way on to the key bindings, and Close, each with the focus frame
             MainMenuSettings settings = gui._Settings;
@@ -203,7 +202,6 @@ public static class Scene
             }
             kb.TabOrder = tabOrder.ToArray();
         }
-        // [devconsole]
         {
             // The console: its Cancel and Close buttons, the command line (typing resets its colour) and the history it scrolls
             DevConsole console = gui._DevConsole.GetComponent<DevConsole>();
@@ -214,7 +212,6 @@ public static class Scene
             console.Command.onValueChanged.AddListener(text => console.KeyPressed());
             console.theScrollRect.content = console.CommandHistory.rectTransform;
         }
-        // [statistics]
         {
             // The statistics: 24 counts, 14 of them with a total and a percentage; PlanetContainer's child 0 is its
             // title, children 1-5 the entries Metis, Tartarus, Lelantos, Aura and All, sharing one selection overlay
@@ -246,7 +243,6 @@ public static class Scene
             stats.TheCloseButton.gameObject.AddComponent<Image>();
             stats.TheCloseButton.Text.text = "Close";
         }
-        // [achievements]
         // The window, its list and the item template that Achievements.Start clones into the list
         Achievements achievements = game.transform.Find(nameof(Achievements)).GetComponent<Achievements>();
         UnityEngine.Object.DestroyImmediate(achievements.TheAchievementsWindow.gameObject);
@@ -261,7 +257,6 @@ public static class Scene
         AchievementItem achievementItem = achievements.TheAchievementItemPrefab.AddComponent<AchievementItem>();
         Fill(achievementItem);
         ArrayLengths["GUIController.AchievementIcons"] = Consts.ACHIEVEMENTS.ACHIEVE_API_NAME.Length;
-        // [demo]
         // The demo welcome and the consent windows: their labels and OK / Cancel buttons (ButtonType 1, 2; 0 closes)
         Label(gui._Demo, "EmailLabel", "Your e-mail (optional):").transform.SetSiblingIndex(gui._Demo.GetComponent<DEMO>().TheEmail.transform.GetSiblingIndex());
         DemoButtons(gui._Demo, typeof(DEMOButton));
@@ -284,7 +279,6 @@ public static class Scene
 
         // The ship and its computer
         gui._WorldMap = (WorldMap)Panel(typeof(WorldMap));
-        // [worldmap]
         {
             // The map that the planet map shows is the HUD's: the HUD object is awake from the
             // start, its map hidden until it is moved into a window. Icon layers are children of
@@ -392,7 +386,6 @@ public static class Scene
             // The focus frame goes round the row itself; the map sets the row's map and group
             gui.prefabWorldMapIconsItem.AddComponent<FocusControlWorldMap>().FocusObject = gui.prefabWorldMapIconsItem;
         }
-        // [ship]
         {
             // The ship's screen: the wheel's segments in Framework.SHIP_PANELS order, each turned to
             // its place (the lock icons counter-rotate by the same angles), and the four panels.
@@ -449,7 +442,6 @@ public static class Scene
         }
 
         // In a world
-        // [hud]
         {
             // The HUD: awake from the start (its parts are singletons); it shows its backpack, messages, map and zoom
             // while a world is loaded. Its regions (FocusControlHUD) take the focus frame: 1 backpack, 2 messages, 3 map
@@ -508,7 +500,6 @@ public static class Scene
             Label(gameError.gameObject, "Text", "The game has stopped because of an error. Click or press a button to close it.");
             gameError.gameObject.AddComponent<Button>().onClick.AddListener(gameError.CloseGameError);
         }
-        // [effects]
         {
             // The UI colours that the effects and highlights read
             gui.GreenColor = new Color32(0x3c, 0xd2, 0x78, 0xff);
