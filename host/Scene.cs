@@ -224,7 +224,7 @@ public static class Scene
             GameObject overlay = Add(stats.gameObject, "SelectedPlanetOverlay", typeof(Image));
             overlay.SetActive(false);
             string[] planets = { "Metis", "Tartarus", "Lelantos", "Aura", "All" };
-            int[] planetIDs = { 2, 1, 3, 0, -1 };
+            int[] planetIDs = { Consts.TELEPORTER.PLANETS.METIS, Consts.TELEPORTER.PLANETS.TARTARUS, Consts.TELEPORTER.PLANETS.LELANTOS, Consts.TELEPORTER.PLANETS.AURA, -1 };
             for (int i = 0; i < planets.Length; i++)
             {
                 StatisticsPlanet planet = Add(stats.PlanetContainer, planets[i], typeof(StatisticsPlanet)).GetComponent<StatisticsPlanet>();
