@@ -823,12 +823,12 @@ public class DevConsole : MonoBehaviour
                     // aura freezer
                     else if (cmd.Length == 2 && cmd[0] == "aura" && cmd[1] == "freezer")
                     {
-                        foreach (Transform aura in Globals.LevelController.fixturesGroup.transform)
+                        foreach (Transform fixture in Globals.LevelController.fixturesGroup.transform)
                         {
                             // Every child of fixturesGroup must have a FixtureController, and
                             // every type 21 fixture must have a FixtureFreezer.
-                            if (aura.GetComponent<FixtureController>().FixtureType == 21)
-                                aura.GetComponent<FixtureFreezer>().ActivateObject();
+                            if (fixture.GetComponent<FixtureController>().FixtureType == 21)
+                                fixture.GetComponent<FixtureFreezer>().ActivateObject();
                         }
 
                         commandKnown = true;
@@ -1000,12 +1000,12 @@ public class DevConsole : MonoBehaviour
                 // enable all teleporters
                 else if(cmd.Length == 3 && cmd[0] == "enable" && cmd[1] == "all" && cmd[2] == "teleporters")
                 {
-                    foreach (Transform aura in Globals.LevelController.fixturesGroup.transform)
+                    foreach (Transform fixture in Globals.LevelController.fixturesGroup.transform)
                     {
                         // Fixtures are matched by object name; any child whose name contains
                         // "Fixture_1_" must have a FixtureTeleporter.
-                        if (aura.name.IndexOf("Fixture_1_") != -1)
-                            aura.GetComponent<FixtureTeleporter>().TeleporterStatus = 2;
+                        if (fixture.name.IndexOf("Fixture_1_") != -1)
+                            fixture.GetComponent<FixtureTeleporter>().TeleporterStatus = 2;
                     }
                     commandKnown = true;
                 }
