@@ -283,12 +283,12 @@ public class DevConsole : MonoBehaviour
                     {
                         // Item type 29 holds the tokens; each one taken is set to a count of
                         // exactly 1 and marked as seen.
-                        for (int x = 0; x < Globals.DataStoreInventory.GetItemsCount(29); x++)
+                        for (int x = 0; x < Globals.DataStoreInventory.GetItemsCount(Consts.INVENT.ITEM_TYPES.TELEPORTER_TOKEN); x++)
                         {
                             if (x != 10) // Make sure we don't get the Vex THe Unforgiver returning token (this one can be missed)
                             {
-                                Globals.DataStoreInventory.GetItem(29, x).ItemInvCount = 1;
-                                Globals.DataStoreInventory.GetItem(29, x).PlayerSeen = true;
+                                Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.TELEPORTER_TOKEN, x).ItemInvCount = 1;
+                                Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.TELEPORTER_TOKEN, x).PlayerSeen = true;
                             }
                         }
                         commandKnown = true;
@@ -296,14 +296,14 @@ public class DevConsole : MonoBehaviour
                     // get 99% tokens
                     else if (cmd.Length == 3 && cmd[0] == "get" && cmd[1] == "99%" && cmd[2] == "tokens")
                     {
-                        for (int x = 0; x < Globals.DataStoreInventory.GetItemsCount(29); x++)
+                        for (int x = 0; x < Globals.DataStoreInventory.GetItemsCount(Consts.INVENT.ITEM_TYPES.TELEPORTER_TOKEN); x++)
                         {
                             // Indices 9 and 10 are left out so the tokens that can be missed stay
                             // unowned.
                             if ((x != 10) && (x != 9)) // Make sure we don't get the Vex THe Unforgiver or Rynar The Axe returning token (these can be missed)
                             {
-                                Globals.DataStoreInventory.GetItem(29, x).ItemInvCount = 1;
-                                Globals.DataStoreInventory.GetItem(29, x).PlayerSeen = true;
+                                Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.TELEPORTER_TOKEN, x).ItemInvCount = 1;
+                                Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.TELEPORTER_TOKEN, x).PlayerSeen = true;
                             }
                         }
                         commandKnown = true;
@@ -514,7 +514,7 @@ public class DevConsole : MonoBehaviour
                     // backpack get wowium
                     else if (cmd.Length == 3 && cmd[0] == "backpack" && cmd[1] == "get" && cmd[2] == "wowium")
                     {
-                        Globals.GUI_Backpack.AddToBackpack(17, 4, 1, false, 0, false, 0);
+                        Globals.GUI_Backpack.AddToBackpack(Consts.INVENT.ITEM_TYPES.PHYS_OBJECT, Consts.INVENT.ITEM_NAMES.PHYS_OBJECTS.WOWIUM, 1, false, 0, false, 0);
                         commandKnown = true;
                     }
                     else if(cmd.Length == 4 && cmd[0] == "backpack" && cmd[1] == "get" && cmd[2] == "all" && cmd[3] == "tokens")
@@ -527,7 +527,7 @@ public class DevConsole : MonoBehaviour
                             tokenEnd--;
 
                         for (int x = tokenBegin; x <= tokenEnd; x++)
-                            Globals.GUI_Backpack.AddToBackpack(29, x, 1, false, 0, false, 0);
+                            Globals.GUI_Backpack.AddToBackpack(Consts.INVENT.ITEM_TYPES.TELEPORTER_TOKEN, x, 1, false, 0, false, 0);
                         commandKnown = true;
                     }
                     else if (cmd.Length == 4 && cmd[0] == "backpack" && cmd[1] == "get" && cmd[2] == "10" && cmd[3] == "tokens")
@@ -538,7 +538,7 @@ public class DevConsole : MonoBehaviour
                         int tokenEnd = Consts.INVENT.ITEM_NAMES.TELEPORTER_TOKENS.LAST_TOKEN[Globals.DataStoreGeneral.CurrWorldID] - 1;
 
                         for (int x = tokenBegin; x <= tokenEnd; x++) // minus one to leave out the last token
-                            Globals.GUI_Backpack.AddToBackpack(29, x, 1, false, 0, false, 0);
+                            Globals.GUI_Backpack.AddToBackpack(Consts.INVENT.ITEM_TYPES.TELEPORTER_TOKEN, x, 1, false, 0, false, 0);
                         commandKnown = true;
                     }
                     // backpack add <item>,<itemtype> <qty>
@@ -564,7 +564,7 @@ public class DevConsole : MonoBehaviour
                             Globals.LevelController.TerratorSpawner.DEVCONSOLE_RemoveHim();
 
                             if (Globals.DataStoreGeneral.IsTerratorLevel)
-                                Globals.PhysBlockController.SpawnFinalChest(6);
+                                Globals.PhysBlockController.SpawnFinalChest(Consts.FIXTURE_PUZZLE_CHEST_BOSS);
                             else
                                 Globals.LevelController.TerratorSpawner.Summon(2, -1);
 
@@ -899,7 +899,7 @@ public class DevConsole : MonoBehaviour
                         Globals.PhysObjectController.SpawnObject(new Vector2(int.Parse(pos[0]), int.Parse(pos[1])),
                                                                 type,
                                                                 null,
-                                                                Globals.DataStoreInventory.GetItem(17, type).DroppedLifeTime,
+                                                                Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.PHYS_OBJECT, type).DroppedLifeTime,
                                                                 false, 0);
                         commandKnown = true;
                     }
