@@ -246,7 +246,7 @@ public class WorldMap : MonoBehaviour
         {
             tex2D = new Texture2D((int)Consts.LEVELS.LEVEL_SIZE[planetID].x * 5, (int)Consts.LEVELS.LEVEL_SIZE[planetID].y * 5);
         }
-        Sprite spr = Sprite.Create(tex2D, new Rect(0.0f, 0.0f, (int)Consts.LEVELS.LEVEL_SIZE[(int)planetID].x * 5, (int)Consts.LEVELS.LEVEL_SIZE[(int)planetID].y * 5), new Vector2(0.5f, 0.5f), 128f);
+        Sprite spr = Sprite.Create(tex2D, new Rect(0.0f, 0.0f, (int)Consts.LEVELS.LEVEL_SIZE[planetID].x * 5, (int)Consts.LEVELS.LEVEL_SIZE[planetID].y * 5), new Vector2(0.5f, 0.5f), 128f);
         spr.texture.filterMode = FilterMode.Point;
         spr.texture.wrapMode = TextureWrapMode.Clamp;
         Globals.GUI_Hud.MiniMap.spr.GetComponent<Image>().sprite = spr;
@@ -257,7 +257,7 @@ public class WorldMap : MonoBehaviour
         // The Aura stats cover both the normal level and the Terrator level: the Terrator view
         // subtracts 10 and the normal view is capped at 10. With 14 of 16 solved, the display is
         // 4/6 in the Terrator view and 10/10 in the normal view.
-        if ((int)planetID == 0)
+        if (planetID == 0)
         {
             if (Globals.DataStoreGeneral.IsTerratorLevel)
             {
@@ -331,17 +331,17 @@ public class WorldMap : MonoBehaviour
         {
             if (rowChestData.ChestState == 1)
             {
-                openChests[(int)rowChestData.ChestID] = true;
+                openChests[rowChestData.ChestID] = true;
             }
         }
         foreach (DataStoreDB.DataFields.GamePacketItemData row in Globals.DataStoreDB.ReadDataFile(Consts.DB_INFO.Tables.GamePacketItemData, null, Globals.DataStoreGeneral.CurrGameID, planetID))
         {
-            if (row.FixtureType == 5 && openChests[(int)row.FixtureID] == true)
+            if (row.FixtureType == 5 && openChests[row.FixtureID] == true)
             {
                 // tilesDimensions is indexed by FixtureID to find the chest's tile position, so
                 // the grid data must hold an entry for every chest ID.
-                Globals.GUI_Hud.MiniMap.FlashChest(chestIdx, (int)tilesDimensions[(int)row.FixtureID].x, (int)tilesDimensions[(int)row.FixtureID].y, true);
-                openChests[(int)row.FixtureID] = false;
+                Globals.GUI_Hud.MiniMap.FlashChest(chestIdx, (int)tilesDimensions[row.FixtureID].x, (int)tilesDimensions[row.FixtureID].y, true);
+                openChests[row.FixtureID] = false;
                 chestIdx++;
             }
         }
@@ -366,26 +366,26 @@ public class WorldMap : MonoBehaviour
         {
             if (row.TeleporterStatus == 2)
             {
-                theTeleportersListBox.content.GetChild((int)row.TeleporterID).gameObject.SetActive(true);
-                theTeleportersListBox.content.GetChild((int)row.TeleporterID).GetComponent<WorldMapTeleporterListBoxItem>().TeleporterID = (int)row.TeleporterID;
-                TeleporterHSContainer.transform.GetChild((int)row.TeleporterID).GetComponent<RectTransform>().anchoredPosition = CalcMapPos((int)row.TeleporterPosX, (int)row.TeleporterPosY);
-                TeleporterHSContainer.transform.GetChild((int)row.TeleporterID).gameObject.SetActive(true);
-                TeleporterHSContainer.transform.GetChild((int)row.TeleporterID).GetComponent<WorldMapTeleporterHS>().TeleporterID = (int)row.TeleporterID;
-                TeleporterInGamePos[(int)row.TeleporterID] = new Vector2((int)row.TeleporterPosX, (int)row.TeleporterPosY);
-                if ((int)row.TeleporterID == currentTeleport || selectedTeleporter == -1)
+                theTeleportersListBox.content.GetChild(row.TeleporterID).gameObject.SetActive(true);
+                theTeleportersListBox.content.GetChild(row.TeleporterID).GetComponent<WorldMapTeleporterListBoxItem>().TeleporterID = row.TeleporterID;
+                TeleporterHSContainer.transform.GetChild(row.TeleporterID).GetComponent<RectTransform>().anchoredPosition = CalcMapPos(row.TeleporterPosX, row.TeleporterPosY);
+                TeleporterHSContainer.transform.GetChild(row.TeleporterID).gameObject.SetActive(true);
+                TeleporterHSContainer.transform.GetChild(row.TeleporterID).GetComponent<WorldMapTeleporterHS>().TeleporterID = row.TeleporterID;
+                TeleporterInGamePos[row.TeleporterID] = new Vector2(row.TeleporterPosX, row.TeleporterPosY);
+                if (row.TeleporterID == currentTeleport || selectedTeleporter == -1)
                 {
-                    SelectTeleporter((int)row.TeleporterID);
+                    SelectTeleporter(row.TeleporterID);
                     TeleporterMarker.SetActive(true);
                 }
             }
         }
 
-        TabOrder[(int)TAB_GROUPS.ICONS_ITEMS].GetComponent<FocusControlWorldMap>().WorldMapCheckBoxStatus();
-        TabOrder[(int)TAB_GROUPS.ICONS_PORTALS].GetComponent<FocusControlWorldMap>().WorldMapCheckBoxStatus();
-        TabOrder[(int)TAB_GROUPS.ICONS_PUZZLES].GetComponent<FocusControlWorldMap>().WorldMapCheckBoxStatus();
-        TabOrder[(int)TAB_GROUPS.ICONS_MISC].GetComponent<FocusControlWorldMap>().WorldMapCheckBoxStatus();
+        TabOrder[TAB_GROUPS.ICONS_ITEMS].GetComponent<FocusControlWorldMap>().WorldMapCheckBoxStatus();
+        TabOrder[TAB_GROUPS.ICONS_PORTALS].GetComponent<FocusControlWorldMap>().WorldMapCheckBoxStatus();
+        TabOrder[TAB_GROUPS.ICONS_PUZZLES].GetComponent<FocusControlWorldMap>().WorldMapCheckBoxStatus();
+        TabOrder[TAB_GROUPS.ICONS_MISC].GetComponent<FocusControlWorldMap>().WorldMapCheckBoxStatus();
 
-        switch ((int)planetID)
+        switch (planetID)
         {
             case 1:
                 if (Globals.DataStoreGeneral.MsgFirstTerratorWarningTartarus == false && Globals.DataStoreInventory.NumberOfTokensGot(planetID, false) == 10)
@@ -437,13 +437,13 @@ public class WorldMap : MonoBehaviour
         TabOrderIdx = -1;
         if (Globals.DataStoreGeneral.IsControllerActive())
         {
-            SetTabIdx(TabOrder[(int)TAB_GROUPS.TELEPORTERS]);
-            ChangeTabGroup((int)TAB_GROUPS.TELEPORTERS);
+            SetTabIdx(TabOrder[TAB_GROUPS.TELEPORTERS]);
+            ChangeTabGroup(TAB_GROUPS.TELEPORTERS);
         }
         else
         {
-            SetTabIdx(TabOrder[(int)TAB_GROUPS.TELEPORT]);
-            ChangeTabGroup((int)TAB_GROUPS.TELEPORT);
+            SetTabIdx(TabOrder[TAB_GROUPS.TELEPORT]);
+            ChangeTabGroup(TAB_GROUPS.TELEPORT);
         }
 
         for (int i = 0; i < WorldMapButtons.Length; i++)
@@ -525,9 +525,9 @@ public class WorldMap : MonoBehaviour
             TeleporterListBoxSelectedItem.transform.SetParent(theTeleportersListBox.content.GetChild(t));
             TeleporterListBoxSelectedItem.GetComponent<RectTransform>().anchoredPosition = new Vector2(0, 0);
             TeleporterListBoxSelectedItem.transform.SetAsFirstSibling();
-            ScrollLBItemIntoView((int)TAB_GROUPS.TELEPORTERS, t);
+            ScrollLBItemIntoView(TAB_GROUPS.TELEPORTERS, t);
             selectedTeleporter = t;
-            if (TabOrderIdx == (int)TAB_GROUPS.TELEPORTERS)
+            if (TabOrderIdx == TAB_GROUPS.TELEPORTERS)
             {
                 TabOrder[TabOrderIdx].GetComponent<ScrollRect>().content.GetChild(t).GetComponent<FocusControlWorldMap>().SetFocus(false);
             }
@@ -628,7 +628,7 @@ public class WorldMap : MonoBehaviour
         // Update runs.
         Globals.GUIController.InputNavUI_CheckBoxToggleChk(TabOrder[TabOrderIdx]);
 
-        if (TabOrderIdx == (int)TAB_GROUPS.ITEM_SCANNER)
+        if (TabOrderIdx == TAB_GROUPS.ITEM_SCANNER)
         {
             if (Input.GetKeyDown(KeyCode.Space) || Input.GetKeyDown(KeyCode.Return))
             {
@@ -677,7 +677,7 @@ public class WorldMap : MonoBehaviour
             || Globals.GUIController.InputNavUI_GetControllerDown(10))
         {
             hasTabbed = true;
-            if (selectedTeleporter != -1 && TabOrderIdx == (int)TAB_GROUPS.TELEPORTERS && listKeyDown)
+            if (selectedTeleporter != -1 && TabOrderIdx == TAB_GROUPS.TELEPORTERS && listKeyDown)
             {
                 if (numKeysDown == 1)
                 {
@@ -749,7 +749,7 @@ public class WorldMap : MonoBehaviour
                     }
                 }
             }
-            else if (selectedScannerItem != -1 && TabOrderIdx == (int)TAB_GROUPS.ITEM_SCANNER && listKeyDown)
+            else if (selectedScannerItem != -1 && TabOrderIdx == TAB_GROUPS.ITEM_SCANNER && listKeyDown)
             {
                 if (numKeysDown == 1)
                 {
@@ -767,7 +767,7 @@ public class WorldMap : MonoBehaviour
                                     {
                                         selectedScannerItem = i;
                                         TabOrder[TabOrderIdx].GetComponent<ScrollRect>().content.GetChild(i).GetComponent<FocusControlWorldMap>().SetFocus(false);
-                                        ScrollLBItemIntoView((int)TAB_GROUPS.ITEM_SCANNER, i);
+                                        ScrollLBItemIntoView(TAB_GROUPS.ITEM_SCANNER, i);
                                         break;
                                     }
                                 }
@@ -786,7 +786,7 @@ public class WorldMap : MonoBehaviour
                                     {
                                         selectedScannerItem = i;
                                         TabOrder[TabOrderIdx].GetComponent<ScrollRect>().content.GetChild(i).GetComponent<FocusControlWorldMap>().SetFocus(false);
-                                        ScrollLBItemIntoView((int)TAB_GROUPS.ITEM_SCANNER, i);
+                                        ScrollLBItemIntoView(TAB_GROUPS.ITEM_SCANNER, i);
                                         break;
                                     }
                                 }
@@ -803,7 +803,7 @@ public class WorldMap : MonoBehaviour
                                 {
                                     selectedScannerItem = i;
                                     TabOrder[TabOrderIdx].GetComponent<ScrollRect>().content.GetChild(i).GetComponent<FocusControlWorldMap>().SetFocus(false);
-                                    ScrollLBItemIntoView((int)TAB_GROUPS.ITEM_SCANNER, i);
+                                    ScrollLBItemIntoView(TAB_GROUPS.ITEM_SCANNER, i);
                                     break;
                                 }
                             }
@@ -816,7 +816,7 @@ public class WorldMap : MonoBehaviour
                                 {
                                     selectedScannerItem = i;
                                     TabOrder[TabOrderIdx].GetComponent<ScrollRect>().content.GetChild(i).GetComponent<FocusControlWorldMap>().SetFocus(false);
-                                    ScrollLBItemIntoView((int)TAB_GROUPS.ITEM_SCANNER, i);
+                                    ScrollLBItemIntoView(TAB_GROUPS.ITEM_SCANNER, i);
                                     break;
                                 }
                             }
@@ -838,10 +838,10 @@ public class WorldMap : MonoBehaviour
                         {
                             tt = TabOrder.Length - 1;
                         }
-                        if (!((tt == (int)TAB_GROUPS.ICONS_PUZZLES || tt == (int)TAB_GROUPS.ICONS_PORTALS || tt == (int)TAB_GROUPS.ICONS_ITEMS || tt == (int)TAB_GROUPS.ICONS_MISC) && TabOrder[tt].GetComponent<FocusControlWorldMap>() && TabOrder[tt].GetComponent<FocusControlWorldMap>().DisablePanel.activeSelf))
+                        if (!((tt == TAB_GROUPS.ICONS_PUZZLES || tt == TAB_GROUPS.ICONS_PORTALS || tt == TAB_GROUPS.ICONS_ITEMS || tt == TAB_GROUPS.ICONS_MISC) && TabOrder[tt].GetComponent<FocusControlWorldMap>() && TabOrder[tt].GetComponent<FocusControlWorldMap>().DisablePanel.activeSelf))
                         {
                             ok = Globals.GUIController.ControllerSkipThisObject(TabOrder[tt].GetComponent<WorldMapButton>());
-                            if (ok == false && tt == (int)TAB_GROUPS.ITEM_SCANNER && ItemScannerDisable.activeInHierarchy)
+                            if (ok == false && tt == TAB_GROUPS.ITEM_SCANNER && ItemScannerDisable.activeInHierarchy)
                             {
                                 ok = true;
                             }
@@ -866,10 +866,10 @@ public class WorldMap : MonoBehaviour
                             {
                                 tt = 0;
                             }
-                            if (!((tt == (int)TAB_GROUPS.ICONS_PUZZLES || tt == (int)TAB_GROUPS.ICONS_PORTALS || tt == (int)TAB_GROUPS.ICONS_ITEMS || tt == (int)TAB_GROUPS.ICONS_MISC) && TabOrder[tt].GetComponent<FocusControlWorldMap>() && TabOrder[tt].GetComponent<FocusControlWorldMap>().DisablePanel.activeSelf))
+                            if (!((tt == TAB_GROUPS.ICONS_PUZZLES || tt == TAB_GROUPS.ICONS_PORTALS || tt == TAB_GROUPS.ICONS_ITEMS || tt == TAB_GROUPS.ICONS_MISC) && TabOrder[tt].GetComponent<FocusControlWorldMap>() && TabOrder[tt].GetComponent<FocusControlWorldMap>().DisablePanel.activeSelf))
                             {
                                 ok = Globals.GUIController.ControllerSkipThisObject(TabOrder[tt].GetComponent<WorldMapButton>());
-                                if (ok == false && tt == (int)TAB_GROUPS.ITEM_SCANNER && ItemScannerDisable.activeInHierarchy)
+                                if (ok == false && tt == TAB_GROUPS.ITEM_SCANNER && ItemScannerDisable.activeInHierarchy)
                                 {
                                     ok = true;
                                 }
@@ -892,7 +892,7 @@ public class WorldMap : MonoBehaviour
         // For these next two, they force the group and action even if you are in another tabgroup
         if (Globals.GUIController.InputNavUI_GetControllerDown(21))
         {
-            ChangeTabGroup((int)TAB_GROUPS.HELP);
+            ChangeTabGroup(TAB_GROUPS.HELP);
             ButtonAction();
         }
         // The controller's quick teleport on button 0 only works before the player has moved
@@ -900,7 +900,7 @@ public class WorldMap : MonoBehaviour
         // ControllerButtonPress).
         if (Input.GetKeyDown(KeyCode.T) || (!hasTabbed && Globals.GUIController.InputNavUI_GetControllerDown(0)))
         {
-            ChangeTabGroup((int)TAB_GROUPS.TELEPORT);
+            ChangeTabGroup(TAB_GROUPS.TELEPORT);
             ButtonAction();
         }
 
@@ -1127,16 +1127,16 @@ public class WorldMap : MonoBehaviour
         }
         if (itemID != -1)
         {
-            for (int i = 0; i < TabOrder[(int)TAB_GROUPS.ITEM_SCANNER].GetComponent<ScrollRect>().content.childCount; i++)
+            for (int i = 0; i < TabOrder[TAB_GROUPS.ITEM_SCANNER].GetComponent<ScrollRect>().content.childCount; i++)
             {
-                if (TabOrder[(int)TAB_GROUPS.ITEM_SCANNER].GetComponent<ScrollRect>().content.GetChild(i).gameObject.activeInHierarchy
-                    && TabOrder[(int)TAB_GROUPS.ITEM_SCANNER].GetComponent<ScrollRect>().content.GetChild(i).GetComponent<WorldMapIconsItem>()
-                    && TabOrder[(int)TAB_GROUPS.ITEM_SCANNER].GetComponent<ScrollRect>().content.GetChild(i).GetComponent<WorldMapIconsItem>().ItemType == itemType
-                    && TabOrder[(int)TAB_GROUPS.ITEM_SCANNER].GetComponent<ScrollRect>().content.GetChild(i).GetComponent<WorldMapIconsItem>().ItemID == itemID)
+                if (TabOrder[TAB_GROUPS.ITEM_SCANNER].GetComponent<ScrollRect>().content.GetChild(i).gameObject.activeInHierarchy
+                    && TabOrder[TAB_GROUPS.ITEM_SCANNER].GetComponent<ScrollRect>().content.GetChild(i).GetComponent<WorldMapIconsItem>()
+                    && TabOrder[TAB_GROUPS.ITEM_SCANNER].GetComponent<ScrollRect>().content.GetChild(i).GetComponent<WorldMapIconsItem>().ItemType == itemType
+                    && TabOrder[TAB_GROUPS.ITEM_SCANNER].GetComponent<ScrollRect>().content.GetChild(i).GetComponent<WorldMapIconsItem>().ItemID == itemID)
                 {
                     selectedScannerItem = i;
-                    TabOrder[(int)TAB_GROUPS.ITEM_SCANNER].GetComponent<ScrollRect>().content.GetChild(i).GetComponent<FocusControlWorldMap>().SetFocus(true);
-                    ScrollLBItemIntoView((int)TAB_GROUPS.ITEM_SCANNER, i);
+                    TabOrder[TAB_GROUPS.ITEM_SCANNER].GetComponent<ScrollRect>().content.GetChild(i).GetComponent<FocusControlWorldMap>().SetFocus(true);
+                    ScrollLBItemIntoView(TAB_GROUPS.ITEM_SCANNER, i);
                     break;
                 }
             }
@@ -1178,7 +1178,7 @@ public class WorldMap : MonoBehaviour
         // back, the last one wins.
         foreach (DataStoreDB.DataFields.GameData row in Globals.DataStoreDB.ReadDataFile(Consts.DB_INFO.Tables.GameData, null, Globals.DataStoreGeneral.CurrGameID, -1))
         {
-            switch ((int)planetID)
+            switch (planetID)
             {
                 case 2:
                     TMPworldMapIconsItems1Type = (int)row.MiniMapMetisIconsItems1Type;
@@ -1294,7 +1294,7 @@ public class WorldMap : MonoBehaviour
                 go3.GetComponent<WorldMapIconsItem>().TheChkBox.targetGraphic.color = PuzzleIconsCB.targetGraphic.color;
                 go3.GetComponent<WorldMapIconsItem>().TheChkBox.isOn = false;
                 go3.GetComponent<FocusControlWorldMap>().TheMain = this;
-                go3.GetComponent<FocusControlWorldMap>().FocusObjectGroup = TabOrder[(int)TAB_GROUPS.ITEM_SCANNER];
+                go3.GetComponent<FocusControlWorldMap>().FocusObjectGroup = TabOrder[TAB_GROUPS.ITEM_SCANNER];
 
                 // Unknown items are still created, but inactive, so the keyboard loops in Update,
                 // which test activeInHierarchy, skip them and they cannot be restored as a saved
@@ -1503,17 +1503,17 @@ public class WorldMap : MonoBehaviour
             EventSystem.current.SetSelectedGameObject(null);
             TabOrder[TabOrderIdx].GetComponent<WorldMapButton>().Highlight(true);
         }
-        else if (TabOrderIdx == (int)TAB_GROUPS.TELEPORTERS)
+        else if (TabOrderIdx == TAB_GROUPS.TELEPORTERS)
         {
             EventSystem.current.SetSelectedGameObject(null);
-            ScrollLBItemIntoView((int)TAB_GROUPS.TELEPORTERS, selectedTeleporter);
+            ScrollLBItemIntoView(TAB_GROUPS.TELEPORTERS, selectedTeleporter);
             TabOrder[TabOrderIdx].GetComponent<ScrollRect>().content.GetChild(selectedTeleporter).GetComponent<FocusControlWorldMap>().SetFocus(false);
             Globals.GUIController.FocusRect.SetActive(true);
         }
-        else if (TabOrderIdx == (int)TAB_GROUPS.ITEM_SCANNER)
+        else if (TabOrderIdx == TAB_GROUPS.ITEM_SCANNER)
         {
             EventSystem.current.SetSelectedGameObject(null);
-            ScrollLBItemIntoView((int)TAB_GROUPS.ITEM_SCANNER, selectedScannerItem);
+            ScrollLBItemIntoView(TAB_GROUPS.ITEM_SCANNER, selectedScannerItem);
             TabOrder[TabOrderIdx].GetComponent<ScrollRect>().content.GetChild(selectedScannerItem).GetComponent<FocusControlWorldMap>().SetFocus(false);
             Globals.GUIController.FocusRect.SetActive(true);
         }
@@ -1550,7 +1550,7 @@ public class WorldMap : MonoBehaviour
             }
             if (trigger)
             {
-                ChangeTabGroup((int)TAB_GROUPS.TELEPORT);
+                ChangeTabGroup(TAB_GROUPS.TELEPORT);
                 ButtonAction();
             }
         }
