@@ -489,26 +489,25 @@ public class WorldMap : MonoBehaviour
     /// </summary>
     public Vector2 CalcMapPos(int x, int y)
     {
-        int tempX = x;
-        int tempY = y;
+        int tileX = x;
+        int tileY = y;
 
         // The Terrator level is smaller than the Aura map and is drawn centred on it, so its
         // coordinates are shifted by half the size difference. The map shows it by the same test
         // that OpenWindow sets IsTerratorLevel from, which holds after OpenWindow clears that flag.
         if (Globals.GUIController.ComeFromAuraTerratorLevel(planetID))
         {
-            tempX = tempX + ((int)(Consts.LEVELS.LEVEL_SIZE[0].x - Consts.LEVELS.TERRATOR_LEVEL_SIZE[0].x) / 2);
-            tempY = tempY + ((int)(Consts.LEVELS.LEVEL_SIZE[0].y - Consts.LEVELS.TERRATOR_LEVEL_SIZE[0].y) / 2);
+            tileX = tileX + ((int)(Consts.LEVELS.LEVEL_SIZE[0].x - Consts.LEVELS.TERRATOR_LEVEL_SIZE[0].x) / 2);
+            tileY = tileY + ((int)(Consts.LEVELS.LEVEL_SIZE[0].y - Consts.LEVELS.TERRATOR_LEVEL_SIZE[0].y) / 2);
         }
 
         // The +1 puts the position one cell past the tile's low corner; SetItemIcon subtracts half
         // a cell to undo part of this.
-        float x2 = (tempX + 1) * 12.5f;
-        float y2 = (tempY + 1) * 12.5f;
-        float x3 = x2 - Globals.GUI_Hud.MiniMap.spr.GetComponent<RectTransform>().sizeDelta.x / 2;
-        float y3 = y2 - Globals.GUI_Hud.MiniMap.spr.GetComponent<RectTransform>().sizeDelta.y / 2;
-        Vector2 pos = new Vector2(x3, y3);
-        return pos;
+        float cornerX = (tileX + 1) * Consts.MINI_MAP.WORLD_MAP_BLOCK_SIZE_SCALLED;
+        float cornerY = (tileY + 1) * Consts.MINI_MAP.WORLD_MAP_BLOCK_SIZE_SCALLED;
+        float posX = cornerX - Globals.GUI_Hud.MiniMap.spr.GetComponent<RectTransform>().sizeDelta.x / 2;
+        float posY = cornerY - Globals.GUI_Hud.MiniMap.spr.GetComponent<RectTransform>().sizeDelta.y / 2;
+        return new Vector2(posX, posY);
     }
 
     /// <summary>
