@@ -233,8 +233,8 @@ public class WorldMap : MonoBehaviour
         Globals.GUI_Hud.MiniMap.spr.GetComponent<RectTransform>().anchoredPosition = Vector2.zero;
         // The sprite is 5 pixels per level tile, shown at 2.5 times size, so each tile takes 12.5
         // UI units. CalcMapPos depends on this exact factor.
-        Globals.GUI_Hud.MiniMap.spr.GetComponent<RectTransform>().sizeDelta = new Vector2((int)Consts.LEVELS.LEVEL_SIZE[planetID].x * 5 * 2.5f, (int)Consts.LEVELS.LEVEL_SIZE[planetID].y * 5 * 2.5f);
-        Globals.GUI_Hud.MiniMap.spr.GetComponent<RectTransform>().sizeDelta = new Vector2((int)Consts.LEVELS.LEVEL_SIZE[planetID].x * 5 * 2.5f, (int)Consts.LEVELS.LEVEL_SIZE[planetID].y * 5 * 2.5f);
+        Globals.GUI_Hud.MiniMap.spr.GetComponent<RectTransform>().sizeDelta = new Vector2((int)Consts.LEVELS.LEVEL_SIZE[planetID].x * Consts.MINI_MAP.BLOCK_PIXEL_SIZE * Consts.MINI_MAP.WORLD_MAP_SCALE, (int)Consts.LEVELS.LEVEL_SIZE[planetID].y * Consts.MINI_MAP.BLOCK_PIXEL_SIZE * Consts.MINI_MAP.WORLD_MAP_SCALE);
+        Globals.GUI_Hud.MiniMap.spr.GetComponent<RectTransform>().sizeDelta = new Vector2((int)Consts.LEVELS.LEVEL_SIZE[planetID].x * Consts.MINI_MAP.BLOCK_PIXEL_SIZE * Consts.MINI_MAP.WORLD_MAP_SCALE, (int)Consts.LEVELS.LEVEL_SIZE[planetID].y * Consts.MINI_MAP.BLOCK_PIXEL_SIZE * Consts.MINI_MAP.WORLD_MAP_SCALE);
         Globals.GUI_Hud.MiniMap.spr.GetComponent<RectTransform>().localScale = new Vector3(1f, 1f, 1f);
         Globals.GUI_Hud.MiniMap.playerIcon.SetActive(false);
 
@@ -244,9 +244,9 @@ public class WorldMap : MonoBehaviour
         // texture of that size stands in (the image is tinted black above).
         if (!tex2D)
         {
-            tex2D = new Texture2D((int)Consts.LEVELS.LEVEL_SIZE[planetID].x * 5, (int)Consts.LEVELS.LEVEL_SIZE[planetID].y * 5);
+            tex2D = new Texture2D((int)Consts.LEVELS.LEVEL_SIZE[planetID].x * Consts.MINI_MAP.BLOCK_PIXEL_SIZE, (int)Consts.LEVELS.LEVEL_SIZE[planetID].y * Consts.MINI_MAP.BLOCK_PIXEL_SIZE);
         }
-        Sprite spr = Sprite.Create(tex2D, new Rect(0.0f, 0.0f, (int)Consts.LEVELS.LEVEL_SIZE[planetID].x * 5, (int)Consts.LEVELS.LEVEL_SIZE[planetID].y * 5), new Vector2(0.5f, 0.5f), 128f);
+        Sprite spr = Sprite.Create(tex2D, new Rect(0.0f, 0.0f, (int)Consts.LEVELS.LEVEL_SIZE[planetID].x * Consts.MINI_MAP.BLOCK_PIXEL_SIZE, (int)Consts.LEVELS.LEVEL_SIZE[planetID].y * Consts.MINI_MAP.BLOCK_PIXEL_SIZE), new Vector2(0.5f, 0.5f), 128f);
         spr.texture.filterMode = FilterMode.Point;
         spr.texture.wrapMode = TextureWrapMode.Clamp;
         Globals.GUI_Hud.MiniMap.spr.GetComponent<Image>().sprite = spr;
@@ -302,7 +302,7 @@ public class WorldMap : MonoBehaviour
         selectedScannerItem = 1;
 
         // You need the item scanner to see whats on the map
-        if (Globals.DataStoreInventory.GetItem(26, 9).ItemInvCount == 0)
+        if (Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.CUSTOMIZE_EQUIPMENT, Consts.INVENT.ITEM_NAMES.CUSTOMIZE_ITEMS.EQUIPMENT.SCANNER_MINIMAP_ITEMS).ItemInvCount == 0)
         {
             ItemScannerDisable.SetActive(true);
         }
