@@ -826,23 +826,23 @@ public class WorldMap : MonoBehaviour
             // The rest change the tab group and do NOT use autoRepeat
             else
             {
-                int tt = TabOrderIdx;
+                int newTabIdx = TabOrderIdx;
                 if (Input.GetKey(KeyCode.LeftShift) || Input.GetKey(KeyCode.RightShift) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow) || Globals.GUIController.InputNavUI_GetControllerDown(8))
                 {
-                    bool ok = true;
-                    while (ok)
+                    bool skip = true;
+                    while (skip)
                     {
-                        tt--;
-                        if (tt < 0)
+                        newTabIdx--;
+                        if (newTabIdx < 0)
                         {
-                            tt = TabOrder.Length - 1;
+                            newTabIdx = TabOrder.Length - 1;
                         }
-                        if (!((tt == TAB_GROUPS.ICONS_PUZZLES || tt == TAB_GROUPS.ICONS_PORTALS || tt == TAB_GROUPS.ICONS_ITEMS || tt == TAB_GROUPS.ICONS_MISC) && TabOrder[tt].GetComponent<FocusControlWorldMap>() && TabOrder[tt].GetComponent<FocusControlWorldMap>().DisablePanel.activeSelf))
+                        if (!((newTabIdx == TAB_GROUPS.ICONS_PUZZLES || newTabIdx == TAB_GROUPS.ICONS_PORTALS || newTabIdx == TAB_GROUPS.ICONS_ITEMS || newTabIdx == TAB_GROUPS.ICONS_MISC) && TabOrder[newTabIdx].GetComponent<FocusControlWorldMap>() && TabOrder[newTabIdx].GetComponent<FocusControlWorldMap>().DisablePanel.activeSelf))
                         {
-                            ok = Globals.GUIController.ControllerSkipThisObject(TabOrder[tt].GetComponent<WorldMapButton>());
-                            if (ok == false && tt == TAB_GROUPS.ITEM_SCANNER && ItemScannerDisable.activeInHierarchy)
+                            skip = Globals.GUIController.ControllerSkipThisObject(TabOrder[newTabIdx].GetComponent<WorldMapButton>());
+                            if (skip == false && newTabIdx == TAB_GROUPS.ITEM_SCANNER && ItemScannerDisable.activeInHierarchy)
                             {
-                                ok = true;
+                                skip = true;
                             }
                         }
                     }
@@ -857,20 +857,20 @@ public class WorldMap : MonoBehaviour
                 {
                     if (Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Tab) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.DownArrow) || Globals.GUIController.InputNavUI_GetControllerDown(10))
                     {
-                        bool ok = true;
-                        while (ok)
+                        bool skip = true;
+                        while (skip)
                         {
-                            tt++;
-                            if (tt > TabOrder.Length - 1)
+                            newTabIdx++;
+                            if (newTabIdx > TabOrder.Length - 1)
                             {
-                                tt = 0;
+                                newTabIdx = 0;
                             }
-                            if (!((tt == TAB_GROUPS.ICONS_PUZZLES || tt == TAB_GROUPS.ICONS_PORTALS || tt == TAB_GROUPS.ICONS_ITEMS || tt == TAB_GROUPS.ICONS_MISC) && TabOrder[tt].GetComponent<FocusControlWorldMap>() && TabOrder[tt].GetComponent<FocusControlWorldMap>().DisablePanel.activeSelf))
+                            if (!((newTabIdx == TAB_GROUPS.ICONS_PUZZLES || newTabIdx == TAB_GROUPS.ICONS_PORTALS || newTabIdx == TAB_GROUPS.ICONS_ITEMS || newTabIdx == TAB_GROUPS.ICONS_MISC) && TabOrder[newTabIdx].GetComponent<FocusControlWorldMap>() && TabOrder[newTabIdx].GetComponent<FocusControlWorldMap>().DisablePanel.activeSelf))
                             {
-                                ok = Globals.GUIController.ControllerSkipThisObject(TabOrder[tt].GetComponent<WorldMapButton>());
-                                if (ok == false && tt == TAB_GROUPS.ITEM_SCANNER && ItemScannerDisable.activeInHierarchy)
+                                skip = Globals.GUIController.ControllerSkipThisObject(TabOrder[newTabIdx].GetComponent<WorldMapButton>());
+                                if (skip == false && newTabIdx == TAB_GROUPS.ITEM_SCANNER && ItemScannerDisable.activeInHierarchy)
                                 {
-                                    ok = true;
+                                    skip = true;
                                 }
                             }
                         }
@@ -879,7 +879,7 @@ public class WorldMap : MonoBehaviour
                         autoRepeatLastTime = Time.unscaledTime;
                     }
                 }
-                SetTabIdx(TabOrder[tt]);
+                SetTabIdx(TabOrder[newTabIdx]);
             }
         }
 
@@ -1262,7 +1262,7 @@ public class WorldMap : MonoBehaviour
     /// </summary>
     private int PopuplateItems(int itemType)
     {
-        GameObject go = Instantiate(Globals.GUIController.prefabWorldMapIconsItemTitle, theItemScannerListBox.content.transform);
+        GameObject titleRow = Instantiate(Globals.GUIController.prefabWorldMapIconsItemTitle, theItemScannerListBox.content.transform);
 
         int type = itemType;
         int selectScannerItemNum = -1;
@@ -1275,7 +1275,7 @@ public class WorldMap : MonoBehaviour
             type = 3;
         }
 
-        go.GetComponent<TextMeshProUGUI>().text = Globals.DataStoreInventory.PluralizeItemType(type) + ":";
+        titleRow.GetComponent<TextMeshProUGUI>().text = Globals.DataStoreInventory.PluralizeItemType(type) + ":";
 
         bool hasItems = false;
 
@@ -1286,38 +1286,38 @@ public class WorldMap : MonoBehaviour
             if (Utils.IsBitSet(Globals.DataStoreInventory.GetItem(itemType, i).ItemDistribution, planetID))
             {
                 titleCnt++;
-                GameObject go3 = Instantiate(Globals.GUIController.prefabWorldMapIconsItem, theItemScannerListBox.content.transform);
-                go3.GetComponent<TextMeshProUGUI>().text = Globals.DataStoreInventory.GetItem(itemType, i).ItemName;
-                go3.GetComponent<WorldMapIconsItem>().ItemType = itemType;
-                go3.GetComponent<WorldMapIconsItem>().ItemID = i;
-                go3.GetComponent<WorldMapIconsItem>().TheChkBox.targetGraphic.color = PuzzleIconsCB.targetGraphic.color;
-                go3.GetComponent<WorldMapIconsItem>().TheChkBox.isOn = false;
-                go3.GetComponent<FocusControlWorldMap>().TheMain = this;
-                go3.GetComponent<FocusControlWorldMap>().FocusObjectGroup = TabOrder[TAB_GROUPS.ITEM_SCANNER];
+                GameObject itemRow = Instantiate(Globals.GUIController.prefabWorldMapIconsItem, theItemScannerListBox.content.transform);
+                itemRow.GetComponent<TextMeshProUGUI>().text = Globals.DataStoreInventory.GetItem(itemType, i).ItemName;
+                itemRow.GetComponent<WorldMapIconsItem>().ItemType = itemType;
+                itemRow.GetComponent<WorldMapIconsItem>().ItemID = i;
+                itemRow.GetComponent<WorldMapIconsItem>().TheChkBox.targetGraphic.color = PuzzleIconsCB.targetGraphic.color;
+                itemRow.GetComponent<WorldMapIconsItem>().TheChkBox.isOn = false;
+                itemRow.GetComponent<FocusControlWorldMap>().TheMain = this;
+                itemRow.GetComponent<FocusControlWorldMap>().FocusObjectGroup = TabOrder[TAB_GROUPS.ITEM_SCANNER];
 
                 // Unknown items are still created, but inactive, so the keyboard loops in Update,
                 // which test activeInHierarchy, skip them and they cannot be restored as a saved
                 // selection.
                 if (Globals.DataStoreInventory.IsUnknown(itemType, i))
                 {
-                    go3.SetActive(false);
+                    itemRow.SetActive(false);
                     continue;
                 }
 
                 if ((itemType == TMPworldMapIconsItems1Type) && (i == TMPworldMapIconsItems1ID))
                 {
-                    tmpLoadingScannerItems[0] = go3.GetComponent<WorldMapIconsItem>().TheChkBox;
+                    tmpLoadingScannerItems[0] = itemRow.GetComponent<WorldMapIconsItem>().TheChkBox;
                 }
                 if ((itemType == TMPworldMapIconsItems2Type) && (i == TMPworldMapIconsItems2ID))
                 {
-                    tmpLoadingScannerItems[1] = go3.GetComponent<WorldMapIconsItem>().TheChkBox;
+                    tmpLoadingScannerItems[1] = itemRow.GetComponent<WorldMapIconsItem>().TheChkBox;
                 }
                 if ((itemType == TMPworldMapIconsItems3Type) && (i == TMPworldMapIconsItems3ID))
                 {
-                    tmpLoadingScannerItems[2] = go3.GetComponent<WorldMapIconsItem>().TheChkBox;
+                    tmpLoadingScannerItems[2] = itemRow.GetComponent<WorldMapIconsItem>().TheChkBox;
                 }
                 hasItems = true;
-                go3.SetActive(true);
+                itemRow.SetActive(true);
 
                 if (selectScannerItemNum == -1)
                 {
@@ -1327,7 +1327,7 @@ public class WorldMap : MonoBehaviour
         }
         if (!hasItems)
         {
-            go.SetActive(false);
+            titleRow.SetActive(false);
         }
         // When no item of this type is visible, 1 is returned so Update and SetTabIdx always get
         // an in-range child index; this relies on the list having at least two children.
