@@ -23,9 +23,9 @@ public class FocusControlWorldMap : MonoBehaviour, ISelectHandler
         {
             // Group 6 depends on the inventory count of item (26, 9). A count of zero disables the
             // toggle.
-            if (TheMain.IsTabObject(FocusObjectGroup, 6))
+            if (TheMain.IsTabObject(FocusObjectGroup, WorldMap.TAB_GROUPS.ICONS_ITEMS))
             {
-                if (Globals.DataStoreInventory.GetItem(26, 9).ItemInvCount == 0)
+                if (Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.CUSTOMIZE_EQUIPMENT, Consts.INVENT.ITEM_NAMES.CUSTOMIZE_ITEMS.EQUIPMENT.SCANNER_MINIMAP_ITEMS).ItemInvCount == 0)
                 {
                     DisablePanel.SetActive(true);
                     GetComponent<Toggle>().interactable = false;
@@ -37,7 +37,7 @@ public class FocusControlWorldMap : MonoBehaviour, ISelectHandler
                 }
             }
             // Group 5 stays enabled only if at least one portal number on the minimap is active.
-            if (TheMain.IsTabObject(FocusObjectGroup, 5))
+            if (TheMain.IsTabObject(FocusObjectGroup, WorldMap.TAB_GROUPS.ICONS_PORTALS))
             {
                 bool PortalNumberFound = false;
                 foreach (Transform temp in Globals.GUI_Hud.MiniMap.PortalNumbersGroup.transform)
@@ -61,7 +61,7 @@ public class FocusControlWorldMap : MonoBehaviour, ISelectHandler
                 }
             }
             // Group 4 uses the same rule for the puzzle numbers.
-            if (TheMain.IsTabObject(FocusObjectGroup, 4))
+            if (TheMain.IsTabObject(FocusObjectGroup, WorldMap.TAB_GROUPS.ICONS_PUZZLES))
             {
                 bool PUZZLENumberFound = false;
                 foreach (Transform temppuzzle in Globals.GUI_Hud.MiniMap.PuzzleNumbersGroup.transform)
@@ -85,7 +85,7 @@ public class FocusControlWorldMap : MonoBehaviour, ISelectHandler
                 }
             }
             // Group 7 uses the same rule for the misc icons.
-            if (TheMain.IsTabObject(FocusObjectGroup, 7))
+            if (TheMain.IsTabObject(FocusObjectGroup, WorldMap.TAB_GROUPS.ICONS_MISC))
             {
                 bool MiscIconsNumberFound = false;
                 foreach (Transform tempMisc in Globals.GUI_Hud.MiniMap.MiscIconsGroup.transform)
