@@ -40,9 +40,9 @@ public class FocusControlWorldMap : MonoBehaviour, ISelectHandler
             if (TheMain.IsTabObject(FocusObjectGroup, WorldMap.TAB_GROUPS.ICONS_PORTALS))
             {
                 bool PortalNumberFound = false;
-                foreach (Transform temp in Globals.GUI_Hud.MiniMap.PortalNumbersGroup.transform)
+                foreach (Transform portalNumber in Globals.GUI_Hud.MiniMap.PortalNumbersGroup.transform)
                 {
-                    if (temp.gameObject.activeSelf)
+                    if (portalNumber.gameObject.activeSelf)
                     {
                         PortalNumberFound = true;
                         break;
@@ -64,9 +64,9 @@ public class FocusControlWorldMap : MonoBehaviour, ISelectHandler
             if (TheMain.IsTabObject(FocusObjectGroup, WorldMap.TAB_GROUPS.ICONS_PUZZLES))
             {
                 bool PUZZLENumberFound = false;
-                foreach (Transform temppuzzle in Globals.GUI_Hud.MiniMap.PuzzleNumbersGroup.transform)
+                foreach (Transform puzzleNumber in Globals.GUI_Hud.MiniMap.PuzzleNumbersGroup.transform)
                 {
-                    if (temppuzzle.gameObject.activeSelf)
+                    if (puzzleNumber.gameObject.activeSelf)
                     {
                         PUZZLENumberFound = true;
                         break;
@@ -88,9 +88,9 @@ public class FocusControlWorldMap : MonoBehaviour, ISelectHandler
             if (TheMain.IsTabObject(FocusObjectGroup, WorldMap.TAB_GROUPS.ICONS_MISC))
             {
                 bool MiscIconsNumberFound = false;
-                foreach (Transform tempMisc in Globals.GUI_Hud.MiniMap.MiscIconsGroup.transform)
+                foreach (Transform miscIcon in Globals.GUI_Hud.MiniMap.MiscIconsGroup.transform)
                 {
-                    if (tempMisc.gameObject.activeSelf)
+                    if (miscIcon.gameObject.activeSelf)
                     {
                         MiscIconsNumberFound = true;
                         break;
