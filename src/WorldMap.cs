@@ -468,9 +468,9 @@ public class WorldMap : MonoBehaviour
         if (Globals.DataStoreGeneral.IsControllerActive())
         {
             int offset = 0;
-            if (Globals.DataStoreGeneral.ControllerType == 1)
+            if (Globals.DataStoreGeneral.ControllerType == Consts.CONTROLLERS.TYPES.PS)
             {
-                offset = 25;
+                offset = Consts.CONTROLLERS.MSG_SPRITES.PS4_SPRITE_OFFSET;
             }
             TheHelpText2.text = string.Format("Hold <sprite={0}> to highlight unseen blocks.<br>", 22 + offset) +
                                string.Format("Change fields with <sprite={0}> & <sprite={1}>. Toggle checkboxes with <sprite={2}> left/right.", 8 + offset, 10 + offset, 11 + offset);
@@ -610,14 +610,14 @@ public class WorldMap : MonoBehaviour
 
         if (UnseenBlocksHighlighter.activeSelf)
         {
-            if (!Input.GetKey(KeyCode.LeftControl) && !Input.GetKey(KeyCode.RightControl) && !Globals.GUIController.InputNavUI_GetControllerHeld(22))
+            if (!Input.GetKey(KeyCode.LeftControl) && !Input.GetKey(KeyCode.RightControl) && !Globals.GUIController.InputNavUI_GetControllerHeld(Consts.CONTROLLERS.BUTTON.Y))
             {
                 UnseenBlocksHighlighter.SetActive(false);
             }
         }
         else
         {
-            if (Input.GetKeyDown(KeyCode.LeftControl) || Input.GetKeyDown(KeyCode.RightControl) || Globals.GUIController.InputNavUI_GetControllerDown(22))
+            if (Input.GetKeyDown(KeyCode.LeftControl) || Input.GetKeyDown(KeyCode.RightControl) || Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.Y))
             {
                 UnseenBlocksHighlighter.SetActive(true);
             }
@@ -672,8 +672,8 @@ public class WorldMap : MonoBehaviour
             || Globals.GUIController.InputNavUI_GetKey(KeyCode.End);
         if (listKeyDown
             || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Tab)
-            || Globals.GUIController.InputNavUI_GetControllerDown(8)
-            || Globals.GUIController.InputNavUI_GetControllerDown(10))
+            || Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.LT)
+            || Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.RT))
         {
             hasTabbed = true;
             if (selectedTeleporter != -1 && TabOrderIdx == TAB_GROUPS.TELEPORTERS && listKeyDown)
@@ -827,7 +827,7 @@ public class WorldMap : MonoBehaviour
             else
             {
                 int newTabIdx = TabOrderIdx;
-                if (Input.GetKey(KeyCode.LeftShift) || Input.GetKey(KeyCode.RightShift) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow) || Globals.GUIController.InputNavUI_GetControllerDown(8))
+                if (Input.GetKey(KeyCode.LeftShift) || Input.GetKey(KeyCode.RightShift) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow) || Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.LT))
                 {
                     bool skip = true;
                     while (skip)
@@ -855,7 +855,7 @@ public class WorldMap : MonoBehaviour
                 }
                 if (!Input.GetKey(KeyCode.LeftShift) && !Input.GetKey(KeyCode.RightShift))
                 {
-                    if (Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Tab) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.DownArrow) || Globals.GUIController.InputNavUI_GetControllerDown(10))
+                    if (Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Tab) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.DownArrow) || Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.RT))
                     {
                         bool skip = true;
                         while (skip)
@@ -889,7 +889,7 @@ public class WorldMap : MonoBehaviour
             TabOrder[TabOrderIdx].GetComponent<WorldMapButton>().ClickButton();
         }
         // For these next two, they force the group and action even if you are in another tabgroup
-        if (Globals.GUIController.InputNavUI_GetControllerDown(21))
+        if (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.X))
         {
             ChangeTabGroup(TAB_GROUPS.HELP);
             ButtonAction();
@@ -897,7 +897,7 @@ public class WorldMap : MonoBehaviour
         // The controller's quick teleport on button 0 only works before the player has moved
         // focus; after that, button 0 has to be held for one second instead (see
         // ControllerButtonPress).
-        if (Input.GetKeyDown(KeyCode.T) || (!hasTabbed && Globals.GUIController.InputNavUI_GetControllerDown(0)))
+        if (Input.GetKeyDown(KeyCode.T) || (!hasTabbed && Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.A)))
         {
             ChangeTabGroup(TAB_GROUPS.TELEPORT);
             ButtonAction();
@@ -905,7 +905,7 @@ public class WorldMap : MonoBehaviour
 
         if (hasTabbed)
         {
-            ControllerButtonPress(0, 1);
+            ControllerButtonPress(Consts.CONTROLLERS.BUTTON.A, 1);
         }
     }
 
