@@ -1146,7 +1146,7 @@ public class DevConsole : MonoBehaviour
         if (selectedButton != -1)
         {
             // Button 1 is not unselected here.
-            if(selectedButton != 1)
+            if(selectedButton != BUTTONS.CLOSE)
                 DevConsoleButtons[selectedButton].UnSelectButton();
         }
 
