@@ -390,25 +390,25 @@ public class WorldMap : MonoBehaviour
             case 1:
                 if (Globals.DataStoreGeneral.MsgFirstTerratorWarningTartarus == false && Globals.DataStoreInventory.NumberOfTokensGot(planetID, false) == 10)
                 {
-                    Globals.GUIController.DisplayPanelArgs("MSG_DIALOGUE", 12);
+                    Globals.GUIController.DisplayPanelArgs("MSG_DIALOGUE", Consts.UI_INFO.GAME_MSGS.AI_FULL_SCREEN.TYPES.TERRATOR_WARNING_TARTARUS);
                     Globals.DataStoreGeneral.MsgFirstTerratorWarningTartarus = true;
-                    Globals.DataStorePirateMessages.IssueMsg(59, false, true);
+                    Globals.DataStorePirateMessages.IssueMsg(Consts.UI_INFO.GAME_MSGS.MSG.TERRATOR_WARNING_TARTARUS, false, true);
                 }
                 break;
             case 2:
                 if (Globals.DataStoreGeneral.MsgFirstTerratorWarningMetis == false && Globals.DataStoreInventory.NumberOfTokensGot(planetID, false) == 10)
                 {
-                    Globals.GUIController.DisplayPanelArgs("MSG_DIALOGUE", 13);
+                    Globals.GUIController.DisplayPanelArgs("MSG_DIALOGUE", Consts.UI_INFO.GAME_MSGS.AI_FULL_SCREEN.TYPES.TERRATOR_WARNING_METIS);
                     Globals.DataStoreGeneral.MsgFirstTerratorWarningMetis = true;
-                    Globals.DataStorePirateMessages.IssueMsg(60, false, true);
+                    Globals.DataStorePirateMessages.IssueMsg(Consts.UI_INFO.GAME_MSGS.MSG.TERRATOR_WARNING_METIS, false, true);
                 }
                 break;
             case 3:
                 if (Globals.DataStoreGeneral.MsgFirstTerratorWarningLelantos == false && Globals.DataStoreInventory.NumberOfTokensGot(planetID, false) == 10)
                 {
-                    Globals.GUIController.DisplayPanelArgs("MSG_DIALOGUE", 14);
+                    Globals.GUIController.DisplayPanelArgs("MSG_DIALOGUE", Consts.UI_INFO.GAME_MSGS.AI_FULL_SCREEN.TYPES.TERRATOR_WARNING_LELANTOS);
                     Globals.DataStoreGeneral.MsgFirstTerratorWarningLelantos = true;
-                    Globals.DataStorePirateMessages.IssueMsg(61, false, true);
+                    Globals.DataStorePirateMessages.IssueMsg(Consts.UI_INFO.GAME_MSGS.MSG.TERRATOR_WARNING_LELANTOS, false, true);
                 }
                 break;
         }
@@ -416,14 +416,14 @@ public class WorldMap : MonoBehaviour
         if (Globals.DataStoreGeneral.TutorialWasShown == true && Globals.DataStoreGeneral.TutorialWorldMapMessage == false)
         {
             Globals.DataStoreGeneral.TutorialWorldMapMessage = true;
-            Globals.GUIController.DisplayPanelArgs("MSG_DIALOGUE", 80);
-            Globals.DataStorePirateMessages.IssueMsg(22, false, true);
+            Globals.GUIController.DisplayPanelArgs("MSG_DIALOGUE", Consts.UI_INFO.GAME_MSGS.AI_FULL_SCREEN.TYPES.TUTORIAL_WORLD_MAP);
+            Globals.DataStorePirateMessages.IssueMsg(Consts.UI_INFO.GAME_MSGS.MSG.TUTORIAL_WORLD_MAP, false, true);
         }
         if (Globals.DataStoreInventory.IsGameComplete() && Globals.DataStoreGeneral.GameCompleteTeleportMsg == false)
         {
             Globals.DataStoreGeneral.GameCompleteTeleportMsg = true;
-            Globals.GUIController.DisplayPanelArgs("MSG_DIALOGUE", 81);
-            Globals.DataStorePirateMessages.IssueMsg(118, false, true);
+            Globals.GUIController.DisplayPanelArgs("MSG_DIALOGUE", Consts.UI_INFO.GAME_MSGS.AI_FULL_SCREEN.TYPES.GAME_COMPLETE_TELEPORT);
+            Globals.DataStorePirateMessages.IssueMsg(Consts.UI_INFO.GAME_MSGS.MSG.GAME_COMPLETE_TELEPORT, false, true);
         }
 
         // IsTerratorLevel is only true while the window is being built. CalcMapPos does not read
