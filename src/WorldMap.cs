@@ -257,7 +257,7 @@ public class WorldMap : MonoBehaviour
         // The Aura stats cover both the normal level and the Terrator level: the Terrator view
         // subtracts 10 and the normal view is capped at 10. With 14 of 16 solved, the display is
         // 4/6 in the Terrator view and 10/10 in the normal view.
-        if (planetID == 0)
+        if (planetID == Consts.TELEPORTER.PLANETS.AURA)
         {
             if (Globals.DataStoreGeneral.IsTerratorLevel)
             {
@@ -387,7 +387,7 @@ public class WorldMap : MonoBehaviour
 
         switch (planetID)
         {
-            case 1:
+            case Consts.TELEPORTER.PLANETS.TARTARUS:
                 if (Globals.DataStoreGeneral.MsgFirstTerratorWarningTartarus == false && Globals.DataStoreInventory.NumberOfTokensGot(planetID, false) == 10)
                 {
                     Globals.GUIController.DisplayPanelArgs("MSG_DIALOGUE", Consts.UI_INFO.GAME_MSGS.AI_FULL_SCREEN.TYPES.TERRATOR_WARNING_TARTARUS);
@@ -395,7 +395,7 @@ public class WorldMap : MonoBehaviour
                     Globals.DataStorePirateMessages.IssueMsg(Consts.UI_INFO.GAME_MSGS.MSG.TERRATOR_WARNING_TARTARUS, false, true);
                 }
                 break;
-            case 2:
+            case Consts.TELEPORTER.PLANETS.METIS:
                 if (Globals.DataStoreGeneral.MsgFirstTerratorWarningMetis == false && Globals.DataStoreInventory.NumberOfTokensGot(planetID, false) == 10)
                 {
                     Globals.GUIController.DisplayPanelArgs("MSG_DIALOGUE", Consts.UI_INFO.GAME_MSGS.AI_FULL_SCREEN.TYPES.TERRATOR_WARNING_METIS);
@@ -403,7 +403,7 @@ public class WorldMap : MonoBehaviour
                     Globals.DataStorePirateMessages.IssueMsg(Consts.UI_INFO.GAME_MSGS.MSG.TERRATOR_WARNING_METIS, false, true);
                 }
                 break;
-            case 3:
+            case Consts.TELEPORTER.PLANETS.LELANTOS:
                 if (Globals.DataStoreGeneral.MsgFirstTerratorWarningLelantos == false && Globals.DataStoreInventory.NumberOfTokensGot(planetID, false) == 10)
                 {
                     Globals.GUIController.DisplayPanelArgs("MSG_DIALOGUE", Consts.UI_INFO.GAME_MSGS.AI_FULL_SCREEN.TYPES.TERRATOR_WARNING_LELANTOS);
@@ -1179,7 +1179,7 @@ public class WorldMap : MonoBehaviour
         {
             switch (planetID)
             {
-                case 2:
+                case Consts.TELEPORTER.PLANETS.METIS:
                     TMPworldMapIconsItems1Type = (int)row.MiniMapMetisIconsItems1Type;
                     TMPworldMapIconsItems1ID = (int)row.MiniMapMetisIconsItems1ID;
                     TMPworldMapIconsItems2Type = (int)row.MiniMapMetisIconsItems2Type;
@@ -1187,7 +1187,7 @@ public class WorldMap : MonoBehaviour
                     TMPworldMapIconsItems3Type = (int)row.MiniMapMetisIconsItems3Type;
                     TMPworldMapIconsItems3ID = (int)row.MiniMapMetisIconsItems3ID;
                     break;
-                case 1:
+                case Consts.TELEPORTER.PLANETS.TARTARUS:
                     TMPworldMapIconsItems1Type = (int)row.MiniMapTartarusIconsItems1Type;
                     TMPworldMapIconsItems1ID = (int)row.MiniMapTartarusIconsItems1ID;
                     TMPworldMapIconsItems2Type = (int)row.MiniMapTartarusIconsItems2Type;
@@ -1195,7 +1195,7 @@ public class WorldMap : MonoBehaviour
                     TMPworldMapIconsItems3Type = (int)row.MiniMapTartarusIconsItems3Type;
                     TMPworldMapIconsItems3ID = (int)row.MiniMapTartarusIconsItems3ID;
                     break;
-                case 3:
+                case Consts.TELEPORTER.PLANETS.LELANTOS:
                     TMPworldMapIconsItems1Type = (int)row.MiniMapLelantosIconsItems1Type;
                     TMPworldMapIconsItems1ID = (int)row.MiniMapLelantosIconsItems1ID;
                     TMPworldMapIconsItems2Type = (int)row.MiniMapLelantosIconsItems2Type;
@@ -1203,7 +1203,7 @@ public class WorldMap : MonoBehaviour
                     TMPworldMapIconsItems3Type = (int)row.MiniMapLelantosIconsItems3Type;
                     TMPworldMapIconsItems3ID = (int)row.MiniMapLelantosIconsItems3ID;
                     break;
-                case 0:
+                case Consts.TELEPORTER.PLANETS.AURA:
                     TMPworldMapIconsItems1Type = (int)row.MiniMapAuraIconsItems1Type;
                     TMPworldMapIconsItems1ID = (int)row.MiniMapAuraIconsItems1ID;
                     TMPworldMapIconsItems2Type = (int)row.MiniMapAuraIconsItems2Type;
@@ -1426,7 +1426,7 @@ public class WorldMap : MonoBehaviour
         DataStoreDB.DataFields.GameData row = new DataStoreDB.DataFields.GameData();
         switch (planetID)
         {
-            case 2:
+            case Consts.TELEPORTER.PLANETS.METIS:
                 row.MiniMapMetisIconsItems1Type = worldMapIconsItems1Type;
                 row.MiniMapMetisIconsItems1ID = worldMapIconsItems1ID;
                 row.MiniMapMetisIconsItems2Type = worldMapIconsItems2Type;
@@ -1434,7 +1434,7 @@ public class WorldMap : MonoBehaviour
                 row.MiniMapMetisIconsItems3Type = worldMapIconsItems3Type;
                 row.MiniMapMetisIconsItems3ID = worldMapIconsItems3ID;
                 break;
-            case 1:
+            case Consts.TELEPORTER.PLANETS.TARTARUS:
                 row.MiniMapTartarusIconsItems1Type = worldMapIconsItems1Type;
                 row.MiniMapTartarusIconsItems1ID = worldMapIconsItems1ID;
                 row.MiniMapTartarusIconsItems2Type = worldMapIconsItems2Type;
@@ -1442,7 +1442,7 @@ public class WorldMap : MonoBehaviour
                 row.MiniMapTartarusIconsItems3Type = worldMapIconsItems3Type;
                 row.MiniMapTartarusIconsItems3ID = worldMapIconsItems3ID;
                 break;
-            case 3:
+            case Consts.TELEPORTER.PLANETS.LELANTOS:
                 row.MiniMapLelantosIconsItems1Type = worldMapIconsItems1Type;
                 row.MiniMapLelantosIconsItems1ID = worldMapIconsItems1ID;
                 row.MiniMapLelantosIconsItems2Type = worldMapIconsItems2Type;
@@ -1450,7 +1450,7 @@ public class WorldMap : MonoBehaviour
                 row.MiniMapLelantosIconsItems3Type = worldMapIconsItems3Type;
                 row.MiniMapLelantosIconsItems3ID = worldMapIconsItems3ID;
                 break;
-            case 0:
+            case Consts.TELEPORTER.PLANETS.AURA:
                 row.MiniMapAuraIconsItems1Type = worldMapIconsItems1Type;
                 row.MiniMapAuraIconsItems1ID = worldMapIconsItems1ID;
                 row.MiniMapAuraIconsItems2Type = worldMapIconsItems2Type;
