@@ -523,7 +523,7 @@ public class DevConsole : MonoBehaviour
                         int tokenEnd = Consts.INVENT.ITEM_NAMES.TELEPORTER_TOKENS.LAST_TOKEN[Globals.DataStoreGeneral.CurrWorldID];
 
                         // Remove one to leave just 10 - to be like in the game without Vex the Unforgiver return token
-                        if (Globals.DataStoreGeneral.CurrWorldID == 0)
+                        if (Globals.DataStoreGeneral.CurrWorldID == Consts.TELEPORTER.PLANETS.AURA)
                             tokenEnd--;
 
                         for (int x = tokenBegin; x <= tokenEnd; x++)
@@ -555,7 +555,7 @@ public class DevConsole : MonoBehaviour
                     {
                         // On world 0 the boss can only be spawned on its own level; elsewhere the
                         // command is not accepted and the input turns red.
-                        if ((Globals.DataStoreGeneral.CurrWorldID != 0) || (Globals.DataStoreGeneral.IsTerratorLevel))
+                        if ((Globals.DataStoreGeneral.CurrWorldID != Consts.TELEPORTER.PLANETS.AURA) || (Globals.DataStoreGeneral.IsTerratorLevel))
                         {
                             // The console closes first so the game resumes before the spawn.
                             CloseWindow();
@@ -599,7 +599,7 @@ public class DevConsole : MonoBehaviour
                         commandKnown = true;
                     }
                     // jump to final
-                    else if (cmd.Length == 3 && cmd[0] == "jump" && cmd[1] == "to" && cmd[2] == "final" && Globals.DataStoreGeneral.CurrWorldID == 0 && !Globals.DataStoreGeneral.IsTerratorLevel)
+                    else if (cmd.Length == 3 && cmd[0] == "jump" && cmd[1] == "to" && cmd[2] == "final" && Globals.DataStoreGeneral.CurrWorldID == Consts.TELEPORTER.PLANETS.AURA && !Globals.DataStoreGeneral.IsTerratorLevel)
                     {
                         CloseWindow();
                         for (int x = 0; x < Globals.LevelController.fixturesGroup.transform.childCount; x++)
