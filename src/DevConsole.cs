@@ -1015,12 +1015,12 @@ public class DevConsole : MonoBehaviour
                     for (int x = 0; x < Globals.PlayerController.PlayerInfo.ActiveScannerModules.Count; x++)
                         returnInfo += System.Environment.NewLine + "Active List: " + Globals.PlayerController.PlayerInfo.ActiveScannerModules[x];
                     // HUD helper icons 3 and 4 are reported as scanner icons 0 and 1.
-                    returnInfo += System.Environment.NewLine + "HelperIconVis0: " + Globals.GUI_Hud.HelperIcons[3].activeSelf.ToString() + " " + Globals.GUI_Hud.HelperIcons[3].activeInHierarchy.ToString();
-                    returnInfo += System.Environment.NewLine + "HelperIconVis1: " + Globals.GUI_Hud.HelperIcons[4].activeSelf.ToString() + " " + Globals.GUI_Hud.HelperIcons[4].activeInHierarchy.ToString();
+                    returnInfo += System.Environment.NewLine + "HelperIconVis0: " + Globals.GUI_Hud.HelperIcons[Consts.HELPER_ICONS.TYPES.CLOSEST_TERRATOR0].activeSelf.ToString() + " " + Globals.GUI_Hud.HelperIcons[Consts.HELPER_ICONS.TYPES.CLOSEST_TERRATOR0].activeInHierarchy.ToString();
+                    returnInfo += System.Environment.NewLine + "HelperIconVis1: " + Globals.GUI_Hud.HelperIcons[Consts.HELPER_ICONS.TYPES.CLOSEST_TERRATOR1].activeSelf.ToString() + " " + Globals.GUI_Hud.HelperIcons[Consts.HELPER_ICONS.TYPES.CLOSEST_TERRATOR1].activeInHierarchy.ToString();
                     returnInfo += System.Environment.NewLine + "TerratorActive0: " + Globals.LevelController.TerratorSpawner.IsSpecificTerratorActive(0).ToString();
                     returnInfo += System.Environment.NewLine + "TerratorActive1: " + Globals.LevelController.TerratorSpawner.IsSpecificTerratorActive(1).ToString();
-                    returnInfo += System.Environment.NewLine + "HelperIcon0: " + Globals.GUI_Hud.HelperIcons[3].GetComponent<RectTransform>().anchoredPosition;
-                    returnInfo += System.Environment.NewLine + "HelperIcon1: " + Globals.GUI_Hud.HelperIcons[4].GetComponent<RectTransform>().anchoredPosition;
+                    returnInfo += System.Environment.NewLine + "HelperIcon0: " + Globals.GUI_Hud.HelperIcons[Consts.HELPER_ICONS.TYPES.CLOSEST_TERRATOR0].GetComponent<RectTransform>().anchoredPosition;
+                    returnInfo += System.Environment.NewLine + "HelperIcon1: " + Globals.GUI_Hud.HelperIcons[Consts.HELPER_ICONS.TYPES.CLOSEST_TERRATOR1].GetComponent<RectTransform>().anchoredPosition;
                     returnInfo += System.Environment.NewLine + "DistFromPlayer0: " + Vector2.Distance(Globals.PlayerController.PlayerInfo.CachePlayerTransform.position, Globals.LevelController.TerratorSpawner.GetClosestTerrator(0));
                     returnInfo += System.Environment.NewLine + "DistFromPlayer1: " + Vector2.Distance(Globals.PlayerController.PlayerInfo.CachePlayerTransform.position, Globals.LevelController.TerratorSpawner.GetClosestTerrator(1));
                     returnInfo += System.Environment.NewLine + "GetClostestTerrator0: " + Globals.LevelController.TerratorSpawner.GetClosestTerrator(0);
