@@ -283,12 +283,12 @@ public class DevConsole : MonoBehaviour
                     {
                         // Item type 29 holds the tokens; each one taken is set to a count of
                         // exactly 1 and marked as seen.
-                        for (int x = 0; x < Globals.DataStoreInventory.GetItemsCount(29); x++)
+                        for (int x = 0; x < Globals.DataStoreInventory.GetItemsCount(Consts.INVENT.ITEM_TYPES.TELEPORTER_TOKEN); x++)
                         {
                             if (x != 10) // Make sure we don't get the Vex THe Unforgiver returning token (this one can be missed)
                             {
-                                Globals.DataStoreInventory.GetItem(29, x).ItemInvCount = 1;
-                                Globals.DataStoreInventory.GetItem(29, x).PlayerSeen = true;
+                                Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.TELEPORTER_TOKEN, x).ItemInvCount = 1;
+                                Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.TELEPORTER_TOKEN, x).PlayerSeen = true;
                             }
                         }
                         commandKnown = true;
@@ -296,14 +296,14 @@ public class DevConsole : MonoBehaviour
                     // get 99% tokens
                     else if (cmd.Length == 3 && cmd[0] == "get" && cmd[1] == "99%" && cmd[2] == "tokens")
                     {
-                        for (int x = 0; x < Globals.DataStoreInventory.GetItemsCount(29); x++)
+                        for (int x = 0; x < Globals.DataStoreInventory.GetItemsCount(Consts.INVENT.ITEM_TYPES.TELEPORTER_TOKEN); x++)
                         {
                             // Indices 9 and 10 are left out so the tokens that can be missed stay
                             // unowned.
                             if ((x != 10) && (x != 9)) // Make sure we don't get the Vex THe Unforgiver or Rynar The Axe returning token (these can be missed)
                             {
-                                Globals.DataStoreInventory.GetItem(29, x).ItemInvCount = 1;
-                                Globals.DataStoreInventory.GetItem(29, x).PlayerSeen = true;
+                                Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.TELEPORTER_TOKEN, x).ItemInvCount = 1;
+                                Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.TELEPORTER_TOKEN, x).PlayerSeen = true;
                             }
                         }
                         commandKnown = true;
@@ -514,7 +514,7 @@ public class DevConsole : MonoBehaviour
                     // backpack get wowium
                     else if (cmd.Length == 3 && cmd[0] == "backpack" && cmd[1] == "get" && cmd[2] == "wowium")
                     {
-                        Globals.GUI_Backpack.AddToBackpack(17, 4, 1, false, 0, false, 0);
+                        Globals.GUI_Backpack.AddToBackpack(Consts.INVENT.ITEM_TYPES.PHYS_OBJECT, Consts.INVENT.ITEM_NAMES.PHYS_OBJECTS.WOWIUM, 1, false, 0, false, 0);
                         commandKnown = true;
                     }
                     else if(cmd.Length == 4 && cmd[0] == "backpack" && cmd[1] == "get" && cmd[2] == "all" && cmd[3] == "tokens")
@@ -523,11 +523,11 @@ public class DevConsole : MonoBehaviour
                         int tokenEnd = Consts.INVENT.ITEM_NAMES.TELEPORTER_TOKENS.LAST_TOKEN[Globals.DataStoreGeneral.CurrWorldID];
 
                         // Remove one to leave just 10 - to be like in the game without Vex the Unforgiver return token
-                        if (Globals.DataStoreGeneral.CurrWorldID == 0)
+                        if (Globals.DataStoreGeneral.CurrWorldID == Consts.TELEPORTER.PLANETS.AURA)
                             tokenEnd--;
 
                         for (int x = tokenBegin; x <= tokenEnd; x++)
-                            Globals.GUI_Backpack.AddToBackpack(29, x, 1, false, 0, false, 0);
+                            Globals.GUI_Backpack.AddToBackpack(Consts.INVENT.ITEM_TYPES.TELEPORTER_TOKEN, x, 1, false, 0, false, 0);
                         commandKnown = true;
                     }
                     else if (cmd.Length == 4 && cmd[0] == "backpack" && cmd[1] == "get" && cmd[2] == "10" && cmd[3] == "tokens")
@@ -538,7 +538,7 @@ public class DevConsole : MonoBehaviour
                         int tokenEnd = Consts.INVENT.ITEM_NAMES.TELEPORTER_TOKENS.LAST_TOKEN[Globals.DataStoreGeneral.CurrWorldID] - 1;
 
                         for (int x = tokenBegin; x <= tokenEnd; x++) // minus one to leave out the last token
-                            Globals.GUI_Backpack.AddToBackpack(29, x, 1, false, 0, false, 0);
+                            Globals.GUI_Backpack.AddToBackpack(Consts.INVENT.ITEM_TYPES.TELEPORTER_TOKEN, x, 1, false, 0, false, 0);
                         commandKnown = true;
                     }
                     // backpack add <item>,<itemtype> <qty>
@@ -555,7 +555,7 @@ public class DevConsole : MonoBehaviour
                     {
                         // On world 0 the boss can only be spawned on its own level; elsewhere the
                         // command is not accepted and the input turns red.
-                        if ((Globals.DataStoreGeneral.CurrWorldID != 0) || (Globals.DataStoreGeneral.IsTerratorLevel))
+                        if ((Globals.DataStoreGeneral.CurrWorldID != Consts.TELEPORTER.PLANETS.AURA) || (Globals.DataStoreGeneral.IsTerratorLevel))
                         {
                             // The console closes first so the game resumes before the spawn.
                             CloseWindow();
@@ -564,7 +564,7 @@ public class DevConsole : MonoBehaviour
                             Globals.LevelController.TerratorSpawner.DEVCONSOLE_RemoveHim();
 
                             if (Globals.DataStoreGeneral.IsTerratorLevel)
-                                Globals.PhysBlockController.SpawnFinalChest(6);
+                                Globals.PhysBlockController.SpawnFinalChest(Consts.FIXTURE_PUZZLE_CHEST_BOSS);
                             else
                                 Globals.LevelController.TerratorSpawner.Summon(2, -1);
 
@@ -599,7 +599,7 @@ public class DevConsole : MonoBehaviour
                         commandKnown = true;
                     }
                     // jump to final
-                    else if (cmd.Length == 3 && cmd[0] == "jump" && cmd[1] == "to" && cmd[2] == "final" && Globals.DataStoreGeneral.CurrWorldID == 0 && !Globals.DataStoreGeneral.IsTerratorLevel)
+                    else if (cmd.Length == 3 && cmd[0] == "jump" && cmd[1] == "to" && cmd[2] == "final" && Globals.DataStoreGeneral.CurrWorldID == Consts.TELEPORTER.PLANETS.AURA && !Globals.DataStoreGeneral.IsTerratorLevel)
                     {
                         CloseWindow();
                         for (int x = 0; x < Globals.LevelController.fixturesGroup.transform.childCount; x++)
@@ -823,12 +823,12 @@ public class DevConsole : MonoBehaviour
                     // aura freezer
                     else if (cmd.Length == 2 && cmd[0] == "aura" && cmd[1] == "freezer")
                     {
-                        foreach (Transform aura in Globals.LevelController.fixturesGroup.transform)
+                        foreach (Transform fixture in Globals.LevelController.fixturesGroup.transform)
                         {
                             // Every child of fixturesGroup must have a FixtureController, and
                             // every type 21 fixture must have a FixtureFreezer.
-                            if (aura.GetComponent<FixtureController>().FixtureType == 21)
-                                aura.GetComponent<FixtureFreezer>().ActivateObject();
+                            if (fixture.GetComponent<FixtureController>().FixtureType == 21)
+                                fixture.GetComponent<FixtureFreezer>().ActivateObject();
                         }
 
                         commandKnown = true;
@@ -899,7 +899,7 @@ public class DevConsole : MonoBehaviour
                         Globals.PhysObjectController.SpawnObject(new Vector2(int.Parse(pos[0]), int.Parse(pos[1])),
                                                                 type,
                                                                 null,
-                                                                Globals.DataStoreInventory.GetItem(17, type).DroppedLifeTime,
+                                                                Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.PHYS_OBJECT, type).DroppedLifeTime,
                                                                 false, 0);
                         commandKnown = true;
                     }
@@ -1000,12 +1000,12 @@ public class DevConsole : MonoBehaviour
                 // enable all teleporters
                 else if(cmd.Length == 3 && cmd[0] == "enable" && cmd[1] == "all" && cmd[2] == "teleporters")
                 {
-                    foreach (Transform aura in Globals.LevelController.fixturesGroup.transform)
+                    foreach (Transform fixture in Globals.LevelController.fixturesGroup.transform)
                     {
                         // Fixtures are matched by object name; any child whose name contains
                         // "Fixture_1_" must have a FixtureTeleporter.
-                        if (aura.name.IndexOf("Fixture_1_") != -1)
-                            aura.GetComponent<FixtureTeleporter>().TeleporterStatus = 2;
+                        if (fixture.name.IndexOf("Fixture_1_") != -1)
+                            fixture.GetComponent<FixtureTeleporter>().TeleporterStatus = 2;
                     }
                     commandKnown = true;
                 }
@@ -1015,12 +1015,12 @@ public class DevConsole : MonoBehaviour
                     for (int x = 0; x < Globals.PlayerController.PlayerInfo.ActiveScannerModules.Count; x++)
                         returnInfo += System.Environment.NewLine + "Active List: " + Globals.PlayerController.PlayerInfo.ActiveScannerModules[x];
                     // HUD helper icons 3 and 4 are reported as scanner icons 0 and 1.
-                    returnInfo += System.Environment.NewLine + "HelperIconVis0: " + Globals.GUI_Hud.HelperIcons[3].activeSelf.ToString() + " " + Globals.GUI_Hud.HelperIcons[3].activeInHierarchy.ToString();
-                    returnInfo += System.Environment.NewLine + "HelperIconVis1: " + Globals.GUI_Hud.HelperIcons[4].activeSelf.ToString() + " " + Globals.GUI_Hud.HelperIcons[4].activeInHierarchy.ToString();
+                    returnInfo += System.Environment.NewLine + "HelperIconVis0: " + Globals.GUI_Hud.HelperIcons[Consts.HELPER_ICONS.TYPES.CLOSEST_TERRATOR0].activeSelf.ToString() + " " + Globals.GUI_Hud.HelperIcons[Consts.HELPER_ICONS.TYPES.CLOSEST_TERRATOR0].activeInHierarchy.ToString();
+                    returnInfo += System.Environment.NewLine + "HelperIconVis1: " + Globals.GUI_Hud.HelperIcons[Consts.HELPER_ICONS.TYPES.CLOSEST_TERRATOR1].activeSelf.ToString() + " " + Globals.GUI_Hud.HelperIcons[Consts.HELPER_ICONS.TYPES.CLOSEST_TERRATOR1].activeInHierarchy.ToString();
                     returnInfo += System.Environment.NewLine + "TerratorActive0: " + Globals.LevelController.TerratorSpawner.IsSpecificTerratorActive(0).ToString();
                     returnInfo += System.Environment.NewLine + "TerratorActive1: " + Globals.LevelController.TerratorSpawner.IsSpecificTerratorActive(1).ToString();
-                    returnInfo += System.Environment.NewLine + "HelperIcon0: " + Globals.GUI_Hud.HelperIcons[3].GetComponent<RectTransform>().anchoredPosition;
-                    returnInfo += System.Environment.NewLine + "HelperIcon1: " + Globals.GUI_Hud.HelperIcons[4].GetComponent<RectTransform>().anchoredPosition;
+                    returnInfo += System.Environment.NewLine + "HelperIcon0: " + Globals.GUI_Hud.HelperIcons[Consts.HELPER_ICONS.TYPES.CLOSEST_TERRATOR0].GetComponent<RectTransform>().anchoredPosition;
+                    returnInfo += System.Environment.NewLine + "HelperIcon1: " + Globals.GUI_Hud.HelperIcons[Consts.HELPER_ICONS.TYPES.CLOSEST_TERRATOR1].GetComponent<RectTransform>().anchoredPosition;
                     returnInfo += System.Environment.NewLine + "DistFromPlayer0: " + Vector2.Distance(Globals.PlayerController.PlayerInfo.CachePlayerTransform.position, Globals.LevelController.TerratorSpawner.GetClosestTerrator(0));
                     returnInfo += System.Environment.NewLine + "DistFromPlayer1: " + Vector2.Distance(Globals.PlayerController.PlayerInfo.CachePlayerTransform.position, Globals.LevelController.TerratorSpawner.GetClosestTerrator(1));
                     returnInfo += System.Environment.NewLine + "GetClostestTerrator0: " + Globals.LevelController.TerratorSpawner.GetClosestTerrator(0);
@@ -1146,7 +1146,7 @@ public class DevConsole : MonoBehaviour
         if (selectedButton != -1)
         {
             // Button 1 is not unselected here.
-            if(selectedButton != 1)
+            if(selectedButton != BUTTONS.CLOSE)
                 DevConsoleButtons[selectedButton].UnSelectButton();
         }
 

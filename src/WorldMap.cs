@@ -233,8 +233,8 @@ public class WorldMap : MonoBehaviour
         Globals.GUI_Hud.MiniMap.spr.GetComponent<RectTransform>().anchoredPosition = Vector2.zero;
         // The sprite is 5 pixels per level tile, shown at 2.5 times size, so each tile takes 12.5
         // UI units. CalcMapPos depends on this exact factor.
-        Globals.GUI_Hud.MiniMap.spr.GetComponent<RectTransform>().sizeDelta = new Vector2((int)Consts.LEVELS.LEVEL_SIZE[planetID].x * 5 * 2.5f, (int)Consts.LEVELS.LEVEL_SIZE[planetID].y * 5 * 2.5f);
-        Globals.GUI_Hud.MiniMap.spr.GetComponent<RectTransform>().sizeDelta = new Vector2((int)Consts.LEVELS.LEVEL_SIZE[planetID].x * 5 * 2.5f, (int)Consts.LEVELS.LEVEL_SIZE[planetID].y * 5 * 2.5f);
+        Globals.GUI_Hud.MiniMap.spr.GetComponent<RectTransform>().sizeDelta = new Vector2((int)Consts.LEVELS.LEVEL_SIZE[planetID].x * Consts.MINI_MAP.BLOCK_PIXEL_SIZE * Consts.MINI_MAP.WORLD_MAP_SCALE, (int)Consts.LEVELS.LEVEL_SIZE[planetID].y * Consts.MINI_MAP.BLOCK_PIXEL_SIZE * Consts.MINI_MAP.WORLD_MAP_SCALE);
+        Globals.GUI_Hud.MiniMap.spr.GetComponent<RectTransform>().sizeDelta = new Vector2((int)Consts.LEVELS.LEVEL_SIZE[planetID].x * Consts.MINI_MAP.BLOCK_PIXEL_SIZE * Consts.MINI_MAP.WORLD_MAP_SCALE, (int)Consts.LEVELS.LEVEL_SIZE[planetID].y * Consts.MINI_MAP.BLOCK_PIXEL_SIZE * Consts.MINI_MAP.WORLD_MAP_SCALE);
         Globals.GUI_Hud.MiniMap.spr.GetComponent<RectTransform>().localScale = new Vector3(1f, 1f, 1f);
         Globals.GUI_Hud.MiniMap.playerIcon.SetActive(false);
 
@@ -244,9 +244,9 @@ public class WorldMap : MonoBehaviour
         // texture of that size stands in (the image is tinted black above).
         if (!tex2D)
         {
-            tex2D = new Texture2D((int)Consts.LEVELS.LEVEL_SIZE[planetID].x * 5, (int)Consts.LEVELS.LEVEL_SIZE[planetID].y * 5);
+            tex2D = new Texture2D((int)Consts.LEVELS.LEVEL_SIZE[planetID].x * Consts.MINI_MAP.BLOCK_PIXEL_SIZE, (int)Consts.LEVELS.LEVEL_SIZE[planetID].y * Consts.MINI_MAP.BLOCK_PIXEL_SIZE);
         }
-        Sprite spr = Sprite.Create(tex2D, new Rect(0.0f, 0.0f, (int)Consts.LEVELS.LEVEL_SIZE[(int)planetID].x * 5, (int)Consts.LEVELS.LEVEL_SIZE[(int)planetID].y * 5), new Vector2(0.5f, 0.5f), 128f);
+        Sprite spr = Sprite.Create(tex2D, new Rect(0.0f, 0.0f, (int)Consts.LEVELS.LEVEL_SIZE[planetID].x * Consts.MINI_MAP.BLOCK_PIXEL_SIZE, (int)Consts.LEVELS.LEVEL_SIZE[planetID].y * Consts.MINI_MAP.BLOCK_PIXEL_SIZE), new Vector2(0.5f, 0.5f), 128f);
         spr.texture.filterMode = FilterMode.Point;
         spr.texture.wrapMode = TextureWrapMode.Clamp;
         Globals.GUI_Hud.MiniMap.spr.GetComponent<Image>().sprite = spr;
@@ -257,7 +257,7 @@ public class WorldMap : MonoBehaviour
         // The Aura stats cover both the normal level and the Terrator level: the Terrator view
         // subtracts 10 and the normal view is capped at 10. With 14 of 16 solved, the display is
         // 4/6 in the Terrator view and 10/10 in the normal view.
-        if ((int)planetID == 0)
+        if (planetID == Consts.TELEPORTER.PLANETS.AURA)
         {
             if (Globals.DataStoreGeneral.IsTerratorLevel)
             {
@@ -302,7 +302,7 @@ public class WorldMap : MonoBehaviour
         selectedScannerItem = 1;
 
         // You need the item scanner to see whats on the map
-        if (Globals.DataStoreInventory.GetItem(26, 9).ItemInvCount == 0)
+        if (Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.CUSTOMIZE_EQUIPMENT, Consts.INVENT.ITEM_NAMES.CUSTOMIZE_ITEMS.EQUIPMENT.SCANNER_MINIMAP_ITEMS).ItemInvCount == 0)
         {
             ItemScannerDisable.SetActive(true);
         }
@@ -331,17 +331,17 @@ public class WorldMap : MonoBehaviour
         {
             if (rowChestData.ChestState == 1)
             {
-                openChests[(int)rowChestData.ChestID] = true;
+                openChests[rowChestData.ChestID] = true;
             }
         }
         foreach (DataStoreDB.DataFields.GamePacketItemData row in Globals.DataStoreDB.ReadDataFile(Consts.DB_INFO.Tables.GamePacketItemData, null, Globals.DataStoreGeneral.CurrGameID, planetID))
         {
-            if (row.FixtureType == 5 && openChests[(int)row.FixtureID] == true)
+            if (row.FixtureType == 5 && openChests[row.FixtureID] == true)
             {
                 // tilesDimensions is indexed by FixtureID to find the chest's tile position, so
                 // the grid data must hold an entry for every chest ID.
-                Globals.GUI_Hud.MiniMap.FlashChest(chestIdx, (int)tilesDimensions[(int)row.FixtureID].x, (int)tilesDimensions[(int)row.FixtureID].y, true);
-                openChests[(int)row.FixtureID] = false;
+                Globals.GUI_Hud.MiniMap.FlashChest(chestIdx, (int)tilesDimensions[row.FixtureID].x, (int)tilesDimensions[row.FixtureID].y, true);
+                openChests[row.FixtureID] = false;
                 chestIdx++;
             }
         }
@@ -366,49 +366,49 @@ public class WorldMap : MonoBehaviour
         {
             if (row.TeleporterStatus == 2)
             {
-                theTeleportersListBox.content.GetChild((int)row.TeleporterID).gameObject.SetActive(true);
-                theTeleportersListBox.content.GetChild((int)row.TeleporterID).GetComponent<WorldMapTeleporterListBoxItem>().TeleporterID = (int)row.TeleporterID;
-                TeleporterHSContainer.transform.GetChild((int)row.TeleporterID).GetComponent<RectTransform>().anchoredPosition = CalcMapPos((int)row.TeleporterPosX, (int)row.TeleporterPosY);
-                TeleporterHSContainer.transform.GetChild((int)row.TeleporterID).gameObject.SetActive(true);
-                TeleporterHSContainer.transform.GetChild((int)row.TeleporterID).GetComponent<WorldMapTeleporterHS>().TeleporterID = (int)row.TeleporterID;
-                TeleporterInGamePos[(int)row.TeleporterID] = new Vector2((int)row.TeleporterPosX, (int)row.TeleporterPosY);
-                if ((int)row.TeleporterID == currentTeleport || selectedTeleporter == -1)
+                theTeleportersListBox.content.GetChild(row.TeleporterID).gameObject.SetActive(true);
+                theTeleportersListBox.content.GetChild(row.TeleporterID).GetComponent<WorldMapTeleporterListBoxItem>().TeleporterID = row.TeleporterID;
+                TeleporterHSContainer.transform.GetChild(row.TeleporterID).GetComponent<RectTransform>().anchoredPosition = CalcMapPos(row.TeleporterPosX, row.TeleporterPosY);
+                TeleporterHSContainer.transform.GetChild(row.TeleporterID).gameObject.SetActive(true);
+                TeleporterHSContainer.transform.GetChild(row.TeleporterID).GetComponent<WorldMapTeleporterHS>().TeleporterID = row.TeleporterID;
+                TeleporterInGamePos[row.TeleporterID] = new Vector2(row.TeleporterPosX, row.TeleporterPosY);
+                if (row.TeleporterID == currentTeleport || selectedTeleporter == -1)
                 {
-                    SelectTeleporter((int)row.TeleporterID);
+                    SelectTeleporter(row.TeleporterID);
                     TeleporterMarker.SetActive(true);
                 }
             }
         }
 
-        TabOrder[(int)TAB_GROUPS.ICONS_ITEMS].GetComponent<FocusControlWorldMap>().WorldMapCheckBoxStatus();
-        TabOrder[(int)TAB_GROUPS.ICONS_PORTALS].GetComponent<FocusControlWorldMap>().WorldMapCheckBoxStatus();
-        TabOrder[(int)TAB_GROUPS.ICONS_PUZZLES].GetComponent<FocusControlWorldMap>().WorldMapCheckBoxStatus();
-        TabOrder[(int)TAB_GROUPS.ICONS_MISC].GetComponent<FocusControlWorldMap>().WorldMapCheckBoxStatus();
+        TabOrder[TAB_GROUPS.ICONS_ITEMS].GetComponent<FocusControlWorldMap>().WorldMapCheckBoxStatus();
+        TabOrder[TAB_GROUPS.ICONS_PORTALS].GetComponent<FocusControlWorldMap>().WorldMapCheckBoxStatus();
+        TabOrder[TAB_GROUPS.ICONS_PUZZLES].GetComponent<FocusControlWorldMap>().WorldMapCheckBoxStatus();
+        TabOrder[TAB_GROUPS.ICONS_MISC].GetComponent<FocusControlWorldMap>().WorldMapCheckBoxStatus();
 
-        switch ((int)planetID)
+        switch (planetID)
         {
-            case 1:
+            case Consts.TELEPORTER.PLANETS.TARTARUS:
                 if (Globals.DataStoreGeneral.MsgFirstTerratorWarningTartarus == false && Globals.DataStoreInventory.NumberOfTokensGot(planetID, false) == 10)
                 {
-                    Globals.GUIController.DisplayPanelArgs("MSG_DIALOGUE", 12);
+                    Globals.GUIController.DisplayPanelArgs("MSG_DIALOGUE", Consts.UI_INFO.GAME_MSGS.AI_FULL_SCREEN.TYPES.TERRATOR_WARNING_TARTARUS);
                     Globals.DataStoreGeneral.MsgFirstTerratorWarningTartarus = true;
-                    Globals.DataStorePirateMessages.IssueMsg(59, false, true);
+                    Globals.DataStorePirateMessages.IssueMsg(Consts.UI_INFO.GAME_MSGS.MSG.TERRATOR_WARNING_TARTARUS, false, true);
                 }
                 break;
-            case 2:
+            case Consts.TELEPORTER.PLANETS.METIS:
                 if (Globals.DataStoreGeneral.MsgFirstTerratorWarningMetis == false && Globals.DataStoreInventory.NumberOfTokensGot(planetID, false) == 10)
                 {
-                    Globals.GUIController.DisplayPanelArgs("MSG_DIALOGUE", 13);
+                    Globals.GUIController.DisplayPanelArgs("MSG_DIALOGUE", Consts.UI_INFO.GAME_MSGS.AI_FULL_SCREEN.TYPES.TERRATOR_WARNING_METIS);
                     Globals.DataStoreGeneral.MsgFirstTerratorWarningMetis = true;
-                    Globals.DataStorePirateMessages.IssueMsg(60, false, true);
+                    Globals.DataStorePirateMessages.IssueMsg(Consts.UI_INFO.GAME_MSGS.MSG.TERRATOR_WARNING_METIS, false, true);
                 }
                 break;
-            case 3:
+            case Consts.TELEPORTER.PLANETS.LELANTOS:
                 if (Globals.DataStoreGeneral.MsgFirstTerratorWarningLelantos == false && Globals.DataStoreInventory.NumberOfTokensGot(planetID, false) == 10)
                 {
-                    Globals.GUIController.DisplayPanelArgs("MSG_DIALOGUE", 14);
+                    Globals.GUIController.DisplayPanelArgs("MSG_DIALOGUE", Consts.UI_INFO.GAME_MSGS.AI_FULL_SCREEN.TYPES.TERRATOR_WARNING_LELANTOS);
                     Globals.DataStoreGeneral.MsgFirstTerratorWarningLelantos = true;
-                    Globals.DataStorePirateMessages.IssueMsg(61, false, true);
+                    Globals.DataStorePirateMessages.IssueMsg(Consts.UI_INFO.GAME_MSGS.MSG.TERRATOR_WARNING_LELANTOS, false, true);
                 }
                 break;
         }
@@ -416,14 +416,14 @@ public class WorldMap : MonoBehaviour
         if (Globals.DataStoreGeneral.TutorialWasShown == true && Globals.DataStoreGeneral.TutorialWorldMapMessage == false)
         {
             Globals.DataStoreGeneral.TutorialWorldMapMessage = true;
-            Globals.GUIController.DisplayPanelArgs("MSG_DIALOGUE", 80);
-            Globals.DataStorePirateMessages.IssueMsg(22, false, true);
+            Globals.GUIController.DisplayPanelArgs("MSG_DIALOGUE", Consts.UI_INFO.GAME_MSGS.AI_FULL_SCREEN.TYPES.TUTORIAL_WORLD_MAP);
+            Globals.DataStorePirateMessages.IssueMsg(Consts.UI_INFO.GAME_MSGS.MSG.TUTORIAL_WORLD_MAP, false, true);
         }
         if (Globals.DataStoreInventory.IsGameComplete() && Globals.DataStoreGeneral.GameCompleteTeleportMsg == false)
         {
             Globals.DataStoreGeneral.GameCompleteTeleportMsg = true;
-            Globals.GUIController.DisplayPanelArgs("MSG_DIALOGUE", 81);
-            Globals.DataStorePirateMessages.IssueMsg(118, false, true);
+            Globals.GUIController.DisplayPanelArgs("MSG_DIALOGUE", Consts.UI_INFO.GAME_MSGS.AI_FULL_SCREEN.TYPES.GAME_COMPLETE_TELEPORT);
+            Globals.DataStorePirateMessages.IssueMsg(Consts.UI_INFO.GAME_MSGS.MSG.GAME_COMPLETE_TELEPORT, false, true);
         }
 
         // IsTerratorLevel is only true while the window is being built. CalcMapPos does not read
@@ -437,13 +437,13 @@ public class WorldMap : MonoBehaviour
         TabOrderIdx = -1;
         if (Globals.DataStoreGeneral.IsControllerActive())
         {
-            SetTabIdx(TabOrder[(int)TAB_GROUPS.TELEPORTERS]);
-            ChangeTabGroup((int)TAB_GROUPS.TELEPORTERS);
+            SetTabIdx(TabOrder[TAB_GROUPS.TELEPORTERS]);
+            ChangeTabGroup(TAB_GROUPS.TELEPORTERS);
         }
         else
         {
-            SetTabIdx(TabOrder[(int)TAB_GROUPS.TELEPORT]);
-            ChangeTabGroup((int)TAB_GROUPS.TELEPORT);
+            SetTabIdx(TabOrder[TAB_GROUPS.TELEPORT]);
+            ChangeTabGroup(TAB_GROUPS.TELEPORT);
         }
 
         for (int i = 0; i < WorldMapButtons.Length; i++)
@@ -468,9 +468,9 @@ public class WorldMap : MonoBehaviour
         if (Globals.DataStoreGeneral.IsControllerActive())
         {
             int offset = 0;
-            if (Globals.DataStoreGeneral.ControllerType == 1)
+            if (Globals.DataStoreGeneral.ControllerType == Consts.CONTROLLERS.TYPES.PS)
             {
-                offset = 25;
+                offset = Consts.CONTROLLERS.MSG_SPRITES.PS4_SPRITE_OFFSET;
             }
             TheHelpText2.text = string.Format("Hold <sprite={0}> to highlight unseen blocks.<br>", 22 + offset) +
                                string.Format("Change fields with <sprite={0}> & <sprite={1}>. Toggle checkboxes with <sprite={2}> left/right.", 8 + offset, 10 + offset, 11 + offset);
@@ -489,26 +489,25 @@ public class WorldMap : MonoBehaviour
     /// </summary>
     public Vector2 CalcMapPos(int x, int y)
     {
-        int tempX = x;
-        int tempY = y;
+        int tileX = x;
+        int tileY = y;
 
         // The Terrator level is smaller than the Aura map and is drawn centred on it, so its
         // coordinates are shifted by half the size difference. The map shows it by the same test
         // that OpenWindow sets IsTerratorLevel from, which holds after OpenWindow clears that flag.
         if (Globals.GUIController.ComeFromAuraTerratorLevel(planetID))
         {
-            tempX = tempX + ((int)(Consts.LEVELS.LEVEL_SIZE[0].x - Consts.LEVELS.TERRATOR_LEVEL_SIZE[0].x) / 2);
-            tempY = tempY + ((int)(Consts.LEVELS.LEVEL_SIZE[0].y - Consts.LEVELS.TERRATOR_LEVEL_SIZE[0].y) / 2);
+            tileX = tileX + ((int)(Consts.LEVELS.LEVEL_SIZE[0].x - Consts.LEVELS.TERRATOR_LEVEL_SIZE[0].x) / 2);
+            tileY = tileY + ((int)(Consts.LEVELS.LEVEL_SIZE[0].y - Consts.LEVELS.TERRATOR_LEVEL_SIZE[0].y) / 2);
         }
 
         // The +1 puts the position one cell past the tile's low corner; SetItemIcon subtracts half
         // a cell to undo part of this.
-        float x2 = (tempX + 1) * 12.5f;
-        float y2 = (tempY + 1) * 12.5f;
-        float x3 = x2 - Globals.GUI_Hud.MiniMap.spr.GetComponent<RectTransform>().sizeDelta.x / 2;
-        float y3 = y2 - Globals.GUI_Hud.MiniMap.spr.GetComponent<RectTransform>().sizeDelta.y / 2;
-        Vector2 pos = new Vector2(x3, y3);
-        return pos;
+        float cornerX = (tileX + 1) * Consts.MINI_MAP.WORLD_MAP_BLOCK_SIZE_SCALLED;
+        float cornerY = (tileY + 1) * Consts.MINI_MAP.WORLD_MAP_BLOCK_SIZE_SCALLED;
+        float posX = cornerX - Globals.GUI_Hud.MiniMap.spr.GetComponent<RectTransform>().sizeDelta.x / 2;
+        float posY = cornerY - Globals.GUI_Hud.MiniMap.spr.GetComponent<RectTransform>().sizeDelta.y / 2;
+        return new Vector2(posX, posY);
     }
 
     /// <summary>
@@ -525,9 +524,9 @@ public class WorldMap : MonoBehaviour
             TeleporterListBoxSelectedItem.transform.SetParent(theTeleportersListBox.content.GetChild(t));
             TeleporterListBoxSelectedItem.GetComponent<RectTransform>().anchoredPosition = new Vector2(0, 0);
             TeleporterListBoxSelectedItem.transform.SetAsFirstSibling();
-            ScrollLBItemIntoView((int)TAB_GROUPS.TELEPORTERS, t);
+            ScrollLBItemIntoView(TAB_GROUPS.TELEPORTERS, t);
             selectedTeleporter = t;
-            if (TabOrderIdx == (int)TAB_GROUPS.TELEPORTERS)
+            if (TabOrderIdx == TAB_GROUPS.TELEPORTERS)
             {
                 TabOrder[TabOrderIdx].GetComponent<ScrollRect>().content.GetChild(t).GetComponent<FocusControlWorldMap>().SetFocus(false);
             }
@@ -611,14 +610,14 @@ public class WorldMap : MonoBehaviour
 
         if (UnseenBlocksHighlighter.activeSelf)
         {
-            if (!Input.GetKey(KeyCode.LeftControl) && !Input.GetKey(KeyCode.RightControl) && !Globals.GUIController.InputNavUI_GetControllerHeld(22))
+            if (!Input.GetKey(KeyCode.LeftControl) && !Input.GetKey(KeyCode.RightControl) && !Globals.GUIController.InputNavUI_GetControllerHeld(Consts.CONTROLLERS.BUTTON.Y))
             {
                 UnseenBlocksHighlighter.SetActive(false);
             }
         }
         else
         {
-            if (Input.GetKeyDown(KeyCode.LeftControl) || Input.GetKeyDown(KeyCode.RightControl) || Globals.GUIController.InputNavUI_GetControllerDown(22))
+            if (Input.GetKeyDown(KeyCode.LeftControl) || Input.GetKeyDown(KeyCode.RightControl) || Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.Y))
             {
                 UnseenBlocksHighlighter.SetActive(true);
             }
@@ -628,7 +627,7 @@ public class WorldMap : MonoBehaviour
         // Update runs.
         Globals.GUIController.InputNavUI_CheckBoxToggleChk(TabOrder[TabOrderIdx]);
 
-        if (TabOrderIdx == (int)TAB_GROUPS.ITEM_SCANNER)
+        if (TabOrderIdx == TAB_GROUPS.ITEM_SCANNER)
         {
             if (Input.GetKeyDown(KeyCode.Space) || Input.GetKeyDown(KeyCode.Return))
             {
@@ -673,11 +672,11 @@ public class WorldMap : MonoBehaviour
             || Globals.GUIController.InputNavUI_GetKey(KeyCode.End);
         if (listKeyDown
             || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Tab)
-            || Globals.GUIController.InputNavUI_GetControllerDown(8)
-            || Globals.GUIController.InputNavUI_GetControllerDown(10))
+            || Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.LT)
+            || Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.RT))
         {
             hasTabbed = true;
-            if (selectedTeleporter != -1 && TabOrderIdx == (int)TAB_GROUPS.TELEPORTERS && listKeyDown)
+            if (selectedTeleporter != -1 && TabOrderIdx == TAB_GROUPS.TELEPORTERS && listKeyDown)
             {
                 if (numKeysDown == 1)
                 {
@@ -749,7 +748,7 @@ public class WorldMap : MonoBehaviour
                     }
                 }
             }
-            else if (selectedScannerItem != -1 && TabOrderIdx == (int)TAB_GROUPS.ITEM_SCANNER && listKeyDown)
+            else if (selectedScannerItem != -1 && TabOrderIdx == TAB_GROUPS.ITEM_SCANNER && listKeyDown)
             {
                 if (numKeysDown == 1)
                 {
@@ -767,7 +766,7 @@ public class WorldMap : MonoBehaviour
                                     {
                                         selectedScannerItem = i;
                                         TabOrder[TabOrderIdx].GetComponent<ScrollRect>().content.GetChild(i).GetComponent<FocusControlWorldMap>().SetFocus(false);
-                                        ScrollLBItemIntoView((int)TAB_GROUPS.ITEM_SCANNER, i);
+                                        ScrollLBItemIntoView(TAB_GROUPS.ITEM_SCANNER, i);
                                         break;
                                     }
                                 }
@@ -786,7 +785,7 @@ public class WorldMap : MonoBehaviour
                                     {
                                         selectedScannerItem = i;
                                         TabOrder[TabOrderIdx].GetComponent<ScrollRect>().content.GetChild(i).GetComponent<FocusControlWorldMap>().SetFocus(false);
-                                        ScrollLBItemIntoView((int)TAB_GROUPS.ITEM_SCANNER, i);
+                                        ScrollLBItemIntoView(TAB_GROUPS.ITEM_SCANNER, i);
                                         break;
                                     }
                                 }
@@ -803,7 +802,7 @@ public class WorldMap : MonoBehaviour
                                 {
                                     selectedScannerItem = i;
                                     TabOrder[TabOrderIdx].GetComponent<ScrollRect>().content.GetChild(i).GetComponent<FocusControlWorldMap>().SetFocus(false);
-                                    ScrollLBItemIntoView((int)TAB_GROUPS.ITEM_SCANNER, i);
+                                    ScrollLBItemIntoView(TAB_GROUPS.ITEM_SCANNER, i);
                                     break;
                                 }
                             }
@@ -816,7 +815,7 @@ public class WorldMap : MonoBehaviour
                                 {
                                     selectedScannerItem = i;
                                     TabOrder[TabOrderIdx].GetComponent<ScrollRect>().content.GetChild(i).GetComponent<FocusControlWorldMap>().SetFocus(false);
-                                    ScrollLBItemIntoView((int)TAB_GROUPS.ITEM_SCANNER, i);
+                                    ScrollLBItemIntoView(TAB_GROUPS.ITEM_SCANNER, i);
                                     break;
                                 }
                             }
@@ -827,23 +826,23 @@ public class WorldMap : MonoBehaviour
             // The rest change the tab group and do NOT use autoRepeat
             else
             {
-                int tt = TabOrderIdx;
-                if (Input.GetKey(KeyCode.LeftShift) || Input.GetKey(KeyCode.RightShift) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow) || Globals.GUIController.InputNavUI_GetControllerDown(8))
+                int newTabIdx = TabOrderIdx;
+                if (Input.GetKey(KeyCode.LeftShift) || Input.GetKey(KeyCode.RightShift) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow) || Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.LT))
                 {
-                    bool ok = true;
-                    while (ok)
+                    bool skip = true;
+                    while (skip)
                     {
-                        tt--;
-                        if (tt < 0)
+                        newTabIdx--;
+                        if (newTabIdx < 0)
                         {
-                            tt = TabOrder.Length - 1;
+                            newTabIdx = TabOrder.Length - 1;
                         }
-                        if (!((tt == (int)TAB_GROUPS.ICONS_PUZZLES || tt == (int)TAB_GROUPS.ICONS_PORTALS || tt == (int)TAB_GROUPS.ICONS_ITEMS || tt == (int)TAB_GROUPS.ICONS_MISC) && TabOrder[tt].GetComponent<FocusControlWorldMap>() && TabOrder[tt].GetComponent<FocusControlWorldMap>().DisablePanel.activeSelf))
+                        if (!((newTabIdx == TAB_GROUPS.ICONS_PUZZLES || newTabIdx == TAB_GROUPS.ICONS_PORTALS || newTabIdx == TAB_GROUPS.ICONS_ITEMS || newTabIdx == TAB_GROUPS.ICONS_MISC) && TabOrder[newTabIdx].GetComponent<FocusControlWorldMap>() && TabOrder[newTabIdx].GetComponent<FocusControlWorldMap>().DisablePanel.activeSelf))
                         {
-                            ok = Globals.GUIController.ControllerSkipThisObject(TabOrder[tt].GetComponent<WorldMapButton>());
-                            if (ok == false && tt == (int)TAB_GROUPS.ITEM_SCANNER && ItemScannerDisable.activeInHierarchy)
+                            skip = Globals.GUIController.ControllerSkipThisObject(TabOrder[newTabIdx].GetComponent<WorldMapButton>());
+                            if (skip == false && newTabIdx == TAB_GROUPS.ITEM_SCANNER && ItemScannerDisable.activeInHierarchy)
                             {
-                                ok = true;
+                                skip = true;
                             }
                         }
                     }
@@ -856,22 +855,22 @@ public class WorldMap : MonoBehaviour
                 }
                 if (!Input.GetKey(KeyCode.LeftShift) && !Input.GetKey(KeyCode.RightShift))
                 {
-                    if (Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Tab) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.DownArrow) || Globals.GUIController.InputNavUI_GetControllerDown(10))
+                    if (Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Tab) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.DownArrow) || Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.RT))
                     {
-                        bool ok = true;
-                        while (ok)
+                        bool skip = true;
+                        while (skip)
                         {
-                            tt++;
-                            if (tt > TabOrder.Length - 1)
+                            newTabIdx++;
+                            if (newTabIdx > TabOrder.Length - 1)
                             {
-                                tt = 0;
+                                newTabIdx = 0;
                             }
-                            if (!((tt == (int)TAB_GROUPS.ICONS_PUZZLES || tt == (int)TAB_GROUPS.ICONS_PORTALS || tt == (int)TAB_GROUPS.ICONS_ITEMS || tt == (int)TAB_GROUPS.ICONS_MISC) && TabOrder[tt].GetComponent<FocusControlWorldMap>() && TabOrder[tt].GetComponent<FocusControlWorldMap>().DisablePanel.activeSelf))
+                            if (!((newTabIdx == TAB_GROUPS.ICONS_PUZZLES || newTabIdx == TAB_GROUPS.ICONS_PORTALS || newTabIdx == TAB_GROUPS.ICONS_ITEMS || newTabIdx == TAB_GROUPS.ICONS_MISC) && TabOrder[newTabIdx].GetComponent<FocusControlWorldMap>() && TabOrder[newTabIdx].GetComponent<FocusControlWorldMap>().DisablePanel.activeSelf))
                             {
-                                ok = Globals.GUIController.ControllerSkipThisObject(TabOrder[tt].GetComponent<WorldMapButton>());
-                                if (ok == false && tt == (int)TAB_GROUPS.ITEM_SCANNER && ItemScannerDisable.activeInHierarchy)
+                                skip = Globals.GUIController.ControllerSkipThisObject(TabOrder[newTabIdx].GetComponent<WorldMapButton>());
+                                if (skip == false && newTabIdx == TAB_GROUPS.ITEM_SCANNER && ItemScannerDisable.activeInHierarchy)
                                 {
-                                    ok = true;
+                                    skip = true;
                                 }
                             }
                         }
@@ -880,7 +879,7 @@ public class WorldMap : MonoBehaviour
                         autoRepeatLastTime = Time.unscaledTime;
                     }
                 }
-                SetTabIdx(TabOrder[tt]);
+                SetTabIdx(TabOrder[newTabIdx]);
             }
         }
 
@@ -890,23 +889,23 @@ public class WorldMap : MonoBehaviour
             TabOrder[TabOrderIdx].GetComponent<WorldMapButton>().ClickButton();
         }
         // For these next two, they force the group and action even if you are in another tabgroup
-        if (Globals.GUIController.InputNavUI_GetControllerDown(21))
+        if (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.X))
         {
-            ChangeTabGroup((int)TAB_GROUPS.HELP);
+            ChangeTabGroup(TAB_GROUPS.HELP);
             ButtonAction();
         }
         // The controller's quick teleport on button 0 only works before the player has moved
         // focus; after that, button 0 has to be held for one second instead (see
         // ControllerButtonPress).
-        if (Input.GetKeyDown(KeyCode.T) || (!hasTabbed && Globals.GUIController.InputNavUI_GetControllerDown(0)))
+        if (Input.GetKeyDown(KeyCode.T) || (!hasTabbed && Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.A)))
         {
-            ChangeTabGroup((int)TAB_GROUPS.TELEPORT);
+            ChangeTabGroup(TAB_GROUPS.TELEPORT);
             ButtonAction();
         }
 
         if (hasTabbed)
         {
-            ControllerButtonPress(0, 1);
+            ControllerButtonPress(Consts.CONTROLLERS.BUTTON.A, 1);
         }
     }
 
@@ -1127,16 +1126,16 @@ public class WorldMap : MonoBehaviour
         }
         if (itemID != -1)
         {
-            for (int i = 0; i < TabOrder[(int)TAB_GROUPS.ITEM_SCANNER].GetComponent<ScrollRect>().content.childCount; i++)
+            for (int i = 0; i < TabOrder[TAB_GROUPS.ITEM_SCANNER].GetComponent<ScrollRect>().content.childCount; i++)
             {
-                if (TabOrder[(int)TAB_GROUPS.ITEM_SCANNER].GetComponent<ScrollRect>().content.GetChild(i).gameObject.activeInHierarchy
-                    && TabOrder[(int)TAB_GROUPS.ITEM_SCANNER].GetComponent<ScrollRect>().content.GetChild(i).GetComponent<WorldMapIconsItem>()
-                    && TabOrder[(int)TAB_GROUPS.ITEM_SCANNER].GetComponent<ScrollRect>().content.GetChild(i).GetComponent<WorldMapIconsItem>().ItemType == itemType
-                    && TabOrder[(int)TAB_GROUPS.ITEM_SCANNER].GetComponent<ScrollRect>().content.GetChild(i).GetComponent<WorldMapIconsItem>().ItemID == itemID)
+                if (TabOrder[TAB_GROUPS.ITEM_SCANNER].GetComponent<ScrollRect>().content.GetChild(i).gameObject.activeInHierarchy
+                    && TabOrder[TAB_GROUPS.ITEM_SCANNER].GetComponent<ScrollRect>().content.GetChild(i).GetComponent<WorldMapIconsItem>()
+                    && TabOrder[TAB_GROUPS.ITEM_SCANNER].GetComponent<ScrollRect>().content.GetChild(i).GetComponent<WorldMapIconsItem>().ItemType == itemType
+                    && TabOrder[TAB_GROUPS.ITEM_SCANNER].GetComponent<ScrollRect>().content.GetChild(i).GetComponent<WorldMapIconsItem>().ItemID == itemID)
                 {
                     selectedScannerItem = i;
-                    TabOrder[(int)TAB_GROUPS.ITEM_SCANNER].GetComponent<ScrollRect>().content.GetChild(i).GetComponent<FocusControlWorldMap>().SetFocus(true);
-                    ScrollLBItemIntoView((int)TAB_GROUPS.ITEM_SCANNER, i);
+                    TabOrder[TAB_GROUPS.ITEM_SCANNER].GetComponent<ScrollRect>().content.GetChild(i).GetComponent<FocusControlWorldMap>().SetFocus(true);
+                    ScrollLBItemIntoView(TAB_GROUPS.ITEM_SCANNER, i);
                     break;
                 }
             }
@@ -1178,9 +1177,9 @@ public class WorldMap : MonoBehaviour
         // back, the last one wins.
         foreach (DataStoreDB.DataFields.GameData row in Globals.DataStoreDB.ReadDataFile(Consts.DB_INFO.Tables.GameData, null, Globals.DataStoreGeneral.CurrGameID, -1))
         {
-            switch ((int)planetID)
+            switch (planetID)
             {
-                case 2:
+                case Consts.TELEPORTER.PLANETS.METIS:
                     TMPworldMapIconsItems1Type = (int)row.MiniMapMetisIconsItems1Type;
                     TMPworldMapIconsItems1ID = (int)row.MiniMapMetisIconsItems1ID;
                     TMPworldMapIconsItems2Type = (int)row.MiniMapMetisIconsItems2Type;
@@ -1188,7 +1187,7 @@ public class WorldMap : MonoBehaviour
                     TMPworldMapIconsItems3Type = (int)row.MiniMapMetisIconsItems3Type;
                     TMPworldMapIconsItems3ID = (int)row.MiniMapMetisIconsItems3ID;
                     break;
-                case 1:
+                case Consts.TELEPORTER.PLANETS.TARTARUS:
                     TMPworldMapIconsItems1Type = (int)row.MiniMapTartarusIconsItems1Type;
                     TMPworldMapIconsItems1ID = (int)row.MiniMapTartarusIconsItems1ID;
                     TMPworldMapIconsItems2Type = (int)row.MiniMapTartarusIconsItems2Type;
@@ -1196,7 +1195,7 @@ public class WorldMap : MonoBehaviour
                     TMPworldMapIconsItems3Type = (int)row.MiniMapTartarusIconsItems3Type;
                     TMPworldMapIconsItems3ID = (int)row.MiniMapTartarusIconsItems3ID;
                     break;
-                case 3:
+                case Consts.TELEPORTER.PLANETS.LELANTOS:
                     TMPworldMapIconsItems1Type = (int)row.MiniMapLelantosIconsItems1Type;
                     TMPworldMapIconsItems1ID = (int)row.MiniMapLelantosIconsItems1ID;
                     TMPworldMapIconsItems2Type = (int)row.MiniMapLelantosIconsItems2Type;
@@ -1204,7 +1203,7 @@ public class WorldMap : MonoBehaviour
                     TMPworldMapIconsItems3Type = (int)row.MiniMapLelantosIconsItems3Type;
                     TMPworldMapIconsItems3ID = (int)row.MiniMapLelantosIconsItems3ID;
                     break;
-                case 0:
+                case Consts.TELEPORTER.PLANETS.AURA:
                     TMPworldMapIconsItems1Type = (int)row.MiniMapAuraIconsItems1Type;
                     TMPworldMapIconsItems1ID = (int)row.MiniMapAuraIconsItems1ID;
                     TMPworldMapIconsItems2Type = (int)row.MiniMapAuraIconsItems2Type;
@@ -1263,7 +1262,7 @@ public class WorldMap : MonoBehaviour
     /// </summary>
     private int PopuplateItems(int itemType)
     {
-        GameObject go = Instantiate(Globals.GUIController.prefabWorldMapIconsItemTitle, theItemScannerListBox.content.transform);
+        GameObject titleRow = Instantiate(Globals.GUIController.prefabWorldMapIconsItemTitle, theItemScannerListBox.content.transform);
 
         int type = itemType;
         int selectScannerItemNum = -1;
@@ -1276,7 +1275,7 @@ public class WorldMap : MonoBehaviour
             type = 3;
         }
 
-        go.GetComponent<TextMeshProUGUI>().text = Globals.DataStoreInventory.PluralizeItemType(type) + ":";
+        titleRow.GetComponent<TextMeshProUGUI>().text = Globals.DataStoreInventory.PluralizeItemType(type) + ":";
 
         bool hasItems = false;
 
@@ -1287,38 +1286,38 @@ public class WorldMap : MonoBehaviour
             if (Utils.IsBitSet(Globals.DataStoreInventory.GetItem(itemType, i).ItemDistribution, planetID))
             {
                 titleCnt++;
-                GameObject go3 = Instantiate(Globals.GUIController.prefabWorldMapIconsItem, theItemScannerListBox.content.transform);
-                go3.GetComponent<TextMeshProUGUI>().text = Globals.DataStoreInventory.GetItem(itemType, i).ItemName;
-                go3.GetComponent<WorldMapIconsItem>().ItemType = itemType;
-                go3.GetComponent<WorldMapIconsItem>().ItemID = i;
-                go3.GetComponent<WorldMapIconsItem>().TheChkBox.targetGraphic.color = PuzzleIconsCB.targetGraphic.color;
-                go3.GetComponent<WorldMapIconsItem>().TheChkBox.isOn = false;
-                go3.GetComponent<FocusControlWorldMap>().TheMain = this;
-                go3.GetComponent<FocusControlWorldMap>().FocusObjectGroup = TabOrder[(int)TAB_GROUPS.ITEM_SCANNER];
+                GameObject itemRow = Instantiate(Globals.GUIController.prefabWorldMapIconsItem, theItemScannerListBox.content.transform);
+                itemRow.GetComponent<TextMeshProUGUI>().text = Globals.DataStoreInventory.GetItem(itemType, i).ItemName;
+                itemRow.GetComponent<WorldMapIconsItem>().ItemType = itemType;
+                itemRow.GetComponent<WorldMapIconsItem>().ItemID = i;
+                itemRow.GetComponent<WorldMapIconsItem>().TheChkBox.targetGraphic.color = PuzzleIconsCB.targetGraphic.color;
+                itemRow.GetComponent<WorldMapIconsItem>().TheChkBox.isOn = false;
+                itemRow.GetComponent<FocusControlWorldMap>().TheMain = this;
+                itemRow.GetComponent<FocusControlWorldMap>().FocusObjectGroup = TabOrder[TAB_GROUPS.ITEM_SCANNER];
 
                 // Unknown items are still created, but inactive, so the keyboard loops in Update,
                 // which test activeInHierarchy, skip them and they cannot be restored as a saved
                 // selection.
                 if (Globals.DataStoreInventory.IsUnknown(itemType, i))
                 {
-                    go3.SetActive(false);
+                    itemRow.SetActive(false);
                     continue;
                 }
 
                 if ((itemType == TMPworldMapIconsItems1Type) && (i == TMPworldMapIconsItems1ID))
                 {
-                    tmpLoadingScannerItems[0] = go3.GetComponent<WorldMapIconsItem>().TheChkBox;
+                    tmpLoadingScannerItems[0] = itemRow.GetComponent<WorldMapIconsItem>().TheChkBox;
                 }
                 if ((itemType == TMPworldMapIconsItems2Type) && (i == TMPworldMapIconsItems2ID))
                 {
-                    tmpLoadingScannerItems[1] = go3.GetComponent<WorldMapIconsItem>().TheChkBox;
+                    tmpLoadingScannerItems[1] = itemRow.GetComponent<WorldMapIconsItem>().TheChkBox;
                 }
                 if ((itemType == TMPworldMapIconsItems3Type) && (i == TMPworldMapIconsItems3ID))
                 {
-                    tmpLoadingScannerItems[2] = go3.GetComponent<WorldMapIconsItem>().TheChkBox;
+                    tmpLoadingScannerItems[2] = itemRow.GetComponent<WorldMapIconsItem>().TheChkBox;
                 }
                 hasItems = true;
-                go3.SetActive(true);
+                itemRow.SetActive(true);
 
                 if (selectScannerItemNum == -1)
                 {
@@ -1328,7 +1327,7 @@ public class WorldMap : MonoBehaviour
         }
         if (!hasItems)
         {
-            go.SetActive(false);
+            titleRow.SetActive(false);
         }
         // When no item of this type is visible, 1 is returned so Update and SetTabIdx always get
         // an in-range child index; this relies on the list having at least two children.
@@ -1427,7 +1426,7 @@ public class WorldMap : MonoBehaviour
         DataStoreDB.DataFields.GameData row = new DataStoreDB.DataFields.GameData();
         switch (planetID)
         {
-            case 2:
+            case Consts.TELEPORTER.PLANETS.METIS:
                 row.MiniMapMetisIconsItems1Type = worldMapIconsItems1Type;
                 row.MiniMapMetisIconsItems1ID = worldMapIconsItems1ID;
                 row.MiniMapMetisIconsItems2Type = worldMapIconsItems2Type;
@@ -1435,7 +1434,7 @@ public class WorldMap : MonoBehaviour
                 row.MiniMapMetisIconsItems3Type = worldMapIconsItems3Type;
                 row.MiniMapMetisIconsItems3ID = worldMapIconsItems3ID;
                 break;
-            case 1:
+            case Consts.TELEPORTER.PLANETS.TARTARUS:
                 row.MiniMapTartarusIconsItems1Type = worldMapIconsItems1Type;
                 row.MiniMapTartarusIconsItems1ID = worldMapIconsItems1ID;
                 row.MiniMapTartarusIconsItems2Type = worldMapIconsItems2Type;
@@ -1443,7 +1442,7 @@ public class WorldMap : MonoBehaviour
                 row.MiniMapTartarusIconsItems3Type = worldMapIconsItems3Type;
                 row.MiniMapTartarusIconsItems3ID = worldMapIconsItems3ID;
                 break;
-            case 3:
+            case Consts.TELEPORTER.PLANETS.LELANTOS:
                 row.MiniMapLelantosIconsItems1Type = worldMapIconsItems1Type;
                 row.MiniMapLelantosIconsItems1ID = worldMapIconsItems1ID;
                 row.MiniMapLelantosIconsItems2Type = worldMapIconsItems2Type;
@@ -1451,7 +1450,7 @@ public class WorldMap : MonoBehaviour
                 row.MiniMapLelantosIconsItems3Type = worldMapIconsItems3Type;
                 row.MiniMapLelantosIconsItems3ID = worldMapIconsItems3ID;
                 break;
-            case 0:
+            case Consts.TELEPORTER.PLANETS.AURA:
                 row.MiniMapAuraIconsItems1Type = worldMapIconsItems1Type;
                 row.MiniMapAuraIconsItems1ID = worldMapIconsItems1ID;
                 row.MiniMapAuraIconsItems2Type = worldMapIconsItems2Type;
@@ -1503,17 +1502,17 @@ public class WorldMap : MonoBehaviour
             EventSystem.current.SetSelectedGameObject(null);
             TabOrder[TabOrderIdx].GetComponent<WorldMapButton>().Highlight(true);
         }
-        else if (TabOrderIdx == (int)TAB_GROUPS.TELEPORTERS)
+        else if (TabOrderIdx == TAB_GROUPS.TELEPORTERS)
         {
             EventSystem.current.SetSelectedGameObject(null);
-            ScrollLBItemIntoView((int)TAB_GROUPS.TELEPORTERS, selectedTeleporter);
+            ScrollLBItemIntoView(TAB_GROUPS.TELEPORTERS, selectedTeleporter);
             TabOrder[TabOrderIdx].GetComponent<ScrollRect>().content.GetChild(selectedTeleporter).GetComponent<FocusControlWorldMap>().SetFocus(false);
             Globals.GUIController.FocusRect.SetActive(true);
         }
-        else if (TabOrderIdx == (int)TAB_GROUPS.ITEM_SCANNER)
+        else if (TabOrderIdx == TAB_GROUPS.ITEM_SCANNER)
         {
             EventSystem.current.SetSelectedGameObject(null);
-            ScrollLBItemIntoView((int)TAB_GROUPS.ITEM_SCANNER, selectedScannerItem);
+            ScrollLBItemIntoView(TAB_GROUPS.ITEM_SCANNER, selectedScannerItem);
             TabOrder[TabOrderIdx].GetComponent<ScrollRect>().content.GetChild(selectedScannerItem).GetComponent<FocusControlWorldMap>().SetFocus(false);
             Globals.GUIController.FocusRect.SetActive(true);
         }
@@ -1550,7 +1549,7 @@ public class WorldMap : MonoBehaviour
             }
             if (trigger)
             {
-                ChangeTabGroup((int)TAB_GROUPS.TELEPORT);
+                ChangeTabGroup(TAB_GROUPS.TELEPORT);
                 ButtonAction();
             }
         }
