@@ -79,7 +79,7 @@ public class ControllerButtonController : MonoBehaviour
 				}
 				else
 				{
-					Globals.GUIController.ControllerButtons[ButtonType].TheButton[i].GetComponent<RectTransform>().sizeDelta = new Vector2((float)ButtonImgSize, (float)ButtonImgSize);
+					Globals.GUIController.ControllerButtons[ButtonType].TheButton[i].GetComponent<RectTransform>().sizeDelta = new Vector2(ButtonImgSize, ButtonImgSize);
 					xpos = 0f;
 				}
 				xpos += ButtonImgPaddingLeft;

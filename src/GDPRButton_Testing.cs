@@ -21,7 +21,7 @@ public class GDPRButton_Testing : MonoBehaviour, IPointerEnterHandler, IPointerE
 
     public void OnPointerEnter(PointerEventData eventData)
     {
-        if (ButtonType == (int)BUTTONS.CLOSE)
+        if (ButtonType == BUTTONS.CLOSE)
         {
             GetComponent<Image>().color = Globals.GUIController.GreenColor;
             return;
@@ -44,7 +44,7 @@ public class GDPRButton_Testing : MonoBehaviour, IPointerEnterHandler, IPointerE
 
     void ResetButton()
     {
-        if (ButtonType == (int)BUTTONS.CLOSE)
+        if (ButtonType == BUTTONS.CLOSE)
         {
             GetComponent<Image>().color = Globals.GUIController.GreenDisabledColor;
             return;
@@ -61,7 +61,7 @@ public class GDPRButton_Testing : MonoBehaviour, IPointerEnterHandler, IPointerE
     {
         if(eventData.button == PointerEventData.InputButton.Left)
         {
-            if (ButtonType == (int)BUTTONS.CLOSE)
+            if (ButtonType == BUTTONS.CLOSE)
             {
                 // CLOSE closes the panel directly and does not go through ButtonAction's delay.
                 Globals.SoundController.PlaySound(9);
@@ -76,11 +76,11 @@ public class GDPRButton_Testing : MonoBehaviour, IPointerEnterHandler, IPointerE
     {
         switch(ButtonType)
         {
-            case (int)BUTTONS.OK:
-                ThePanel.ChangeTabGroup((int)GDPR_Testing.TAB_GROUPS.OK);
+            case BUTTONS.OK:
+                ThePanel.ChangeTabGroup(GDPR_Testing.TAB_GROUPS.OK);
                 break;
-            case (int)BUTTONS.CANCEL:
-                ThePanel.ChangeTabGroup((int)GDPR_Testing.TAB_GROUPS.CANCEL);
+            case BUTTONS.CANCEL:
+                ThePanel.ChangeTabGroup(GDPR_Testing.TAB_GROUPS.CANCEL);
                 break;
         }
         // This runs even when ButtonType matches neither case, using whatever group is current.

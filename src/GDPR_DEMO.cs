@@ -37,7 +37,7 @@ public class GDPR_DEMO : MonoBehaviour
         // this cannot fire twice.
         if (Globals.GUIController.KeyBoardMouseClick() || Globals.GUIController.InputNavUI_GetControllerDown(0))
         {
-            ChangeTabGroup((int)GDPR_DEMO.TAB_GROUPS.OK);
+            ChangeTabGroup(GDPR_DEMO.TAB_GROUPS.OK);
             ButtonAction();
         }
     }

@@ -35,7 +35,7 @@ public class GDPR_Testing : MonoBehaviour
         // this cannot fire twice.
         if (Globals.GUIController.KeyBoardMouseClick() || Globals.GUIController.InputNavUI_GetControllerDown(0))
         {
-            ChangeTabGroup((int)GDPR_Testing.TAB_GROUPS.OK);
+            ChangeTabGroup(GDPR_Testing.TAB_GROUPS.OK);
             ButtonAction();
         }
     }

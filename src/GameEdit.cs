@@ -124,7 +124,7 @@ public class GameEdit : MonoBehaviour
 			// focused button is clicked, which means selectedButton must not be -1 at this point.
 			if (selectedButton <= 4 && selectedDifficultLevel == selectedButton)
 			{
-                GameDifficultyButtons[(int)BUTTONS.SAVE].ClickButton();
+                GameDifficultyButtons[BUTTONS.SAVE].ClickButton();
             }
             else
             {
@@ -134,7 +134,7 @@ public class GameEdit : MonoBehaviour
 		// Controller button 0 always acts as Save, whatever has focus.
 		if (Globals.GUIController.InputNavUI_GetControllerDown(0))
 		{
-			GameDifficultyButtons[(int)BUTTONS.SAVE].ClickButton();
+			GameDifficultyButtons[BUTTONS.SAVE].ClickButton();
 		}
 	}
 
@@ -309,7 +309,7 @@ public class GameEdit : MonoBehaviour
 	public void OpenWindow()
 	{
 		// De-Select All
-		for (int i = 0; i <= (int)BUTTONS.INSANE; i++)
+		for (int i = 0; i <= BUTTONS.INSANE; i++)
 		{
 			// Clears the highlight on every difficulty button before the stored level is marked
 			// again.
@@ -398,7 +398,7 @@ public class GameEdit : MonoBehaviour
 					Globals.GUIController.DisplayModalInfo(
 						"You have selected 'Hard' difficulty.<br><br>Please be aware, if you haven't played on 'Normal' difficulty, this level makes the enemies and bosses harder to kill. It is not a chill and relaxing experience on this level, you have to fight for your existence!<br><br>We would recommend a first play through on 'Normal'.",
 						new string[] { "OK", "Cancel" },
-						new System.Action[] { () => { SaveDiff(); }, () => { if(selectedButton == (int)BUTTONS.SAVE && !GameDifficultyButtons[selectedButton].gameObject.activeSelf) { ChangeTabGroup((int)TAB_GROUPS.HARD, true); } EnablePanel(); } }, 0, 1, 0
+						new System.Action[] { () => { SaveDiff(); }, () => { if(selectedButton == BUTTONS.SAVE && !GameDifficultyButtons[selectedButton].gameObject.activeSelf) { ChangeTabGroup(TAB_GROUPS.HARD, true); } EnablePanel(); } }, 0, 1, 0
 					);
 				}
 				else if (ConvertButtonToLevel(selectedDifficultLevel) == 3)
@@ -406,7 +406,7 @@ public class GameEdit : MonoBehaviour
 					Globals.GUIController.DisplayModalInfo(
 						"You have selected 'Insane' difficulty.<br><br>Please be aware, this level is 'Insane'!<br><br>Enemies and bosses have very large amounts of HP and require constant attention or you will die.<br><br>We would recommend a first play through on 'Normal'.",
 					new string[] { "OK", "Cancel" },
-						new System.Action[] { () => { SaveDiff(); }, () => { if (selectedButton == (int)BUTTONS.SAVE && !GameDifficultyButtons[selectedButton].gameObject.activeSelf) { ChangeTabGroup((int)TAB_GROUPS.INSANE, true); } EnablePanel(); } }, 0, 1, 0
+						new System.Action[] { () => { SaveDiff(); }, () => { if (selectedButton == BUTTONS.SAVE && !GameDifficultyButtons[selectedButton].gameObject.activeSelf) { ChangeTabGroup(TAB_GROUPS.INSANE, true); } EnablePanel(); } }, 0, 1, 0
 					);
 				}
 				else // In all other cases the difficulty is saved straight away

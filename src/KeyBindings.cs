@@ -836,7 +836,7 @@ public class KeyBindings : MonoBehaviour
 			ControllerAutoAimSomethings = (Globals.DataStoreGeneral.Settings.ControllerAutoAimSomethings == true) ? (1) : (0),
 		});
 
-		FocusItem((int)BUTTONS.BIND);
+		FocusItem(BUTTONS.BIND);
 		Globals.GUIController.FocusRect.SetActive(false);
 		// These are snapshots of the toggles that take effect at once, so that cancelling restores
 		// them.

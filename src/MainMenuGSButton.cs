@@ -41,7 +41,7 @@ public class MainMenuGSButton : MonoBehaviour, IPointerEnterHandler, IPointerExi
 
 	public void OnPointerEnter(PointerEventData eventData)
 	{
-		if (ButtonType == (int)BUTTONS.CLOSE)
+		if (ButtonType == BUTTONS.CLOSE)
 		{
 			GetComponent<Image>().color =  Globals.GUIController.GreenColor;
 		}
@@ -69,7 +69,7 @@ public class MainMenuGSButton : MonoBehaviour, IPointerEnterHandler, IPointerExi
 	/// </summary>
 	void ResetButton()
 	{
-		if (ButtonType == (int)BUTTONS.CLOSE)
+		if (ButtonType == BUTTONS.CLOSE)
 		{
 			GetComponent<Image>().color =  Globals.GUIController.GreenDisabledColor;
 		}
@@ -88,7 +88,7 @@ public class MainMenuGSButton : MonoBehaviour, IPointerEnterHandler, IPointerExi
 	{
 		if (eventData.button == PointerEventData.InputButton.Left)
 		{
-            if (ButtonType == (int)BUTTONS.CLOSE)
+            if (ButtonType == BUTTONS.CLOSE)
 			{
 				Globals.SoundController.PlaySound((int)SoundController.SOUNDS.BUTTON_OTHER_2);
 				// CLOSE never reaches ClickButton, so it never triggers ButtonAction.
@@ -106,20 +106,20 @@ public class MainMenuGSButton : MonoBehaviour, IPointerEnterHandler, IPointerExi
 	{
 		switch (ButtonType)
 		{
-			case (int)BUTTONS.LOAD_GAME:
+			case BUTTONS.LOAD_GAME:
                 // The second argument is true only for rename and edit.
                 ThePanel.ChangeTabGroup(MainMenuGameSelect.TAB_GROUPS.LOAD, false);
                 break;
-            case (int)BUTTONS.REMOVE_GAME:
+            case BUTTONS.REMOVE_GAME:
                 ThePanel.ChangeTabGroup(MainMenuGameSelect.TAB_GROUPS.REMOVE, false);
                 break;
-            case (int)BUTTONS.RENAME_GAME:
+            case BUTTONS.RENAME_GAME:
                 ThePanel.ChangeTabGroup(MainMenuGameSelect.TAB_GROUPS.RENAME, true);
                 break;
-            case (int)BUTTONS.EDIT_GAME:
+            case BUTTONS.EDIT_GAME:
                 ThePanel.ChangeTabGroup(MainMenuGameSelect.TAB_GROUPS.EDIT_DIFF, true);
                 break;
-            case (int)BUTTONS.CANCEL:
+            case BUTTONS.CANCEL:
                 ThePanel.ChangeTabGroup(MainMenuGameSelect.TAB_GROUPS.CANCEL, false);
                 break;
 		}
