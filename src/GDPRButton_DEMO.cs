@@ -65,7 +65,7 @@ public class GDPRButton_DEMO : MonoBehaviour, IPointerEnterHandler, IPointerExit
             if (ButtonType == BUTTONS.CLOSE)
             {
                 // CLOSE closes the panel directly and does not go through ButtonAction's delay.
-                Globals.SoundController.PlaySound(9);
+                Globals.SoundController.PlaySound((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL);
                 ThePanel.CloseWindow();
                 return;
             }

@@ -26,7 +26,7 @@ public class GDPR_Testing : MonoBehaviour
     void Awake()
     {
         // The wait length equals sound 9, so the action runs after the click sound has finished.
-        WFSR = new WaitForSecondsRealtime(Globals.SoundController.GetLength(9));
+        WFSR = new WaitForSecondsRealtime(Globals.SoundController.GetLength((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL));
     }
 
     private void Update()
@@ -91,7 +91,7 @@ public class GDPR_Testing : MonoBehaviour
     public void ButtonAction()
     {
         DisablePanel();
-        Globals.SoundController.PlaySound(9);
+        Globals.SoundController.PlaySound((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL);
         StartCoroutine(ButtonActionInternal());
     }
 

@@ -45,7 +45,7 @@ public class GameDifficulty : MonoBehaviour
 
     private void Awake()
     {
-        WFSR = new WaitForSecondsRealtime(Globals.SoundController.GetLength(9));
+        WFSR = new WaitForSecondsRealtime(Globals.SoundController.GetLength((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL));
     }
 
     private void OnEnable()
@@ -300,7 +300,7 @@ public class GameDifficulty : MonoBehaviour
     public void ButtonAction()
     {
         DisablePanel();
-        Globals.SoundController.PlaySound(9);
+        Globals.SoundController.PlaySound((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL);
         StartCoroutine(ButtonActionInternal());
     }
 

@@ -66,7 +66,7 @@ public class GameDifficultyButton : MonoBehaviour, IPointerEnterHandler, IPointe
         SelectButton();
         if (ButtonType <= GameDifficulty.BUTTONS.INSANE)
         {
-            Globals.SoundController.PlaySound(9);
+            Globals.SoundController.PlaySound((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL);
             SetButton();
         }
         else

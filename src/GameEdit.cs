@@ -70,7 +70,7 @@ public class GameEdit : MonoBehaviour
 	{
 		// Waits for the length of sound 9, the same sound ButtonAction plays, so the action runs
 		// after it finishes.
-		WFSR = new WaitForSecondsRealtime(Globals.SoundController.GetLength(9)); ;
+		WFSR = new WaitForSecondsRealtime(Globals.SoundController.GetLength((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL));
 	}
 
 	// Apply defaults including which buttons should be selected when opening the window
@@ -373,7 +373,7 @@ public class GameEdit : MonoBehaviour
 	public void ButtonAction()
 	{
 		DisablePanel();
-		Globals.SoundController.PlaySound(9);
+		Globals.SoundController.PlaySound((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL);
 		StartCoroutine(ButtonActionInternal());
 	}
 

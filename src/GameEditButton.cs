@@ -99,7 +99,7 @@ public class GameEditButton : MonoBehaviour, IPointerEnterHandler, IPointerExitH
 		// Base Button - Gameplay Mode
 		if(ButtonType <= GameEdit.BUTTONS.INSANE)
         {
-			Globals.SoundController.PlaySound(9);
+			Globals.SoundController.PlaySound((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL);
 			SetButton();
 
 		}

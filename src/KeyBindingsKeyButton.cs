@@ -180,7 +180,7 @@ public class KeyBindingsKeyButton : MonoBehaviour, IPointerEnterHandler, IPointe
             {
                 timeLastClicked = Time.time;
                 // single click
-                Globals.SoundController.PlaySound(9);
+                Globals.SoundController.PlaySound((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL);
                 ClickButton();
             }            
         }

@@ -77,7 +77,7 @@ public class MainMenu : MonoBehaviour
         {
             return;
         }
-        Globals.SoundController.PlaySound(9);
+        Globals.SoundController.PlaySound((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL);
         switch (button)
         {
             case BUTTONS.NEW_GAME:

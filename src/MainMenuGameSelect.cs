@@ -520,10 +520,10 @@ public class MainMenuGameSelect : MonoBehaviour, IPointerClickHandler
     public void ButtonAction()
     {
         DisablePanel();
-        Globals.SoundController.PlaySound(9);
+        Globals.SoundController.PlaySound((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL);
         // The action is delayed until the click sound has finished, and the panel is disabled
         // during the wait so no second action can start.
-        Invoke("ButtonActionInternal", Globals.SoundController.GetLength(9));
+        Invoke("ButtonActionInternal", Globals.SoundController.GetLength((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL));
     }
 
     public void ButtonActionInternal()
