@@ -35,7 +35,7 @@ public class GDPR_DEMO : MonoBehaviour
     {
         // Any click or controller confirm accepts, as OK. ButtonAction disables this component, so
         // this cannot fire twice.
-        if (Globals.GUIController.KeyBoardMouseClick() || Globals.GUIController.InputNavUI_GetControllerDown(0))
+        if (Globals.GUIController.KeyBoardMouseClick() || Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.A))
         {
             ChangeTabGroup(GDPR_DEMO.TAB_GROUPS.OK);
             ButtonAction();

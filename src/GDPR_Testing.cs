@@ -33,7 +33,7 @@ public class GDPR_Testing : MonoBehaviour
     {
         // Any click or controller confirm accepts, as OK. ButtonAction disables this component, so
         // this cannot fire twice.
-        if (Globals.GUIController.KeyBoardMouseClick() || Globals.GUIController.InputNavUI_GetControllerDown(0))
+        if (Globals.GUIController.KeyBoardMouseClick() || Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.A))
         {
             ChangeTabGroup(GDPR_Testing.TAB_GROUPS.OK);
             ButtonAction();

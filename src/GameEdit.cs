@@ -89,11 +89,11 @@ public class GameEdit : MonoBehaviour
 		Globals.GUIController.InputNavUI_CheckBoxToggleChk(TabOrder[TabOrderIdx]);
 
 		// Up Down Tab Group Arrows
-		if (Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Tab) || Globals.GUIController.InputNavUI_GetControllerDown(8) || Globals.GUIController.InputNavUI_GetControllerDown(10) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.DownArrow, withStick: true) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow, withStick: true))
+		if (Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Tab) || Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.LT) || Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.RT) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.DownArrow, withStick: true) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow, withStick: true))
 		{
 			// Shift+Tab, Up arrow and controller button 8 move backwards; everything else moves
 			// forwards.
-			if (Input.GetKey(KeyCode.LeftShift) || Input.GetKey(KeyCode.RightShift) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow, withStick: true) || Globals.GUIController.InputNavUI_GetControllerDown(8))
+			if (Input.GetKey(KeyCode.LeftShift) || Input.GetKey(KeyCode.RightShift) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow, withStick: true) || Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.LT))
 			{
 				ChangeTabIndex(-1);
 			}
@@ -132,7 +132,7 @@ public class GameEdit : MonoBehaviour
 			}
         }
 		// Controller button 0 always acts as Save, whatever has focus.
-		if (Globals.GUIController.InputNavUI_GetControllerDown(0))
+		if (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.A))
 		{
 			GameDifficultyButtons[BUTTONS.SAVE].ClickButton();
 		}

@@ -935,7 +935,7 @@ public class KeyBindings : MonoBehaviour
 			}
 			// The help text uses sprite indexes 8, 10 and 11, shifted by the same offset as the
 			// binding icons.
-			TheHelpText.text = $"Change fields with {string.Format(Consts.CONTROLLERS.MSG_SPRITES.DESC, 8+offset)} & {string.Format(Consts.CONTROLLERS.MSG_SPRITES.DESC, 10+offset)}. Toggle checkboxes & sliders with {string.Format(Consts.CONTROLLERS.MSG_SPRITES.DESC, 11+offset)} left/right.";
+			TheHelpText.text = $"Change fields with {string.Format(Consts.CONTROLLERS.MSG_SPRITES.DESC, Consts.CONTROLLERS.BUTTON.LT+offset)} & {string.Format(Consts.CONTROLLERS.MSG_SPRITES.DESC, Consts.CONTROLLERS.BUTTON.RT+offset)}. Toggle checkboxes & sliders with {string.Format(Consts.CONTROLLERS.MSG_SPRITES.DESC, Consts.CONTROLLERS.BUTTON.STICK_L+offset)} left/right.";
 			TheHelpText.transform.parent.gameObject.SetActive(true);
 		}
 		else

@@ -79,12 +79,12 @@ public class MainMenuGameSelect : MonoBehaviour, IPointerClickHandler
         // or close below.
         if (SelectedButton != -1 && gameButtons[SelectedButton].TheGameName.isFocused)
         {
-            if (Globals.GUIController.InputNavUI_GetControllerDown(0))
+            if (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.A))
             {
                 gameButtons[SelectedButton].TheGameName.DeactivateInputField();
                 return;
             }
-            else if (Globals.GUIController.InputNavUI_GetControllerDown(1))
+            else if (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.B))
             {
                 gameButtons[SelectedButton].CancelInput();
                 return;
@@ -219,13 +219,13 @@ public class MainMenuGameSelect : MonoBehaviour, IPointerClickHandler
 
         // These controller shortcuts work from any tab group. Rename is only triggered while its
         // button is active, matching the tab order that skips it when hidden.
-        if (Globals.GUIController.InputNavUI_GetControllerDown(21))
+        if (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.X))
             RemoveButton.GetComponent<MainMenuGSButton>().ClickButton();
-        if (Globals.GUIController.InputNavUI_GetControllerDown(22) && RenameButton.activeSelf)
+        if (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.Y) && RenameButton.activeSelf)
             RenameButton.GetComponent<MainMenuGSButton>().ClickButton();
-        if (Globals.GUIController.InputNavUI_GetControllerDown(9))
+        if (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.RB))
             EditButton.GetComponent<MainMenuGSButton>().ClickButton();
-        if (Globals.GUIController.InputNavUI_GetControllerDown(0))
+        if (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.A))
             LoadButton.GetComponent<MainMenuGSButton>().ClickButton();
     }
 
