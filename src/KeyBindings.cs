@@ -1041,27 +1041,27 @@ public class KeyBindings : MonoBehaviour
 			OpenWindow(true);
 			// These preset values go only into the row widgets after the reset, and are kept only
 			// if the player then saves. Row N takes binding slot N.
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(2).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 8);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(3).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 15);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(4).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 10);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(5).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 0);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(6).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 1);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(7).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 21);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(8).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 22);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(9).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, -1);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(10).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 11);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(11).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 23);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(12).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 6);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(13).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 3);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(14).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 5);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(15).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 4);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(16).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, -1);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(17).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, -1);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(18).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, -1);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(19).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, -1);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(20).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 16);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(21).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 7);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(22).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 9);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_BOOST).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.LT);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_ACTIVATE_OBJECTS).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.STICK_LU);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_USE).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.RT);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_HOLD).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.A);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_SELECT_MINING).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.B);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_SELECT_PRIMARY).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.X);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_SELECT_SECONDARY).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.Y);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_CYCLE_DEVICE).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, -1);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_STAT_WINDOW).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.STICK_L);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_PUZZLE_RESET).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.BACK);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_MINIMAP_ZOOM_PLUS).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.DPAD_U);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_MINIMAP_ZOOM_MINUS).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.DPAD_D);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_MINIMAP_SIZE_PLUS).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.DPAD_R);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_MINIMAP_SIZE_MINUS).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.DPAD_L);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_TOGGLE_HUD).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, -1);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_TOGGLE_BACKPACK).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, -1);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_TOGGLE_DEV_INFO).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, -1);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_TOGGLE_MESSAGES).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, -1);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_CURSOR).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.STICK_R);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_CONTROLLER_HOLD_POSITION).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.LB);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_CONTROLLER_HUD_FOCUS).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.RB);
 		},()=>{EnablePanel();}}, 0, 1);	
 	}
 
