@@ -185,7 +185,7 @@ public class KeyBindings : MonoBehaviour
 
 		// In this mouse encoding, -3 means unbound, -2 the wheel, -1 the mouse itself, and 0 and
 		// up a button index.
-		if (m == -3)
+		if (m == KeyBindingsKeyButton.MOUSE.UNBOUND)
 		{
 			ret = Consts.KEY_BINDINGS.UNBOUND;
 		}

@@ -84,12 +84,12 @@ public class KeyBindingsButton : MonoBehaviour, IPointerEnterHandler, IPointerEx
         // toggles twin-stick.
         switch (ButtonType)
         {
-            case 0: KeyBindings.ChangeTabGroup(2); break;
-            case 1: KeyBindings.ChangeTabGroup(3); break;
-            case 2: KeyBindings.ChangeTabGroup(4); break;
-            case 3: KeyBindings.ChangeTabGroup(5); break;
-            case 4: KeyBindings.ChangeTabGroup(6); break;
-            case 6: KeyBindings.SetTwinStick(); break;
+            case KeyBindings.BUTTONS.BIND: KeyBindings.ChangeTabGroup(KeyBindings.TAB_GROUPS.BIND); break;
+            case KeyBindings.BUTTONS.UNBIND: KeyBindings.ChangeTabGroup(KeyBindings.TAB_GROUPS.UNBIND); break;
+            case KeyBindings.BUTTONS.RESET: KeyBindings.ChangeTabGroup(KeyBindings.TAB_GROUPS.RESET); break;
+            case KeyBindings.BUTTONS.OK: KeyBindings.ChangeTabGroup(KeyBindings.TAB_GROUPS.OK); break;
+            case KeyBindings.BUTTONS.CANCEL: KeyBindings.ChangeTabGroup(KeyBindings.TAB_GROUPS.CANCEL); break;
+            case KeyBindings.BUTTONS.TWIN_STICK: KeyBindings.SetTwinStick(); break;
 
         }
     }

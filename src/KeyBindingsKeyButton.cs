@@ -41,7 +41,7 @@ public class KeyBindingsKeyButton : MonoBehaviour, IPointerEnterHandler, IPointe
     public void SetKeyVal(KeyCode k)
     {        
         // Rows 20 to 22 keep their description text, and only the stored value changes.
-        if (transform.GetSiblingIndex() != 20 && transform.GetSiblingIndex() != 21 && transform.GetSiblingIndex() != 22)
+        if (transform.GetSiblingIndex() != Consts.KEY_BINDINGS.KEY_CURSOR && transform.GetSiblingIndex() != Consts.KEY_BINDINGS.KEY_CONTROLLER_HOLD_POSITION && transform.GetSiblingIndex() != Consts.KEY_BINDINGS.KEY_CONTROLLER_HUD_FOCUS)
         {            
             KeyAssignedDesc.text = ThePanel.GetDescKey(k, false);
         }
@@ -54,7 +54,7 @@ public class KeyBindingsKeyButton : MonoBehaviour, IPointerEnterHandler, IPointe
     // Used when myself has returned a mouse
     public void SetMouseVal(int m)
     {
-        if (transform.GetSiblingIndex() != 20 && transform.GetSiblingIndex() != 21 && transform.GetSiblingIndex() != 22)
+        if (transform.GetSiblingIndex() != Consts.KEY_BINDINGS.KEY_CURSOR && transform.GetSiblingIndex() != Consts.KEY_BINDINGS.KEY_CONTROLLER_HOLD_POSITION && transform.GetSiblingIndex() != Consts.KEY_BINDINGS.KEY_CONTROLLER_HUD_FOCUS)
         {           
             KeyAssignedDesc.text = ThePanel.GetDescMouse(m, false);
         }
@@ -101,7 +101,7 @@ public class KeyBindingsKeyButton : MonoBehaviour, IPointerEnterHandler, IPointe
             KeyAssignedButton.SetActive(false);
 
             // Row 23 shows no "<UNBOUND>" label when empty.
-            if (transform.GetSiblingIndex() == 23) // Key desc for the mouse down look for controllerss
+            if (transform.GetSiblingIndex() == Consts.KEY_BINDINGS.KEY_LOCK_MOUSE) // Key desc for the mouse down look for controllerss
             {
                 KeyAssignedControllerUnBound.gameObject.SetActive(false);
             }
@@ -168,7 +168,7 @@ public class KeyBindingsKeyButton : MonoBehaviour, IPointerEnterHandler, IPointe
     {
         if (eventData.button == PointerEventData.InputButton.Left)
         {
-            ThePanel.ChangeTabGroup(0); // we have clicked on a RebindingsKey! We can double tap from here..
+            ThePanel.ChangeTabGroup(KeyBindings.TAB_GROUPS.KEYS); // we have clicked on a RebindingsKey! We can double tap from here..
             // A second click within 0.5 s opens binding. After a double click the time is not
             // reset, so a third quick click counts as a double click again.
             if (Time.time - timeLastClicked <= 0.5f)
@@ -196,7 +196,7 @@ public class KeyBindingsKeyButton : MonoBehaviour, IPointerEnterHandler, IPointe
 
     private void DoubleClick()
     {
-        ThePanel.ChangeTabGroup(0);
+        ThePanel.ChangeTabGroup(KeyBindings.TAB_GROUPS.KEYS);
         ThePanel.DisablePanel();
         ThePanel.GetBindKey(transform.GetSiblingIndex());
     }
