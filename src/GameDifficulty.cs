@@ -39,7 +39,7 @@ public class GameDifficulty : MonoBehaviour
     }
 
     public int selectedButton = -1;
-    public int selectedDifficultLevel = 2;      // 2 = NORMAL
+    public int selectedDifficultLevel = BUTTONS.NORMAL;      // 2 = NORMAL
     public int CurrTabGroup = TAB_GROUPS.NORMAL;
     WaitForSecondsRealtime WFSR;
 
@@ -275,7 +275,7 @@ public class GameDifficulty : MonoBehaviour
         EventSystem.current.SetSelectedGameObject(null);
         Globals.GUIController.FocusRect.SetActive(false);
 
-        selectedDifficultLevel = 2;
+        selectedDifficultLevel = BUTTONS.NORMAL;
         TabOrderIdx = selectedDifficultLevel;
 
         SkipTutorial.isOn = Globals.DataStoreGeneral.Settings.SkipTutorial;
@@ -310,7 +310,7 @@ public class GameDifficulty : MonoBehaviour
         switch (selectedButton)
         {
             case BUTTONS.START:
-                if (ConvertButtonToLevel(selectedDifficultLevel) == 2)
+                if (ConvertButtonToLevel(selectedDifficultLevel) == Consts.GAME_DIFFICULTY.VALUES.HARD)
                 {
                     Globals.GUIController.DisplayModalInfo("You have selected 'Hard' difficulty.<br><br>" +
                         "Please be aware, if you haven't played on 'Normal' difficulty, this level makes the enemies and bosses harder to kill. It is not a chill and relaxing experience on this level, you have to fight for your existence!<br><br>" +
@@ -327,7 +327,7 @@ public class GameDifficulty : MonoBehaviour
                         }},
                         0, 1, 0);
                 }
-                else if (ConvertButtonToLevel(selectedDifficultLevel) == 3)
+                else if (ConvertButtonToLevel(selectedDifficultLevel) == Consts.GAME_DIFFICULTY.VALUES.INSANE)
                 {
                     Globals.GUIController.DisplayModalInfo("You have selected 'Insane' difficulty.<br><br>" +
                         "Please be aware, this level is 'Insane'!<br><br>" +
@@ -361,7 +361,7 @@ public class GameDifficulty : MonoBehaviour
     {
         int newBut = but - 1;       // Zen-Mode is not a game level, it's -1
         if (newBut == -1)
-            newBut = 4;
+            newBut = Consts.GAME_DIFFICULTY.VALUES.ZEN_MODE;
         return newBut;
     }
 

@@ -20,7 +20,7 @@ public class GameEdit : MonoBehaviour
 	/// Button index of the chosen difficulty (0-4), not the stored level; ConvertButtonToLevel maps
 	/// between them.
 	/// </summary>
-	public int selectedDifficultLevel = 2;
+	public int selectedDifficultLevel = BUTTONS.NORMAL;
 
 	#region Tab System
 	// Tabs
@@ -34,7 +34,7 @@ public class GameEdit : MonoBehaviour
 	/// as an index into it.
 	/// </summary>
 	public GameObject[] TabOrder;
-	public int CurrTabGroup = 2;
+	public int CurrTabGroup = TAB_GROUPS.NORMAL;
 	// Tab Group Button ID's
 	public static class BUTTONS
 	{
@@ -122,7 +122,7 @@ public class GameEdit : MonoBehaviour
         {
 			// Confirming on the difficulty that is already chosen acts as Save. Otherwise the
 			// focused button is clicked, which means selectedButton must not be -1 at this point.
-			if (selectedButton <= 4 && selectedDifficultLevel == selectedButton)
+			if (selectedButton <= BUTTONS.INSANE && selectedDifficultLevel == selectedButton)
 			{
                 GameDifficultyButtons[BUTTONS.SAVE].ClickButton();
             }
@@ -299,7 +299,7 @@ public class GameEdit : MonoBehaviour
 		Globals.GUIController.PanelClosed();
 
 		Globals.MainMenuGameSelect.EnablePanel();
-		Globals.MainMenuGameSelect.ChangeTabGroup(0, false);
+		Globals.MainMenuGameSelect.ChangeTabGroup(MainMenuGameSelect.TAB_GROUPS.GAMES, false);
 
 		// Passing false undoes the registration made in OpenWindow.
 		Globals.GUIController.ControllerPluginDelegate(ControllerPluginSetup, false);
@@ -326,9 +326,9 @@ public class GameEdit : MonoBehaviour
 			// 0 (Zen). E.g. stored 1 gives button 2 (Normal). If no rows come back, the previous
 			// value stays.
 			selectedDifficultLevel = data.DifficultyLevel.Value + 1;
-			if (data.DifficultyLevel.Value == 4)
+			if (data.DifficultyLevel.Value == Consts.GAME_DIFFICULTY.VALUES.ZEN_MODE)
 			{
-				selectedDifficultLevel = 0;
+				selectedDifficultLevel = BUTTONS.ZEN_MODE;
 			}
 		}
 		// Default to the selected difficulty
@@ -391,7 +391,7 @@ public class GameEdit : MonoBehaviour
 			// straight away.
 			case BUTTONS.SAVE:
 				// Ask for confirmation for the Hard and Insane difficulties
-				if (ConvertButtonToLevel(selectedDifficultLevel) == 2)
+				if (ConvertButtonToLevel(selectedDifficultLevel) == Consts.GAME_DIFFICULTY.VALUES.HARD)
 				{
 					// On Cancel, if Save is hidden (controller mode), focus goes back to Hard. In
 					// both cases the panel is enabled again.
@@ -401,7 +401,7 @@ public class GameEdit : MonoBehaviour
 						new System.Action[] { () => { SaveDiff(); }, () => { if(selectedButton == BUTTONS.SAVE && !GameDifficultyButtons[selectedButton].gameObject.activeSelf) { ChangeTabGroup(TAB_GROUPS.HARD, true); } EnablePanel(); } }, 0, 1, 0
 					);
 				}
-				else if (ConvertButtonToLevel(selectedDifficultLevel) == 3)
+				else if (ConvertButtonToLevel(selectedDifficultLevel) == Consts.GAME_DIFFICULTY.VALUES.INSANE)
 				{
 					Globals.GUIController.DisplayModalInfo(
 						"You have selected 'Insane' difficulty.<br><br>Please be aware, this level is 'Insane'!<br><br>Enemies and bosses have very large amounts of HP and require constant attention or you will die.<br><br>We would recommend a first play through on 'Normal'.",
@@ -432,7 +432,7 @@ public class GameEdit : MonoBehaviour
 		// Easy is -1, so because 0 is a valid game difficulty, put it here instead
 		if (lvl == -1)
 		{
-			lvl = 4;
+			lvl = Consts.GAME_DIFFICULTY.VALUES.ZEN_MODE;
 		}
 		// ELSE return normal difficulties - validated above with code
 		return lvl;

@@ -618,7 +618,7 @@ public class MainMenuGameSelect : MonoBehaviour, IPointerClickHandler
 
     void NoGames()
     {
-        MainMenu.MainMenuButtons[1].DisableButton(); // Disable load game menu
+        MainMenu.MainMenuButtons[MainMenu.BUTTONS.LOAD_GAME].DisableButton(); // Disable load game menu
         CloseWindow(true);
     }
 
