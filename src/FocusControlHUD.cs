@@ -18,7 +18,7 @@ public class FocusControlHUD : MonoBehaviour, IPointerClickHandler, IPointerDown
     public void OnPointerDown(PointerEventData eventData)
     {
         // These tab indices pause the game for the minimap before the click is handled.
-        if (TabIdx == 11 || TabIdx == 12 || TabIdx == 9 || TabIdx == 10 || TabIdx == 8 || TabIdx == 7 || TabIdx == 3 || TabIdx == 4 || TabIdx == 5)
+        if (TabIdx == Consts.HUD.TAB_GROUPS.MM_IS_ITEMS || TabIdx == Consts.HUD.TAB_GROUPS.MM_IS_ITEMS_LB || TabIdx == Consts.HUD.TAB_GROUPS.MM_IS_MISC || TabIdx == Consts.HUD.TAB_GROUPS.MM_IS_PORTALS || TabIdx == Consts.HUD.TAB_GROUPS.MM_IS_PUZZLES || TabIdx == Consts.HUD.TAB_GROUPS.MM_ITEM_SCANNER || TabIdx == Consts.HUD.TAB_GROUPS.MM_MAP || TabIdx == Consts.HUD.TAB_GROUPS.MM_ZOOM_IN || TabIdx == Consts.HUD.TAB_GROUPS.MM_ZOOM_OUT)
         {
             Globals.GUI_Hud.PauseForMiniMap();
         }
@@ -48,7 +48,7 @@ public class FocusControlHUD : MonoBehaviour, IPointerClickHandler, IPointerDown
     {
         if (eventData.button == PointerEventData.InputButton.Left)
         {
-            if (TabIdx == 12)
+            if (TabIdx == Consts.HUD.TAB_GROUPS.MM_IS_ITEMS_LB)
             {
                 // For tab 12, the scanner item selected is this control's sibling position under
                 // its parent.
