@@ -54,7 +54,7 @@ public class GameDifficultyButton : MonoBehaviour, IPointerEnterHandler, IPointe
             ClickButton();
 
             // Double-Click on a difficulty
-            if (ButtonType <= GameDifficulty.BUTTONS.INSANE && Time.time - timeLastClicked <= 0.5f)
+            if (ButtonType <= GameDifficulty.BUTTONS.INSANE && Time.time - timeLastClicked <= Consts.DOUBLE_CLICK_TIME)
                 GameDifficulty.GameDifficultyButtons[GameDifficulty.BUTTONS.START].ClickButton();
 
             timeLastClicked = Time.time;

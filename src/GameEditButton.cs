@@ -80,7 +80,7 @@ public class GameEditButton : MonoBehaviour, IPointerEnterHandler, IPointerExitH
 		{
 			ClickButton();
 			// https://answers.unity.com/questions/1041894/ui-button-double-click.html
-			if (ButtonType <= GameEdit.BUTTONS.INSANE && Time.time - timeLastClicked <= 0.5f)
+			if (ButtonType <= GameEdit.BUTTONS.INSANE && Time.time - timeLastClicked <= Consts.DOUBLE_CLICK_TIME)
 			{
 				GameEdit.GameDifficultyButtons[GameEdit.BUTTONS.SAVE].ClickButton();
 

@@ -691,7 +691,7 @@ public class KeyBindings : MonoBehaviour
 		// The first call after a press always passes. Later calls pass only after the key has been
 		// held over 0.5 s, and then at most once per 0.1 s. The timing uses unscaled time, so it
 		// still works while the game is paused.
-		var		retVal = ((!autoRepeatDoneOne) || ((autoRepeatDoneOne) && ((Time.unscaledTime - keyDownStartTime > .5f) && ((Time.unscaledTime - autoRepeatLastTime > .1f)))));
+		var		retVal = ((!autoRepeatDoneOne) || ((autoRepeatDoneOne) && ((Time.unscaledTime - keyDownStartTime > Consts.UI.KEYBOARD_AUTO_REPEAT_DELAY) && ((Time.unscaledTime - autoRepeatLastTime > Consts.UI.KEYBOARD_AUTO_REPEAT_SPEED)))));
 
 		if (retVal)
 		{

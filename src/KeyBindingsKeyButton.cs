@@ -171,7 +171,7 @@ public class KeyBindingsKeyButton : MonoBehaviour, IPointerEnterHandler, IPointe
             ThePanel.ChangeTabGroup(KeyBindings.TAB_GROUPS.KEYS); // we have clicked on a RebindingsKey! We can double tap from here..
             // A second click within 0.5 s opens binding. After a double click the time is not
             // reset, so a third quick click counts as a double click again.
-            if (Time.time - timeLastClicked <= 0.5f)
+            if (Time.time - timeLastClicked <= Consts.DOUBLE_CLICK_TIME)
             {
                 // double tap
                 DoubleClick();

@@ -104,7 +104,7 @@ public class MainMenuGSItemButton : MonoBehaviour, IPointerEnterHandler, IPointe
 
 			// Two left clicks within 0.5 seconds load the game; the first click of a pair still
 			// selects and plays a sound.
-			if (Time.time - timeLastClicked <= 0.5f)
+			if (Time.time - timeLastClicked <= Consts.DOUBLE_CLICK_TIME)
 			{
 				DoubleClick();
 			}

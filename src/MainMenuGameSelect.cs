@@ -235,7 +235,7 @@ public class MainMenuGameSelect : MonoBehaviour, IPointerClickHandler
         // key has been held over 0.5 s, then at most every 0.1 s. Example: press at t=0 acts at
         // once, nothing until t>0.5, then roughly every 0.1 s. Each direction test calls this, so
         // the first test that passes consumes the slot for that frame.
-        bool doAction = !autoRepeatDoneOne || (autoRepeatDoneOne && (Time.time - keyDownStartTime > 0.5f && Time.time - autoRepeatLastTime > 0.1f));
+        bool doAction = !autoRepeatDoneOne || (autoRepeatDoneOne && (Time.time - keyDownStartTime > Consts.UI.KEYBOARD_AUTO_REPEAT_DELAY && Time.time - autoRepeatLastTime > Consts.UI.KEYBOARD_AUTO_REPEAT_SPEED));
 
         if (doAction)
         {
