@@ -52,8 +52,8 @@ public class ControllerTester : MonoBehaviour
 		{
 			// Axis names start at 01, for example ControllerTesterAxis_03 for the third child.
 			// They must exist in the input settings.
-			string TheButton = "ControllerTesterAxis_" + (i+1).ToString("D2");
-			TheControllerAxis.transform.GetChild(i).GetComponent<TextMeshProUGUI>().text = "Axis" + (i+1).ToString("D2") + " = " + Input.GetAxis (TheButton);	
+			string axisName = "ControllerTesterAxis_" + (i+1).ToString("D2");
+			TheControllerAxis.transform.GetChild(i).GetComponent<TextMeshProUGUI>().text = "Axis" + (i+1).ToString("D2") + " = " + Input.GetAxis (axisName);	
 		}
 		// show buttons 
 		for (int i=0;i<TheControllerButtons.transform.childCount;++i)

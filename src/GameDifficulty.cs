@@ -359,10 +359,10 @@ public class GameDifficulty : MonoBehaviour
 
     public int ConvertButtonToLevel(int but)
     {
-        int newBut = but - 1;       // Zen-Mode is not a game level, it's -1
-        if (newBut == -1)
-            newBut = Consts.GAME_DIFFICULTY.VALUES.ZEN_MODE;
-        return newBut;
+        int level = but - 1;       // Zen-Mode is not a game level, it's -1
+        if (level == -1)
+            level = Consts.GAME_DIFFICULTY.VALUES.ZEN_MODE;
+        return level;
     }
 
     private void StartTheGame()

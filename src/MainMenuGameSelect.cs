@@ -452,7 +452,7 @@ public class MainMenuGameSelect : MonoBehaviour, IPointerClickHandler
 
                 newBut.GetComponent<MainMenuGSItemButton>().TheGameDesc.text = $"(Ransom: {ransomPercentage.ToString("F1")}%{shipComplete})";
 
-                newBut.GetComponent<MainMenuGSItemButton>().TheGameName.onEndEdit.AddListener((string a) => newBut.GetComponent<MainMenuGSItemButton>().endEditDelegate());
+                newBut.GetComponent<MainMenuGSItemButton>().TheGameName.onEndEdit.AddListener((string text) => newBut.GetComponent<MainMenuGSItemButton>().endEditDelegate());
 
                 buttonHeight = newBut.GetComponent<RectTransform>().sizeDelta.y;
 
