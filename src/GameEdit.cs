@@ -20,7 +20,7 @@ public class GameEdit : MonoBehaviour
 	/// Button index of the chosen difficulty (0-4), not the stored level; ConvertButtonToLevel maps
 	/// between them.
 	/// </summary>
-	public int selectedDifficultLevel = 2;
+	public int selectedDifficultLevel = BUTTONS.NORMAL;
 
 	#region Tab System
 	// Tabs
@@ -34,7 +34,7 @@ public class GameEdit : MonoBehaviour
 	/// as an index into it.
 	/// </summary>
 	public GameObject[] TabOrder;
-	public int CurrTabGroup = 2;
+	public int CurrTabGroup = TAB_GROUPS.NORMAL;
 	// Tab Group Button ID's
 	public static class BUTTONS
 	{
@@ -70,7 +70,7 @@ public class GameEdit : MonoBehaviour
 	{
 		// Waits for the length of sound 9, the same sound ButtonAction plays, so the action runs
 		// after it finishes.
-		WFSR = new WaitForSecondsRealtime(Globals.SoundController.GetLength(9)); ;
+		WFSR = new WaitForSecondsRealtime(Globals.SoundController.GetLength((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL));
 	}
 
 	// Apply defaults including which buttons should be selected when opening the window
@@ -89,11 +89,11 @@ public class GameEdit : MonoBehaviour
 		Globals.GUIController.InputNavUI_CheckBoxToggleChk(TabOrder[TabOrderIdx]);
 
 		// Up Down Tab Group Arrows
-		if (Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Tab) || Globals.GUIController.InputNavUI_GetControllerDown(8) || Globals.GUIController.InputNavUI_GetControllerDown(10) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.DownArrow, withStick: true) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow, withStick: true))
+		if (Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.Tab) || Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.LT) || Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.RT) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.DownArrow, withStick: true) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow, withStick: true))
 		{
 			// Shift+Tab, Up arrow and controller button 8 move backwards; everything else moves
 			// forwards.
-			if (Input.GetKey(KeyCode.LeftShift) || Input.GetKey(KeyCode.RightShift) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow, withStick: true) || Globals.GUIController.InputNavUI_GetControllerDown(8))
+			if (Input.GetKey(KeyCode.LeftShift) || Input.GetKey(KeyCode.RightShift) || Globals.GUIController.InputNavUI_GetKeyDown(KeyCode.UpArrow, withStick: true) || Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.LT))
 			{
 				ChangeTabIndex(-1);
 			}
@@ -122,9 +122,9 @@ public class GameEdit : MonoBehaviour
         {
 			// Confirming on the difficulty that is already chosen acts as Save. Otherwise the
 			// focused button is clicked, which means selectedButton must not be -1 at this point.
-			if (selectedButton <= 4 && selectedDifficultLevel == selectedButton)
+			if (selectedButton <= BUTTONS.INSANE && selectedDifficultLevel == selectedButton)
 			{
-                GameDifficultyButtons[(int)BUTTONS.SAVE].ClickButton();
+                GameDifficultyButtons[BUTTONS.SAVE].ClickButton();
             }
             else
             {
@@ -132,9 +132,9 @@ public class GameEdit : MonoBehaviour
 			}
         }
 		// Controller button 0 always acts as Save, whatever has focus.
-		if (Globals.GUIController.InputNavUI_GetControllerDown(0))
+		if (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.A))
 		{
-			GameDifficultyButtons[(int)BUTTONS.SAVE].ClickButton();
+			GameDifficultyButtons[BUTTONS.SAVE].ClickButton();
 		}
 	}
 
@@ -299,7 +299,7 @@ public class GameEdit : MonoBehaviour
 		Globals.GUIController.PanelClosed();
 
 		Globals.MainMenuGameSelect.EnablePanel();
-		Globals.MainMenuGameSelect.ChangeTabGroup(0, false);
+		Globals.MainMenuGameSelect.ChangeTabGroup(MainMenuGameSelect.TAB_GROUPS.GAMES, false);
 
 		// Passing false undoes the registration made in OpenWindow.
 		Globals.GUIController.ControllerPluginDelegate(ControllerPluginSetup, false);
@@ -309,7 +309,7 @@ public class GameEdit : MonoBehaviour
 	public void OpenWindow()
 	{
 		// De-Select All
-		for (int i = 0; i <= (int)BUTTONS.INSANE; i++)
+		for (int i = 0; i <= BUTTONS.INSANE; i++)
 		{
 			// Clears the highlight on every difficulty button before the stored level is marked
 			// again.
@@ -326,9 +326,9 @@ public class GameEdit : MonoBehaviour
 			// 0 (Zen). E.g. stored 1 gives button 2 (Normal). If no rows come back, the previous
 			// value stays.
 			selectedDifficultLevel = data.DifficultyLevel.Value + 1;
-			if (data.DifficultyLevel.Value == 4)
+			if (data.DifficultyLevel.Value == Consts.GAME_DIFFICULTY.VALUES.ZEN_MODE)
 			{
-				selectedDifficultLevel = 0;
+				selectedDifficultLevel = BUTTONS.ZEN_MODE;
 			}
 		}
 		// Default to the selected difficulty
@@ -373,7 +373,7 @@ public class GameEdit : MonoBehaviour
 	public void ButtonAction()
 	{
 		DisablePanel();
-		Globals.SoundController.PlaySound(9);
+		Globals.SoundController.PlaySound((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL);
 		StartCoroutine(ButtonActionInternal());
 	}
 
@@ -391,22 +391,22 @@ public class GameEdit : MonoBehaviour
 			// straight away.
 			case BUTTONS.SAVE:
 				// Ask for confirmation for the Hard and Insane difficulties
-				if (ConvertButtonToLevel(selectedDifficultLevel) == 2)
+				if (ConvertButtonToLevel(selectedDifficultLevel) == Consts.GAME_DIFFICULTY.VALUES.HARD)
 				{
 					// On Cancel, if Save is hidden (controller mode), focus goes back to Hard. In
 					// both cases the panel is enabled again.
 					Globals.GUIController.DisplayModalInfo(
 						"You have selected 'Hard' difficulty.<br><br>Please be aware, if you haven't played on 'Normal' difficulty, this level makes the enemies and bosses harder to kill. It is not a chill and relaxing experience on this level, you have to fight for your existence!<br><br>We would recommend a first play through on 'Normal'.",
 						new string[] { "OK", "Cancel" },
-						new System.Action[] { () => { SaveDiff(); }, () => { if(selectedButton == (int)BUTTONS.SAVE && !GameDifficultyButtons[selectedButton].gameObject.activeSelf) { ChangeTabGroup((int)TAB_GROUPS.HARD, true); } EnablePanel(); } }, 0, 1, 0
+						new System.Action[] { () => { SaveDiff(); }, () => { if(selectedButton == BUTTONS.SAVE && !GameDifficultyButtons[selectedButton].gameObject.activeSelf) { ChangeTabGroup(TAB_GROUPS.HARD, true); } EnablePanel(); } }, 0, 1, 0
 					);
 				}
-				else if (ConvertButtonToLevel(selectedDifficultLevel) == 3)
+				else if (ConvertButtonToLevel(selectedDifficultLevel) == Consts.GAME_DIFFICULTY.VALUES.INSANE)
 				{
 					Globals.GUIController.DisplayModalInfo(
 						"You have selected 'Insane' difficulty.<br><br>Please be aware, this level is 'Insane'!<br><br>Enemies and bosses have very large amounts of HP and require constant attention or you will die.<br><br>We would recommend a first play through on 'Normal'.",
 					new string[] { "OK", "Cancel" },
-						new System.Action[] { () => { SaveDiff(); }, () => { if (selectedButton == (int)BUTTONS.SAVE && !GameDifficultyButtons[selectedButton].gameObject.activeSelf) { ChangeTabGroup((int)TAB_GROUPS.INSANE, true); } EnablePanel(); } }, 0, 1, 0
+						new System.Action[] { () => { SaveDiff(); }, () => { if (selectedButton == BUTTONS.SAVE && !GameDifficultyButtons[selectedButton].gameObject.activeSelf) { ChangeTabGroup(TAB_GROUPS.INSANE, true); } EnablePanel(); } }, 0, 1, 0
 					);
 				}
 				else // In all other cases the difficulty is saved straight away
@@ -432,7 +432,7 @@ public class GameEdit : MonoBehaviour
 		// Easy is -1, so because 0 is a valid game difficulty, put it here instead
 		if (lvl == -1)
 		{
-			lvl = 4;
+			lvl = Consts.GAME_DIFFICULTY.VALUES.ZEN_MODE;
 		}
 		// ELSE return normal difficulties - validated above with code
 		return lvl;

@@ -185,7 +185,7 @@ public class KeyBindings : MonoBehaviour
 
 		// In this mouse encoding, -3 means unbound, -2 the wheel, -1 the mouse itself, and 0 and
 		// up a button index.
-		if (m == -3)
+		if (m == KeyBindingsKeyButton.MOUSE.UNBOUND)
 		{
 			ret = Consts.KEY_BINDINGS.UNBOUND;
 		}
@@ -691,7 +691,7 @@ public class KeyBindings : MonoBehaviour
 		// The first call after a press always passes. Later calls pass only after the key has been
 		// held over 0.5 s, and then at most once per 0.1 s. The timing uses unscaled time, so it
 		// still works while the game is paused.
-		var		retVal = ((!autoRepeatDoneOne) || ((autoRepeatDoneOne) && ((Time.unscaledTime - keyDownStartTime > .5f) && ((Time.unscaledTime - autoRepeatLastTime > .1f)))));
+		var		retVal = ((!autoRepeatDoneOne) || ((autoRepeatDoneOne) && ((Time.unscaledTime - keyDownStartTime > Consts.UI.KEYBOARD_AUTO_REPEAT_DELAY) && ((Time.unscaledTime - autoRepeatLastTime > Consts.UI.KEYBOARD_AUTO_REPEAT_SPEED)))));
 
 		if (retVal)
 		{
@@ -836,7 +836,7 @@ public class KeyBindings : MonoBehaviour
 			ControllerAutoAimSomethings = (Globals.DataStoreGeneral.Settings.ControllerAutoAimSomethings == true) ? (1) : (0),
 		});
 
-		FocusItem((int)BUTTONS.BIND);
+		FocusItem(BUTTONS.BIND);
 		Globals.GUIController.FocusRect.SetActive(false);
 		// These are snapshots of the toggles that take effect at once, so that cancelling restores
 		// them.
@@ -935,7 +935,7 @@ public class KeyBindings : MonoBehaviour
 			}
 			// The help text uses sprite indexes 8, 10 and 11, shifted by the same offset as the
 			// binding icons.
-			TheHelpText.text = $"Change fields with {string.Format(Consts.CONTROLLERS.MSG_SPRITES.DESC, 8+offset)} & {string.Format(Consts.CONTROLLERS.MSG_SPRITES.DESC, 10+offset)}. Toggle checkboxes & sliders with {string.Format(Consts.CONTROLLERS.MSG_SPRITES.DESC, 11+offset)} left/right.";
+			TheHelpText.text = $"Change fields with {string.Format(Consts.CONTROLLERS.MSG_SPRITES.DESC, Consts.CONTROLLERS.BUTTON.LT+offset)} & {string.Format(Consts.CONTROLLERS.MSG_SPRITES.DESC, Consts.CONTROLLERS.BUTTON.RT+offset)}. Toggle checkboxes & sliders with {string.Format(Consts.CONTROLLERS.MSG_SPRITES.DESC, Consts.CONTROLLERS.BUTTON.STICK_L+offset)} left/right.";
 			TheHelpText.transform.parent.gameObject.SetActive(true);
 		}
 		else
@@ -1041,27 +1041,27 @@ public class KeyBindings : MonoBehaviour
 			OpenWindow(true);
 			// These preset values go only into the row widgets after the reset, and are kept only
 			// if the player then saves. Row N takes binding slot N.
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(2).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 8);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(3).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 15);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(4).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 10);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(5).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 0);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(6).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 1);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(7).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 21);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(8).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 22);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(9).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, -1);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(10).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 11);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(11).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 23);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(12).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 6);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(13).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 3);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(14).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 5);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(15).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 4);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(16).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, -1);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(17).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, -1);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(18).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, -1);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(19).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, -1);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(20).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 16);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(21).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 7);
-			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(22).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, 9);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_BOOST).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.LT);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_ACTIVATE_OBJECTS).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.STICK_LU);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_USE).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.RT);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_HOLD).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.A);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_SELECT_MINING).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.B);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_SELECT_PRIMARY).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.X);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_SELECT_SECONDARY).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.Y);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_CYCLE_DEVICE).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, -1);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_STAT_WINDOW).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.STICK_L);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_PUZZLE_RESET).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.BACK);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_MINIMAP_ZOOM_PLUS).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.DPAD_U);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_MINIMAP_ZOOM_MINUS).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.DPAD_D);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_MINIMAP_SIZE_PLUS).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.DPAD_R);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_MINIMAP_SIZE_MINUS).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.DPAD_L);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_TOGGLE_HUD).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, -1);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_TOGGLE_BACKPACK).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, -1);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_TOGGLE_DEV_INFO).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, -1);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_TOGGLE_MESSAGES).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, -1);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_CURSOR).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.STICK_R);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_CONTROLLER_HOLD_POSITION).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.LB);
+			Globals.GUIController._KeyBindings.GetComponent<KeyBindings>().KeyItemsContainer.transform.GetChild(Consts.KEY_BINDINGS.KEY_CONTROLLER_HUD_FOCUS).GetComponent<KeyBindingsKeyButton>().SetControllerButtonVal(-1, Consts.CONTROLLERS.BUTTON.RB);
 		},()=>{EnablePanel();}}, 0, 1);	
 	}
 

@@ -79,12 +79,12 @@ public class MainMenuGameSelect : MonoBehaviour, IPointerClickHandler
         // or close below.
         if (SelectedButton != -1 && gameButtons[SelectedButton].TheGameName.isFocused)
         {
-            if (Globals.GUIController.InputNavUI_GetControllerDown(0))
+            if (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.A))
             {
                 gameButtons[SelectedButton].TheGameName.DeactivateInputField();
                 return;
             }
-            else if (Globals.GUIController.InputNavUI_GetControllerDown(1))
+            else if (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.B))
             {
                 gameButtons[SelectedButton].CancelInput();
                 return;
@@ -219,13 +219,13 @@ public class MainMenuGameSelect : MonoBehaviour, IPointerClickHandler
 
         // These controller shortcuts work from any tab group. Rename is only triggered while its
         // button is active, matching the tab order that skips it when hidden.
-        if (Globals.GUIController.InputNavUI_GetControllerDown(21))
+        if (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.X))
             RemoveButton.GetComponent<MainMenuGSButton>().ClickButton();
-        if (Globals.GUIController.InputNavUI_GetControllerDown(22) && RenameButton.activeSelf)
+        if (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.Y) && RenameButton.activeSelf)
             RenameButton.GetComponent<MainMenuGSButton>().ClickButton();
-        if (Globals.GUIController.InputNavUI_GetControllerDown(9))
+        if (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.RB))
             EditButton.GetComponent<MainMenuGSButton>().ClickButton();
-        if (Globals.GUIController.InputNavUI_GetControllerDown(0))
+        if (Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.A))
             LoadButton.GetComponent<MainMenuGSButton>().ClickButton();
     }
 
@@ -235,7 +235,7 @@ public class MainMenuGameSelect : MonoBehaviour, IPointerClickHandler
         // key has been held over 0.5 s, then at most every 0.1 s. Example: press at t=0 acts at
         // once, nothing until t>0.5, then roughly every 0.1 s. Each direction test calls this, so
         // the first test that passes consumes the slot for that frame.
-        bool doAction = !autoRepeatDoneOne || (autoRepeatDoneOne && (Time.time - keyDownStartTime > 0.5f && Time.time - autoRepeatLastTime > 0.1f));
+        bool doAction = !autoRepeatDoneOne || (autoRepeatDoneOne && (Time.time - keyDownStartTime > Consts.UI.KEYBOARD_AUTO_REPEAT_DELAY && Time.time - autoRepeatLastTime > Consts.UI.KEYBOARD_AUTO_REPEAT_SPEED));
 
         if (doAction)
         {
@@ -452,7 +452,7 @@ public class MainMenuGameSelect : MonoBehaviour, IPointerClickHandler
 
                 newBut.GetComponent<MainMenuGSItemButton>().TheGameDesc.text = $"(Ransom: {ransomPercentage.ToString("F1")}%{shipComplete})";
 
-                newBut.GetComponent<MainMenuGSItemButton>().TheGameName.onEndEdit.AddListener((string a) => newBut.GetComponent<MainMenuGSItemButton>().endEditDelegate());
+                newBut.GetComponent<MainMenuGSItemButton>().TheGameName.onEndEdit.AddListener((string text) => newBut.GetComponent<MainMenuGSItemButton>().endEditDelegate());
 
                 buttonHeight = newBut.GetComponent<RectTransform>().sizeDelta.y;
 
@@ -520,10 +520,10 @@ public class MainMenuGameSelect : MonoBehaviour, IPointerClickHandler
     public void ButtonAction()
     {
         DisablePanel();
-        Globals.SoundController.PlaySound(9);
+        Globals.SoundController.PlaySound((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL);
         // The action is delayed until the click sound has finished, and the panel is disabled
         // during the wait so no second action can start.
-        Invoke("ButtonActionInternal", Globals.SoundController.GetLength(9));
+        Invoke("ButtonActionInternal", Globals.SoundController.GetLength((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL));
     }
 
     public void ButtonActionInternal()
@@ -618,7 +618,7 @@ public class MainMenuGameSelect : MonoBehaviour, IPointerClickHandler
 
     void NoGames()
     {
-        MainMenu.MainMenuButtons[1].DisableButton(); // Disable load game menu
+        MainMenu.MainMenuButtons[MainMenu.BUTTONS.LOAD_GAME].DisableButton(); // Disable load game menu
         CloseWindow(true);
     }
 
