@@ -311,8 +311,8 @@ public partial class DataStoreDB : MonoBehaviour
             // value.
             int tmpItemPosX = DB_INFO.NULL_VALUE;
             int tmpItemPosY = DB_INFO.NULL_VALUE;
-            int tmpItemID = DB_INFO.NULL_VALUE;
-            int tmpItemIndex = DB_INFO.NULL_VALUE;
+            int fixtureType = DB_INFO.NULL_VALUE;
+            int fixtureID = DB_INFO.NULL_VALUE;
             bool tmpBitReachable = false;
             while (count != 0)
             {
@@ -324,13 +324,13 @@ public partial class DataStoreDB : MonoBehaviour
                         // reached are marked.
                         if (tmpBitReachable)
                         {
-                            if (tmpItemID == 1) //FindTeleporter
+                            if (fixtureType == 1) //FindTeleporter
                             {
-                                // TeleporterID is the cell's item index, so one record is written
+                                // TeleporterID is the cell's fixture ID, so one record is written
                                 // per teleporter cell found.
                                 TableWriteData(DB_INFO.Tables.GameTeleporterData, new GameTeleporterData()
                                 {
-                                    TeleporterID = tmpItemIndex,
+                                    TeleporterID = fixtureID,
                                     TeleporterPosX = tmpItemPosX,
                                     TeleporterPosY = tmpItemPosY,
                                     TeleporterStatus = (int)TeleporterStatus.Seen
@@ -340,8 +340,8 @@ public partial class DataStoreDB : MonoBehaviour
 
                         tmpItemPosX = DB_INFO.NULL_VALUE;
                         tmpItemPosY = DB_INFO.NULL_VALUE;
-                        tmpItemID = DB_INFO.NULL_VALUE;
-                        tmpItemIndex = DB_INFO.NULL_VALUE;
+                        fixtureType = DB_INFO.NULL_VALUE;
+                        fixtureID = DB_INFO.NULL_VALUE;
                         tmpBitReachable = false;
                         fieldIdx = 0;
                     }
@@ -356,15 +356,15 @@ public partial class DataStoreDB : MonoBehaviour
                     }
                     else
                     {
-                        // Grid field slots: 0 and 1 are position, 23 item ID, 24 item index, 39
-                        // the reachable flag; other slots are ignored.
+                        // Grid field slots: 0 and 1 are position, 23 fixture type, 24 fixture
+                        // ID, 39 the reachable flag; other slots are ignored.
                         switch (fieldIdx)
                         {
                             //GameGridData
                             case 0: tmpItemPosX = buffer[i]; break;
                             case 1: tmpItemPosY = buffer[i]; break;
-                            case 23: tmpItemID = buffer[i]; break;
-                            case 24: tmpItemIndex = buffer[i]; break;
+                            case 23: fixtureType = buffer[i]; break;
+                            case 24: fixtureID = buffer[i]; break;
                             case 39: tmpBitReachable = (buffer[i] == 1); break;
 
                         }
@@ -436,10 +436,10 @@ public partial class DataStoreDB : MonoBehaviour
 
             int tmpItemPosX = DB_INFO.NULL_VALUE;
             int tmpItemPosY = DB_INFO.NULL_VALUE;
-            int tmpItemIDPack = DB_INFO.NULL_VALUE;
-            int tmpItemIndexPack = DB_INFO.NULL_VALUE;
-            int tmpItemID = DB_INFO.NULL_VALUE;
-            int tmpItemIndex = DB_INFO.NULL_VALUE;
+            int itemType = DB_INFO.NULL_VALUE;
+            int itemID = DB_INFO.NULL_VALUE;
+            int fixtureType = DB_INFO.NULL_VALUE;
+            int fixtureID = DB_INFO.NULL_VALUE;
             bool tmpBitReachable = false;
             while (count != 0)
             {
@@ -452,35 +452,35 @@ public partial class DataStoreDB : MonoBehaviour
                             // Puzzle cells are only collected here; their numbers are placed in
                             // the second pass, where the reset data supplies each position's
                             // puzzle group.
-                            if ((tmpItemID == 3) && (tmpItemIndex < Globals.GUIController.NumPuzzlesInWorld())) //Puzzle
+                            if ((fixtureType == 3) && (fixtureID < Globals.GUIController.NumPuzzlesInWorld())) //Puzzle
                             {
                                 tmpPuzzlesFoundVec.Add(new Vector2(tmpItemPosX, tmpItemPosY));
                             }
-                            if (tmpItemID == 20) //Portal
+                            if (fixtureType == 20) //Portal
                             {
-                                // The portal's item index picks the minimap child, so it must be
+                                // The portal's fixture ID picks the minimap child, so it must be
                                 // below the child count of PortalNumbersGroup.
-                                Globals.GUI_Hud.MiniMap.PortalNumbersGroup.transform.GetChild(tmpItemIndex).localScale = new Vector3(1f, 1f, 1f);
-                                Globals.GUI_Hud.MiniMap.PortalNumbersGroup.transform.GetChild(tmpItemIndex).GetComponent<RectTransform>().anchoredPosition = Globals.GUIController._WorldMap.CalcMapPos(tmpItemPosX, tmpItemPosY);
-                                Globals.GUI_Hud.MiniMap.PortalNumbersGroup.transform.GetChild(tmpItemIndex).gameObject.SetActive(true);
+                                Globals.GUI_Hud.MiniMap.PortalNumbersGroup.transform.GetChild(fixtureID).localScale = new Vector3(1f, 1f, 1f);
+                                Globals.GUI_Hud.MiniMap.PortalNumbersGroup.transform.GetChild(fixtureID).GetComponent<RectTransform>().anchoredPosition = Globals.GUIController._WorldMap.CalcMapPos(tmpItemPosX, tmpItemPosY);
+                                Globals.GUI_Hud.MiniMap.PortalNumbersGroup.transform.GetChild(fixtureID).gameObject.SetActive(true);
                             }
-                            if (tmpItemID == 5) //Planet
+                            if (fixtureType == 5) //Planet
                             {
-                                planetPositions[tmpItemIndex] = new Vector2(tmpItemPosX, tmpItemPosY);
+                                planetPositions[fixtureID] = new Vector2(tmpItemPosX, tmpItemPosY);
                             }
                             
-                            // Both pack fields must be present for a packet item to be placed on
+                            // Both item fields must be present for a packet item to be placed on
                             // the map.
-                            if ((tmpItemIDPack != DB_INFO.NULL_VALUE) && (tmpItemIndexPack != DB_INFO.NULL_VALUE))
+                            if ((itemType != DB_INFO.NULL_VALUE) && (itemID != DB_INFO.NULL_VALUE))
                             { //Planet packet item
-                                int itemidmap = tmpItemIDPack;
-                                int itemindexmap = tmpItemIndexPack;
+                                int itemidmap = itemType;
+                                int itemindexmap = itemID;
                                 // A fossil is shown as a dig site, indexed by its animal rather
                                 // than by the fossil's own index.
-                                if (tmpItemIDPack == Consts.INVENT.ITEM_TYPES.FOSSIL) //Fossil dig site
+                                if (itemType == Consts.INVENT.ITEM_TYPES.FOSSIL) //Fossil dig site
                                 {
                                     itemidmap = (int)WorldMap.PlanetType.FossilDigSite;
-                                    itemindexmap = Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.FOSSIL, tmpItemIndexPack).FossilAnimal;
+                                    itemindexmap = Globals.DataStoreInventory.GetItem(Consts.INVENT.ITEM_TYPES.FOSSIL, itemID).FossilAnimal;
                                 }
                                 Globals.GUIController._WorldMap.AddPlanetItems(itemidmap, itemindexmap, tmpItemPosX, tmpItemPosY);
                             }
@@ -488,10 +488,10 @@ public partial class DataStoreDB : MonoBehaviour
 
                         tmpItemPosX = DB_INFO.NULL_VALUE;
                         tmpItemPosY = DB_INFO.NULL_VALUE;
-                        tmpItemIDPack = DB_INFO.NULL_VALUE;
-                        tmpItemIndexPack = DB_INFO.NULL_VALUE;
-                        tmpItemID = DB_INFO.NULL_VALUE;
-                        tmpItemIndex = DB_INFO.NULL_VALUE;
+                        itemType = DB_INFO.NULL_VALUE;
+                        itemID = DB_INFO.NULL_VALUE;
+                        fixtureType = DB_INFO.NULL_VALUE;
+                        fixtureID = DB_INFO.NULL_VALUE;
                         tmpBitReachable = false;
                         fieldIdx = 0;
                     }
@@ -511,10 +511,10 @@ public partial class DataStoreDB : MonoBehaviour
                             //GameGridData
                             case 0: tmpItemPosX = buffer[i]; break;
                             case 1: tmpItemPosY = buffer[i]; break;
-                            case 21: tmpItemIDPack = buffer[i]; break;
-                            case 22: tmpItemIndexPack = buffer[i]; break;
-                            case 23: tmpItemID = buffer[i]; break;
-                            case 24: tmpItemIndex = buffer[i]; break;
+                            case 21: itemType = buffer[i]; break;
+                            case 22: itemID = buffer[i]; break;
+                            case 23: fixtureType = buffer[i]; break;
+                            case 24: fixtureID = buffer[i]; break;
                             case 39: tmpBitReachable = (buffer[i] == 1); break;
 
                         }
