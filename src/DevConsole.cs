@@ -1182,7 +1182,7 @@ public class DevConsole : MonoBehaviour
 
         // Sound 9 is the same sound whose length sets the delay in Awake, so the window closes
         // when it ends.
-        Globals.SoundController.PlaySound(9);
+        Globals.SoundController.PlaySound((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL);
 
         StartCoroutine(ButtonActionInternal());
     }

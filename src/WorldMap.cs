@@ -960,7 +960,7 @@ public class WorldMap : MonoBehaviour
     public void ButtonAction()
     {
         DisablePanel();
-        Globals.SoundController.PlaySound(9);
+        Globals.SoundController.PlaySound((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL);
         StartCoroutine(ButtonActionInternal());
     }
 

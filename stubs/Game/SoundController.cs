@@ -6,7 +6,7 @@ using UnityEngine;
 public class SoundController : MonoBehaviour
 {
     /// <summary>
-    /// Sound ids named in the scripts; most windows play the general click as a raw 9.
+    /// Sound ids named in the scripts.
     /// </summary>
     public enum SOUNDS
     {
