@@ -43,7 +43,7 @@ public class DEMO : MonoBehaviour
         if (Globals.GUIController.KeyBoardMouseClick() || Globals.GUIController.InputNavUI_GetControllerDown(XboxCtrlrInput.XboxButton.A))
         {
             // A mouse click or A always takes the OK path, whatever group was chosen before.
-            ChangeTabGroup(TAB_GROUPS.OK);
+            ChangeTabGroup((int)TAB_GROUPS.OK);
             ButtonAction();
         }
     }

@@ -98,10 +98,10 @@ public class DEMOButton : MonoBehaviour, IPointerEnterHandler, IPointerExitHandl
         switch (ButtonType)
         {
             case BUTTONS.OK:
-                ThePanel.ChangeTabGroup(DEMO.TAB_GROUPS.OK);
+                ThePanel.ChangeTabGroup((int)DEMO.TAB_GROUPS.OK);
                 break;
             case BUTTONS.CANCEL:
-                ThePanel.ChangeTabGroup(DEMO.TAB_GROUPS.CANCEL);
+                ThePanel.ChangeTabGroup((int)DEMO.TAB_GROUPS.CANCEL);
                 break;
         }
         // Runs even if no case matched, with the current group unchanged.

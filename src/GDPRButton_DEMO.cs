@@ -22,7 +22,7 @@ public class GDPRButton_DEMO : MonoBehaviour, IPointerEnterHandler, IPointerExit
 
     public void OnPointerEnter(PointerEventData eventData)
     {
-        if (ButtonType == BUTTONS.CLOSE)
+        if (ButtonType == (int)BUTTONS.CLOSE)
         {
             GetComponent<Image>().color = Globals.GUIController.GreenColor;
             return;
@@ -45,7 +45,7 @@ public class GDPRButton_DEMO : MonoBehaviour, IPointerEnterHandler, IPointerExit
 
     void ResetButton()
     {
-        if (ButtonType == BUTTONS.CLOSE)
+        if (ButtonType == (int)BUTTONS.CLOSE)
         {
             GetComponent<Image>().color = Globals.GUIController.GreenDisabledColor;
             return;
@@ -62,10 +62,10 @@ public class GDPRButton_DEMO : MonoBehaviour, IPointerEnterHandler, IPointerExit
     {
         if (eventData.button == PointerEventData.InputButton.Left)
         {
-            if (ButtonType == BUTTONS.CLOSE)
+            if (ButtonType == (int)BUTTONS.CLOSE)
             {
                 // CLOSE closes the panel directly and does not go through ButtonAction's delay.
-                Globals.SoundController.PlaySound((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL);
+                Globals.SoundController.PlaySound(9);
                 ThePanel.CloseWindow();
                 return;
             }
@@ -77,11 +77,11 @@ public class GDPRButton_DEMO : MonoBehaviour, IPointerEnterHandler, IPointerExit
     {
         switch (ButtonType)
         {
-            case BUTTONS.OK:
-                ThePanel.ChangeTabGroup(GDPR_DEMO.TAB_GROUPS.OK);
+            case (int)BUTTONS.OK:
+                ThePanel.ChangeTabGroup((int)GDPR_DEMO.TAB_GROUPS.OK);
                 break;
-            case BUTTONS.CANCEL:
-                ThePanel.ChangeTabGroup(GDPR_DEMO.TAB_GROUPS.CANCEL);
+            case (int)BUTTONS.CANCEL:
+                ThePanel.ChangeTabGroup((int)GDPR_DEMO.TAB_GROUPS.CANCEL);
                 break;
         }
         // This runs even when ButtonType matches neither case, using whatever group is current.

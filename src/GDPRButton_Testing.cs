@@ -21,7 +21,7 @@ public class GDPRButton_Testing : MonoBehaviour, IPointerEnterHandler, IPointerE
 
     public void OnPointerEnter(PointerEventData eventData)
     {
-        if (ButtonType == BUTTONS.CLOSE)
+        if (ButtonType == (int)BUTTONS.CLOSE)
         {
             GetComponent<Image>().color = Globals.GUIController.GreenColor;
             return;
@@ -44,7 +44,7 @@ public class GDPRButton_Testing : MonoBehaviour, IPointerEnterHandler, IPointerE
 
     void ResetButton()
     {
-        if (ButtonType == BUTTONS.CLOSE)
+        if (ButtonType == (int)BUTTONS.CLOSE)
         {
             GetComponent<Image>().color = Globals.GUIController.GreenDisabledColor;
             return;
@@ -61,10 +61,10 @@ public class GDPRButton_Testing : MonoBehaviour, IPointerEnterHandler, IPointerE
     {
         if(eventData.button == PointerEventData.InputButton.Left)
         {
-            if (ButtonType == BUTTONS.CLOSE)
+            if (ButtonType == (int)BUTTONS.CLOSE)
             {
                 // CLOSE closes the panel directly and does not go through ButtonAction's delay.
-                Globals.SoundController.PlaySound((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL);
+                Globals.SoundController.PlaySound(9);
                 ThePanel.CloseWindow();
                 return;
             }
@@ -76,11 +76,11 @@ public class GDPRButton_Testing : MonoBehaviour, IPointerEnterHandler, IPointerE
     {
         switch(ButtonType)
         {
-            case BUTTONS.OK:
-                ThePanel.ChangeTabGroup(GDPR_Testing.TAB_GROUPS.OK);
+            case (int)BUTTONS.OK:
+                ThePanel.ChangeTabGroup((int)GDPR_Testing.TAB_GROUPS.OK);
                 break;
-            case BUTTONS.CANCEL:
-                ThePanel.ChangeTabGroup(GDPR_Testing.TAB_GROUPS.CANCEL);
+            case (int)BUTTONS.CANCEL:
+                ThePanel.ChangeTabGroup((int)GDPR_Testing.TAB_GROUPS.CANCEL);
                 break;
         }
         // This runs even when ButtonType matches neither case, using whatever group is current.

@@ -28,16 +28,16 @@ public class GDPR_DEMO : MonoBehaviour
     void Awake()
     {
         // The wait length equals sound 9, so the action runs after the click sound has finished.
-        WFSR = new WaitForSecondsRealtime(Globals.SoundController.GetLength((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL));
+        WFSR = new WaitForSecondsRealtime(Globals.SoundController.GetLength(9));
     }
 
     private void Update()
     {
         // Any click or controller confirm accepts, as OK. ButtonAction disables this component, so
         // this cannot fire twice.
-        if (Globals.GUIController.KeyBoardMouseClick() || Globals.GUIController.InputNavUI_GetControllerDown(Consts.CONTROLLERS.BUTTON.A))
+        if (Globals.GUIController.KeyBoardMouseClick() || Globals.GUIController.InputNavUI_GetControllerDown(0))
         {
-            ChangeTabGroup(GDPR_DEMO.TAB_GROUPS.OK);
+            ChangeTabGroup((int)GDPR_DEMO.TAB_GROUPS.OK);
             ButtonAction();
         }
     }
@@ -96,7 +96,7 @@ public class GDPR_DEMO : MonoBehaviour
     public void ButtonAction()
     {
         DisablePanel();
-        Globals.SoundController.PlaySound((int)SoundController.SOUNDS.BUTTON_CLICK_GENERAL);
+        Globals.SoundController.PlaySound(9);
         StartCoroutine(ButtonActionInternal());
     }
 
